@@ -1,0 +1,7 @@
+namespace CALBEREL.GUI.Web.ConfigurationTelephony
+{
+    public partial class CtrlCallCenterGroupsFilter
+    {
+        protected global::CALBEREL.GUI.Framework.Web.SearchBox SearchBox;
+    }
+}

@@ -1,0 +1,7 @@
+namespace CALBEREL.GUI.Web.ConfigurationTelephony
+{
+    public partial class CtrlMobileControlDevicesFilter
+    {
+        protected global::CALBEREL.GUI.Framework.Web.SearchBox SearchBox;
+    }
+}

@@ -1,0 +1,176 @@
+// Stand-in for the host web GUI: the controls the module's dialogs and filters are built of,
+// rendering plain HTML.
+using System;
+using System.Data;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using CALBEREL.Atlas.Visualization;
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    /// <summary>The dialog's title bar: title, description, object info and the save and close buttons.</summary>
+    public class CtrlDetailHeader : CompositeControl
+    {
+        public event EventHandler SaveDialog;
+        public event EventHandler CloseDialog;
+
+        public int HelpTopicId { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public string Info { get; set; }
+        public Button SaveButton { get; } = new Button { ID = "Save", Text = "Save" };
+        public Button CloseButton { get; } = new Button { ID = "Close", Text = "Close" };
+
+        protected override void CreateChildControls()
+        {
+            SaveButton.Click += (s, e) => SaveDialog?.Invoke(this, e);
+            CloseButton.Click += (s, e) => CloseDialog?.Invoke(this, e);
+            Controls.Add(SaveButton);
+            Controls.Add(CloseButton);
+        }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            w.Write("<div class=\"header\"><h1>" + HttpUtility.HtmlEncode(Title) + "</h1><p class=\"description\">" + HttpUtility.HtmlEncode(Description) + "</p>");
+            if (!string.IsNullOrEmpty(Info)) w.Write("<p class=\"info\">" + HttpUtility.HtmlEncode(Info) + "</p>");
+            RenderChildren(w);
+            w.Write("</div>");
+        }
+    }
+
+    /// <summary>A row of buttons; a click on one raises the bar's Click with the button as sender.</summary>
+    [ParseChildren(false)]
+    public class PushButtonBar : Control
+    {
+        public event EventHandler Click;
+        internal void OnClick(PushButtonBarButton a_button, EventArgs e) => Click?.Invoke(a_button, e);
+    }
+
+    public class PushButtonBarButton : Button
+    {
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            (Parent as PushButtonBar)?.OnClick(this, e);
+        }
+    }
+
+    public class SearchBoxSearchEventArgs : EventArgs { }
+
+    /// <summary>A full-text box with a search and a reset button.</summary>
+    public class SearchBox : CompositeControl
+    {
+        private readonly TextBox m_textBox = new TextBox { ID = "Text" };
+        public event EventHandler Reset;
+        public event EventHandler<SearchBoxSearchEventArgs> Search;
+
+        public string Text
+        {
+            get { EnsureChildControls(); return m_textBox.Text; }
+            set { EnsureChildControls(); m_textBox.Text = value; }
+        }
+
+        public override void Focus() { EnsureChildControls(); m_textBox.Focus(); }
+
+        protected override void CreateChildControls()
+        {
+            var search = new Button { ID = "Search", Text = "Search" };
+            var reset = new Button { ID = "Reset", Text = "Reset" };
+            search.Click += (s, e) => Search?.Invoke(this, new SearchBoxSearchEventArgs());
+            reset.Click += (s, e) => { m_textBox.Text = string.Empty; Reset?.Invoke(this, e); };
+            Controls.Add(m_textBox);
+            Controls.Add(search);
+            Controls.Add(reset);
+        }
+    }
+
+    /// <summary>Base of a list's filter control: it fills the list's filter and hands it to the detail view.</summary>
+    public abstract class FRWFilterControl : UserControl
+    {
+        protected ATVisualFilter m_filter;
+
+        internal void InitFilter(ATVisualFilter a_filter) => m_filter = a_filter;
+
+        public abstract void ActivateFilter();
+        public abstract void ExecuteFilterEvent();
+
+        protected void TriggerFilterEvent(ATVisualFilter a_filter) => DetailView.Current.ApplyFilter(a_filter);
+    }
+}
+
+namespace CALBEREL.GUI.Web.ConfigurationBase
+{
+    using CALBEREL.Atlas;
+    using CALBEREL.Atlas.Server;
+
+    public static class ConnectorServices
+    {
+        public static string GetDCObjectInfoForDetailHeader(DCObjectInfo a_info)
+        {
+            return a_info == null || a_info.Created == default(DateTime) ? string.Empty
+                : "Created " + a_info.Created.ToString("g") + ", changed " + a_info.Modified.ToString("g");
+        }
+    }
+
+    public class ResourceExplorer
+    {
+        public ResourceExplorer(Page a_page) { }
+        public bool IsMobileControlConfigurationEnabled() => ATServer.Instance.MobileControlConfigurationEnabled;
+    }
+}
+
+namespace CALBEREL.GUI.Web.ConfigurationBase.Controls
+{
+    /// <summary>Lists the extended settings (table "ExtendedSettings": Name, Value) of the dialog's object.</summary>
+    public class CtrlExtendedSettings : Control
+    {
+        public event EventHandler OnAddModify;
+        public DataSet ExtendedSettings { get; set; }
+        public string Filter { get; set; }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            w.Write("<table class=\"extendedSettings\">");
+            if (ExtendedSettings != null && ExtendedSettings.Tables.Contains("ExtendedSettings"))
+            {
+                foreach (DataRow row in ExtendedSettings.Tables["ExtendedSettings"].Select(Filter))
+                {
+                    w.Write("<tr><td>" + HttpUtility.HtmlEncode(row["Name"]) + "</td><td>" + HttpUtility.HtmlEncode(row["Value"]) + "</td></tr>");
+                }
+            }
+            w.Write("</table>");
+        }
+    }
+}
+
+namespace Telerik.Web.UI
+{
+    [ParseChildren(false)]
+    public class RadPanelBar : Control { }
+
+    /// <summary>A titled group of controls.</summary>
+    [ParseChildren(false)]
+    public class RadPanelItem : Control
+    {
+        public string Text { get; set; }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            w.Write("<fieldset><legend>" + HttpUtility.HtmlEncode(Text) + "</legend>");
+            RenderChildren(w);
+            w.Write("</fieldset>");
+        }
+    }
+}
+
+namespace AjaxControlToolkit
+{
+    /// <summary>Client-only input filter: renders nothing here.</summary>
+    public class FilteredTextBoxExtender : Control
+    {
+        public string TargetControlID { get; set; }
+        public string ValidChars { get; set; }
+        protected override void Render(HtmlTextWriter w) { }
+    }
+}

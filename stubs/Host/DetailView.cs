@@ -1,0 +1,279 @@
+// Stand-in for the host web GUI's detail view: the right-hand side of the start page. It shows
+// the selected node's list (DisplayInfoFactory's columns, filter, add-on and collector), the
+// node's and each row's actions, a message area, or in place of the list the dialog that an
+// action handler opened. Its state (node, filter, open dialog, action param) lives in Session.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using CALBEREL.Atlas.Server;
+using CALBEREL.Atlas.Visualization;
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    public class DetailView : Control, IPostBackEventHandler, IFRWActionPad
+    {
+        public const string ControlId = "DetailView";
+
+        private readonly List<FRWActionExecutionHandlerWeb> m_handlers = new List<FRWActionExecutionHandlerWeb>();
+        private readonly Message m_message = new Message { ID = "Message" };
+        private bool m_rebuild;
+        private IATVisualObject m_actionObject;
+
+        public DetailView()
+        {
+            ID = ControlId;
+        }
+
+        public static DetailView Current => (DetailView)HttpContext.Current.Items[ControlId];
+
+        /// <summary>The node selected in the tree.</summary>
+        public static IATVisualObject ResourceObjectInfo => ATServer.Instance.GetObject(Current.NodeId);
+
+        /// <summary>The factory of the module whose nodes this view shows (found by its name; the host does not reference the module).</summary>
+        public dynamic Factory { get; private set; }
+
+        public string NodeId
+        {
+            get => (string)Page.Session["DetailView.Node"];
+            set => Page.Session["DetailView.Node"] = value;
+        }
+
+        public string DialogPath => (string)Page.Session["DetailView.Dialog"];
+        public string DialogActionId => (string)Page.Session["DetailView.ActionId"];
+        public string DialogObjectId => (string)Page.Session["DetailView.Object"];
+
+        public ATVisualFilter Filter
+        {
+            get => (ATVisualFilter)(Page.Session["DetailView.Filter"] ?? (Page.Session["DetailView.Filter"] = new ATVisualFilter()));
+        }
+
+        public void RegisterExecutionHandler(FRWActionExecutionHandlerWeb a_handler)
+        {
+            m_handlers.Add(a_handler);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            HttpContext.Current.Items[ControlId] = this;
+            Factory = Activator.CreateInstance(Type.GetType("CALBEREL.GUI.Web.ConfigurationTelephony.DisplayInfoFactory, WebConfigurationTelephony", true));
+            Factory.RegisterActionHandler(Page, this);
+            Controls.Add(m_message);
+            BuildView();
+            base.OnInit(e);
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            if (m_rebuild)
+            {
+                while (Controls.Count > 1) Controls.RemoveAt(1);
+                BuildView();
+            }
+            base.OnPreRender(e);
+        }
+
+        private dynamic DisplayInfo
+        {
+            get
+            {
+                IATVisualObject node = NodeId == null ? null : ATServer.Instance.GetObject(NodeId);
+                return node == null ? null : Factory.GetDetailDisplayInformation(node.ObjectType);
+            }
+        }
+
+        /// <summary>Loads the open dialog, or the list's filter and add-on controls.</summary>
+        private void BuildView()
+        {
+            if (DialogPath != null)
+            {
+                AddControl(DialogPath, "Dialog");
+                return;
+            }
+            dynamic info = DisplayInfo;
+            if (info == null) return;
+            if (info.AddOnControl != null) AddControl(info.AddOnControl, "AddOn");
+            if (info.FilterControl != null)
+            {
+                (AddControl(info.FilterControl, "Filter") as FRWFilterControl)?.InitFilter(Filter);
+            }
+        }
+
+        private Control AddControl(string a_path, string a_id)
+        {
+            if (!File.Exists(HttpContext.Current.Server.MapPath(a_path)))
+            {
+                if (a_id == "Dialog") ShowMessage("The dialog " + a_path + " is not available.", Message.MessageTypes.Error);
+                return null;
+            }
+            Control control = Page.LoadControl(a_path);
+            control.ID = a_id;
+            Controls.Add(control);
+            return control;
+        }
+
+        public void ShowMessage(string a_text, Message.MessageTypes a_type)
+        {
+            m_message.Text = a_text;
+            m_message.MessageType = a_type;
+        }
+
+        public void SelectNode(string a_id)
+        {
+            NodeId = a_id;
+            Page.Session.Remove("DetailView.Filter");
+            CloseDialog();
+        }
+
+        public void ShowDialog(string a_path)
+        {
+            ShowDialog(a_path, null);
+        }
+
+        public void ShowDialog(string a_path, string a_actionId)
+        {
+            CloseDialog();
+            Page.Session["DetailView.Dialog"] = a_path;
+            Page.Session["DetailView.ActionId"] = a_actionId;
+            Page.Session["DetailView.Object"] = m_actionObject?.ID ?? NodeId;
+        }
+
+        public void Return()
+        {
+            CloseDialog();
+        }
+
+        public void Return(bool a_refresh)
+        {
+            CloseDialog();
+        }
+
+        private void CloseDialog()
+        {
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", "ActionAdapter.Param" })
+            {
+                Page.Session.Remove(key);
+            }
+            m_rebuild = true;
+        }
+
+        public void RefreshDetailDatas()
+        {
+            m_rebuild = true;
+        }
+
+        /// <summary>The rows whose check box is ticked.</summary>
+        public List<IATVisualObject> GetSelectedObjects()
+        {
+            return (Page.Request.Form.GetValues("selected") ?? new string[0]).Select(id => ATServer.Instance.GetObject(id)).Where(o => o != null).ToList();
+        }
+
+        /// <summary>Applies the filter that the filter control set and shows the list again.</summary>
+        public void ApplyFilter(ATVisualFilter a_filter)
+        {
+            Page.Session["DetailView.Filter"] = a_filter;
+            m_rebuild = true;
+        }
+
+        /// <summary>"select|id" selects a tree node; "action|objectId|actionId" runs an action; "link|actionId|objectId|..." runs a link of a list cell.</summary>
+        public void RaisePostBackEvent(string a_argument)
+        {
+            string[] parts = a_argument.Split('|');
+            switch (parts[0])
+            {
+                case "select":
+                    SelectNode(parts[1]);
+                    break;
+                case "action":
+                    RunAction(ATServer.Instance.GetObject(parts[1]), parts[2]);
+                    break;
+                case "link":
+                    RunAction(ATServer.Instance.GetObject(parts[2]), parts[1]);
+                    break;
+            }
+        }
+
+        /// <summary>Hands the action to the handler registered for the object's type; an action no handler takes runs on the server.</summary>
+        public void RunAction(IATVisualObject a_object, string a_actionId)
+        {
+            m_actionObject = a_object;
+            if (m_handlers.Any(h => h.ObjectType == a_object.ObjectType && h.ExecuteAction(a_object, a_actionId)))
+            {
+                return;
+            }
+            new FRWActionUtilServiceWeb(Page).EvalActionResult(ATServer.Instance.ExecuteAction(a_object, a_actionId, null),
+                a_object.GetActionInfo(a_actionId)?.DisplayName, RefreshDetailDatas);
+        }
+
+        private string PostBack(string a_argument)
+        {
+            return Page.ClientScript.GetPostBackClientHyperlink(this, a_argument);
+        }
+
+        private string ActionLinks(IATVisualObject a_object)
+        {
+            return string.Join(" ", ATServer.Instance.GetActions(a_object.ObjectType).Select(a =>
+                "<a class=\"action\" href=\"" + PostBack("action|" + a_object.ID + "|" + a.ActionID) + "\">" + HttpUtility.HtmlEncode(a.DisplayName) + "</a>"));
+        }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            w.Write("<div id=\"detail\">");
+            m_message.RenderControl(w);
+            dynamic info = DisplayInfo;
+            if (DialogPath != null || info == null)
+            {
+                RenderChildren(w);
+                w.Write("</div>");
+                return;
+            }
+            IATVisualObject node = ATServer.Instance.GetObject(NodeId, Filter);
+            w.Write("<h1>" + HttpUtility.HtmlEncode((string)info.Title) + "</h1>");
+            w.Write("<p class=\"description\">" + HttpUtility.HtmlEncode((string)info.Description) + "</p>");
+            foreach (Control control in Controls.Cast<Control>().Skip(1)) control.RenderControl(w);
+            if (info.ShowActionList)
+            {
+                w.Write("<div class=\"actions\">" + HttpUtility.HtmlEncode((string)info.ContainerActionTitle ?? string.Empty) + " " + ActionLinks(node) + "</div>");
+            }
+            if (info.ShowGrid)
+            {
+                RenderGrid(w, info, node);
+            }
+            w.Write("</div>");
+        }
+
+        private void RenderGrid(HtmlTextWriter w, dynamic a_info, IATVisualObject a_node)
+        {
+            List<FRWResourceDetailColumn> columns = a_info.Columns;
+            var listView = new FRWListView(columns.Count);
+            FRWListViewVisitor collector = a_info.Collector;
+            collector.SetListView(listView);
+            a_node.Visit(collector, null);
+            w.Write("<table class=\"grid\"><thead><tr><th></th>");
+            if (a_info.ShowImageColumn) w.Write("<th></th>");
+            foreach (FRWResourceDetailColumn column in columns)
+            {
+                w.Write("<th class=\"" + column.CssKey + "\">" + HttpUtility.HtmlEncode(column.Header) + "</th>");
+            }
+            w.Write("<th></th></tr></thead><tbody>");
+            foreach (DataRow row in listView.DataSet.Tables[0].Rows)
+            {
+                string id = Convert.ToString(row["ObjectID"]);
+                w.Write("<tr data-id=\"" + id + "\"><td><input type=\"checkbox\" name=\"selected\" value=\"" + id + "\"/></td>");
+                if (a_info.ShowImageColumn)
+                {
+                    w.Write("<td><img src=\"" + ResolveUrl(Convert.ToString(row["ImageUrl"])) + "\" alt=\"\" title=\"" + HttpUtility.HtmlAttributeEncode(Convert.ToString(row["ImageTooltip"])) + "\"/></td>");
+                }
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    w.Write("<td>" + Convert.ToString(row[FRWListView.FixedColumns.Length + i]) + "</td>");
+                }
+                w.Write("<td>" + ActionLinks(ATServer.Instance.GetObject(id)) + "</td></tr>");
+            }
+            w.Write("</tbody></table>");
+        }
+    }
+}

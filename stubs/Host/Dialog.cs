@@ -1,0 +1,177 @@
+// Stand-in for the host web GUI: the dialog machinery. A dialog derives from CtrlPerformAction;
+// its ActionAdapter holds the action's param from the server (kept in Session while the dialog
+// is open), binds the param's fields to the dialog's controls through FRWParamMappings and sends
+// it back to the server on save.
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using CALBEREL.Atlas.Server;
+using CALBEREL.Atlas.Visualization;
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    /// <summary>Marks a dialog that replaces the list while it is open.</summary>
+    public interface IPerformActionModal { }
+
+    public abstract class CtrlPerformAction : UserControl
+    {
+        public ActionAdapter ActionAdapter { get; private set; }
+        public DetailView DetailView => DetailView.Current;
+
+        /// <summary>The action the dialog performs when the handler that opened it named none.</summary>
+        protected virtual string GetActionID() => null;
+
+        protected virtual void InitializeCtrl() { }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            ActionAdapter = new ActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
+            InitializeCtrl();
+        }
+
+        /// <summary>On success shows the text and goes back to the list; otherwise shows the server's message and stays.</summary>
+        protected void EvalActionResultAndReturn(IATVisualActionResult a_result, string a_message)
+        {
+            if (a_result.Result == ATVisualServices.EnActionResult.EnActionResultOk)
+            {
+                DetailView.ShowMessage(a_message, Message.MessageTypes.Success);
+                DetailView.Return();
+            }
+            else
+            {
+                DetailView.ShowMessage(a_result.Message, Message.MessageTypes.Error);
+            }
+        }
+
+        /// <summary>Before the extended settings of the dialog's object are added to or changed, names that object as their parent.</summary>
+        protected void CtrlExtendedSettings_OnAddModify(object sender, EventArgs e)
+        {
+            Session["ExtendedSettings_ParentID"] = ActionAdapter.GetResource().ID;
+        }
+    }
+
+    public class ActionAdapter
+    {
+        private const string ParamKey = "ActionAdapter.Param";
+        private readonly Control m_owner;
+        private readonly string m_actionId;
+        private readonly string m_objectId;
+        private readonly System.Collections.Generic.List<FRWParamMapping> m_mappings = new System.Collections.Generic.List<FRWParamMapping>();
+
+        public ActionAdapter(Control a_owner, string a_actionId, string a_objectId)
+        {
+            m_owner = a_owner;
+            m_actionId = a_actionId;
+            m_objectId = a_objectId;
+        }
+
+        public object Param
+        {
+            get => GetParam();
+            set => m_owner.Page.Session[ParamKey] = value;
+        }
+
+        /// <summary>The object the action runs on, as the server has it now.</summary>
+        public IATVisualObject GetResource() => ATServer.Instance.GetObject(m_objectId);
+
+        public IATVisualActionInfo GetActionInfo() => GetResource().GetActionInfo(m_actionId) ?? new ATActionInfo(m_actionId, m_actionId);
+
+        public object GetParam()
+        {
+            return m_owner.Page.Session[ParamKey] ?? (m_owner.Page.Session[ParamKey] = ATServer.Instance.GetActionParameter(GetResource(), m_actionId));
+        }
+
+        public void AddParamMapping(FRWParamMapping a_mapping)
+        {
+            m_mappings.Add(a_mapping);
+        }
+
+        /// <summary>Shows the param's field values and field names in the mapped controls.</summary>
+        public void BindData()
+        {
+            object param = GetParam();
+            foreach (FRWParamMapping mapping in m_mappings)
+            {
+                FieldInfo field = param.GetType().GetField(mapping.Field);
+                mapping.Control.SetValue(field.GetValue(param));
+                mapping.Label?.SetText(field.GetCustomAttribute<DescriptionAttribute>()?.Description ?? mapping.Field);
+            }
+        }
+
+        public IATVisualActionResult ExecuteAction() => ExecuteAction(true);
+
+        /// <summary>Runs the action on the server; with a_updateParam the mapped controls' values are written into the param first.</summary>
+        public IATVisualActionResult ExecuteAction(bool a_updateParam)
+        {
+            object param = GetParam();
+            if (a_updateParam)
+            {
+                foreach (FRWParamMapping mapping in m_mappings)
+                {
+                    FieldInfo field = param.GetType().GetField(mapping.Field);
+                    try
+                    {
+                        field.SetValue(param, mapping.Control.GetValue(field.FieldType));
+                    }
+                    catch (FormatException)
+                    {
+                        return ATActionResult.Failed("'" + (field.GetCustomAttribute<DescriptionAttribute>()?.Description ?? mapping.Field) + "' has an invalid value.");
+                    }
+                }
+            }
+            return ATServer.Instance.ExecuteAction(GetResource(), m_actionId, param);
+        }
+    }
+
+    public class FRWParamMapping
+    {
+        public FRWParamMapping(string a_field, FRWMapping a_control, FRWMappingLabel a_label)
+        {
+            Field = a_field;
+            Control = a_control;
+            Label = a_label;
+        }
+
+        public string Field { get; }
+        public FRWMapping Control { get; }
+        public FRWMappingLabel Label { get; }
+    }
+
+    public abstract class FRWMapping
+    {
+        public abstract void SetValue(object a_value);
+        public abstract object GetValue(Type a_type);
+    }
+
+    public class FRWMappingTextBox : FRWMapping
+    {
+        private readonly TextBox m_textBox;
+        public FRWMappingTextBox(TextBox a_textBox) { m_textBox = a_textBox; }
+        public override void SetValue(object a_value) => m_textBox.Text = Convert.ToString(a_value);
+
+        public override object GetValue(Type a_type)
+        {
+            string text = m_textBox.Text.Trim();
+            if (a_type == typeof(string)) return text;
+            return text.Length == 0 ? Activator.CreateInstance(a_type) : Convert.ChangeType(text, a_type);
+        }
+    }
+
+    public class FRWMappingCheckBox : FRWMapping
+    {
+        private readonly CheckBox m_checkBox;
+        public FRWMappingCheckBox(CheckBox a_checkBox) { m_checkBox = a_checkBox; }
+        public override void SetValue(object a_value) => m_checkBox.Checked = (bool)a_value;
+        public override object GetValue(Type a_type) => m_checkBox.Checked;
+    }
+
+    public class FRWMappingLabel
+    {
+        private readonly Label m_label;
+        public FRWMappingLabel(Label a_label) { m_label = a_label; }
+        public void SetText(string a_text) => m_label.Text = a_text;
+    }
+}

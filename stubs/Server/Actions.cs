@@ -1,0 +1,96 @@
+// Stand-in for the telephony server: the actions it offers per object type and the work they do.
+using System.Data;
+using CALBEREL.Atlas.Visualization.Config.Telephony;
+
+namespace CALBEREL.Atlas.Server
+{
+    public partial class ATServer
+    {
+        private void RegisterActions()
+        {
+            AddAction(PBX.DialParam.ObjecttypeDialParamMain, ActionID.ActionIdDialParamNew, "New dial parameter",
+                o => new CFGDialParam { ExtendedSettings = NewExtendedSettings() }, SaveDialParam);
+            AddAction(PBX.DialParam.ObjecttypeDialParam, ActionID.ActionIdDialParamProperty, "Properties",
+                o => Copy((CFGDialParam)o.Data), SaveDialParam);
+            AddAction(PBX.DialParam.ObjecttypeDialParam, ActionID.ActionIDRemoveDialParam, "Remove", null, (o, p) => Remove(o));
+
+            AddAction(CTI.Cfgs.SpecificCollections.PBXFixnet.Type, "PBX.ActionIdNew", "New PBX");
+            AddAction(CTI.Cfgs.SpecificCollections.PBXMobile.Type, "PBX.ActionIdNew", "New PBX");
+            AddAction(CTI.Cfgs.SpecificCollections.PBXFreeSwitch.Type, "PBX.ActionIdNew", "New PBX");
+            AddAction(Config.LineContainer.Type, ActionID.ActionIdLineNew, "New line");
+            AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteResources, "Delete selected lines");
+            AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteAll, "Delete all lines");
+            AddAction(CTI.Log.LogContainer.Type, "CTILog.Container.ActionGeneralSettings", "General settings");
+            AddAction(CTI.Satellite.Satellite.ContainerType, "Satellite.Container.ActionIdNew", "New satellite");
+            AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdDeleteMultiple", "Delete selected devices");
+            AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdLockMultiple", "Lock selected devices");
+            AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdUnlockMultiple", "Unlock selected devices");
+            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdNew", "New call center group");
+            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdDeleteMultiple", "Delete selected groups");
+            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings");
+        }
+
+        private static DataSet NewExtendedSettings()
+        {
+            var dataSet = new DataSet();
+            DataTable table = dataSet.Tables.Add("ExtendedSettings");
+            table.Columns.Add("ParentID");
+            table.Columns.Add("Name");
+            table.Columns.Add("Value");
+            return dataSet;
+        }
+
+        private static T Copy<T>(T a_value)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(a_value, s_json), s_json);
+        }
+
+        /// <summary>What the list shows of an object: its stored data, or a summary of it.</summary>
+        internal static object ToObjectData(ATServerObject a_object)
+        {
+            switch (a_object.Data)
+            {
+                case CFGDialParam p:
+                    return new CFGDialParamData
+                    {
+                        CountryPreDialNumber = p.m_countryPreDialNumber,
+                        CityPreDialNumber = p.m_cityPreDialNumber,
+                        MainNumber = p.m_mainNumber,
+                        InternalCnoLength = p.m_lenInternalNumber,
+                        StripTrkAccessCodeIncAndOut = p.m_incomingEleminateOfficePreDialNumber && p.m_outcomingEleminateOfficePreDialNumber,
+                    };
+                default:
+                    return a_object.Data;
+            }
+        }
+
+        /// <summary>Creates a dial parameter in the container, or stores the changes of an existing one.</summary>
+        private ATActionResult SaveDialParam(ATServerObject a_object, object a_param)
+        {
+            var param = (CFGDialParam)a_param;
+            param.m_name = (param.m_name ?? string.Empty).Trim();
+            bool isNew = a_object.ObjectType == PBX.DialParam.ObjecttypeDialParamMain;
+            ATServerObject parent = isNew ? a_object : m_objects.Find(o => o.ID == a_object.ParentID);
+            if (param.m_name.Length == 0)
+            {
+                return ATActionResult.Failed("The name of the dial parameter must not be empty.");
+            }
+            if (NameTaken(parent, param.m_name, a_object))
+            {
+                return ATActionResult.Failed("A dial parameter named '" + param.m_name + "' already exists.");
+            }
+            param.DCObjectInfo.Modified = System.DateTime.Now;
+            if (isNew)
+            {
+                param.DCObjectInfo.Created = param.DCObjectInfo.Modified;
+                AddObject(parent, PBX.DialParam.ObjecttypeDialParam, param.m_name, Copy(param));
+            }
+            else
+            {
+                a_object.Name = param.m_name;
+                a_object.Data = Copy(param);
+            }
+            return ATActionResult.Ok(param);
+        }
+    }
+}

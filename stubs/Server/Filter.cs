@@ -1,0 +1,73 @@
+// Stand-in for the server client library's list filter: the GUI adds filter elements, the
+// server keeps the objects that match all of them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using CALBEREL.Atlas.Server;
+
+namespace CALBEREL.Atlas.Visualization
+{
+    public static class ATVisualFilterService
+    {
+        public enum Operators { Equal, Contains_Icase, LIKE_FULLTEXT }
+    }
+
+    public interface IATVisualFilterElement
+    {
+        string FilterValue { get; set; }
+        ATVisualFilterService.Operators CompareOperator { get; set; }
+    }
+
+    public class ATVisualFilter
+    {
+        private class Element : IATVisualFilterElement
+        {
+            public string Name;
+            public string FilterValue { get; set; }
+            public ATVisualFilterService.Operators CompareOperator { get; set; }
+        }
+
+        private readonly List<Element> m_elements = new List<Element>();
+
+        public IATVisualFilterElement AddFilterElement(string a_name)
+        {
+            var element = new Element { Name = a_name };
+            m_elements.Add(element);
+            return element;
+        }
+
+        public void RemoveAllFilterElements()
+        {
+            m_elements.Clear();
+        }
+
+        /// <summary>Containers always match; a leaf matches when every element matches it. A "*.Fulltext" element looks at the name and every value of the object's data.</summary>
+        public bool Matches(ATServerObject a_object)
+        {
+            if (a_object.Data == null) return true;
+            return m_elements.All(e => Texts(a_object, e.Name).Any(t => Matches(t ?? string.Empty, e)));
+        }
+
+        private static IEnumerable<string> Texts(ATServerObject a_object, string a_elementName)
+        {
+            yield return a_object.Name;
+            if (!a_elementName.EndsWith(".Fulltext")) yield break;
+            object data = ATServer.ToObjectData(a_object);
+            foreach (PropertyInfo property in data.GetType().GetProperties())
+            {
+                yield return Convert.ToString(property.GetValue(data));
+            }
+        }
+
+        private static bool Matches(string a_text, Element a_element)
+        {
+            string value = a_element.FilterValue ?? string.Empty;
+            if (a_element.CompareOperator == ATVisualFilterService.Operators.Equal)
+            {
+                return string.Equals(a_text, value, StringComparison.OrdinalIgnoreCase);
+            }
+            return a_text.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+    }
+}

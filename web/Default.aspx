@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="CALBEREL.GUI.Framework.Web.StartPage" %>

@@ -23,7 +23,7 @@ namespace Tests
             var browser = new Browser(m_site);
             browser.SelectNode("Dial parameters");
             Assert.Equal("Dial parameters", browser.Page.QuerySelector("#detail h1").TextContent);
-            Assert.Equal(new[] { "Name", "Country code", "Area code", "Main number", "Counterpart phone number length", "Strip Trunk Access Code incoming and outgoing" }, browser.Headers);
+            Assert.Equal(new[] { "Name", "Country code", "Area code", "Main number", "Internal number length", "Strip Trunk Access Code incoming and outgoing" }, browser.Headers);
             Assert.Contains("New dial parameter", browser.Page.QuerySelectorAll("#detail .actions a.action").Select(a => a.TextContent));
         }
 

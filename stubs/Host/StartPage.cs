@@ -11,7 +11,7 @@ namespace CALBEREL.GUI.Framework.Web
 {
     public class StartPage : Page
     {
-        private const string Style = "body{font-family:sans-serif;font-size:14px;display:flex}#tree{width:16em}#detail{flex:1}" +
+        private const string Style = "body{font-family:sans-serif;font-size:14px}form{display:flex}#tree{width:16em}#detail{flex:1}" +
             ".grid{border-collapse:collapse}.grid td,.grid th{border:1px solid #ccc;padding:2px 6px}.selected{font-weight:bold}" +
             ".message-Error{color:#b00}.message-Success{color:#070}.action{margin-right:.5em}fieldset{margin:.5em 0}";
 

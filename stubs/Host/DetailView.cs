@@ -146,14 +146,9 @@ namespace CALBEREL.GUI.Framework.Web
             CloseDialog();
         }
 
-        public void Return(bool a_refresh)
-        {
-            CloseDialog();
-        }
-
         private void CloseDialog()
         {
-            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", "ActionAdapter.Param" })
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey })
             {
                 Page.Session.Remove(key);
             }
@@ -213,10 +208,10 @@ namespace CALBEREL.GUI.Framework.Web
             return Page.ClientScript.GetPostBackClientHyperlink(this, a_argument);
         }
 
-        private string ActionLinks(IATVisualObject a_object)
+        private string ActionLinks(string a_id, string a_objectType)
         {
-            return string.Join(" ", ATServer.Instance.GetActions(a_object.ObjectType).Select(a =>
-                "<a class=\"action\" href=\"" + PostBack("action|" + a_object.ID + "|" + a.ActionID) + "\">" + HttpUtility.HtmlEncode(a.DisplayName) + "</a>"));
+            return string.Join(" ", ATServer.Instance.GetActions(a_objectType).Select(a =>
+                "<a class=\"action\" href=\"" + PostBack("action|" + a_id + "|" + a.ActionID) + "\">" + HttpUtility.HtmlEncode(a.DisplayName) + "</a>"));
         }
 
         protected override void Render(HtmlTextWriter w)
@@ -236,7 +231,7 @@ namespace CALBEREL.GUI.Framework.Web
             foreach (Control control in Controls.Cast<Control>().Skip(1)) control.RenderControl(w);
             if (info.ShowActionList)
             {
-                w.Write("<div class=\"actions\">" + HttpUtility.HtmlEncode((string)info.ContainerActionTitle ?? string.Empty) + " " + ActionLinks(node) + "</div>");
+                w.Write("<div class=\"actions\">" + HttpUtility.HtmlEncode((string)info.ContainerActionTitle ?? string.Empty) + " " + ActionLinks(node.ID, node.ObjectType) + "</div>");
             }
             if (info.ShowGrid)
             {
@@ -271,7 +266,7 @@ namespace CALBEREL.GUI.Framework.Web
                 {
                     w.Write("<td>" + Convert.ToString(row[FRWListView.FixedColumns.Length + i]) + "</td>");
                 }
-                w.Write("<td>" + ActionLinks(ATServer.Instance.GetObject(id)) + "</td></tr>");
+                w.Write("<td>" + ActionLinks(id, Convert.ToString(row["ObjectType"])) + "</td></tr>");
             }
             w.Write("</tbody></table>");
         }

@@ -55,7 +55,7 @@ namespace CALBEREL.GUI.Framework.Web
 
     public class ActionAdapter
     {
-        private const string ParamKey = "ActionAdapter.Param";
+        internal const string ParamKey = "ActionAdapter.Param";
         private readonly Control m_owner;
         private readonly string m_actionId;
         private readonly string m_objectId;
@@ -66,12 +66,6 @@ namespace CALBEREL.GUI.Framework.Web
             m_owner = a_owner;
             m_actionId = a_actionId;
             m_objectId = a_objectId;
-        }
-
-        public object Param
-        {
-            get => GetParam();
-            set => m_owner.Page.Session[ParamKey] = value;
         }
 
         /// <summary>The object the action runs on, as the server has it now.</summary>
@@ -97,9 +91,12 @@ namespace CALBEREL.GUI.Framework.Web
             {
                 FieldInfo field = param.GetType().GetField(mapping.Field);
                 mapping.Control.SetValue(field.GetValue(param));
-                mapping.Label?.SetText(field.GetCustomAttribute<DescriptionAttribute>()?.Description ?? mapping.Field);
+                mapping.Label?.SetText(Caption(field));
             }
         }
+
+        /// <summary>The field's name as the server describes it.</summary>
+        private static string Caption(FieldInfo a_field) => a_field.GetCustomAttribute<DescriptionAttribute>()?.Description ?? a_field.Name;
 
         public IATVisualActionResult ExecuteAction() => ExecuteAction(true);
 
@@ -118,7 +115,7 @@ namespace CALBEREL.GUI.Framework.Web
                     }
                     catch (FormatException)
                     {
-                        return ATActionResult.Failed("'" + (field.GetCustomAttribute<DescriptionAttribute>()?.Description ?? mapping.Field) + "' has an invalid value.");
+                        return ATActionResult.Failed("'" + Caption(field) + "' has an invalid value.");
                     }
                 }
             }

@@ -70,7 +70,7 @@ namespace CALBEREL.Atlas.Server
             var param = (CFGDialParam)a_param;
             param.m_name = (param.m_name ?? string.Empty).Trim();
             bool isNew = a_object.ObjectType == PBX.DialParam.ObjecttypeDialParamMain;
-            ATServerObject parent = isNew ? a_object : m_objects.Find(o => o.ID == a_object.ParentID);
+            ATServerObject parent = isNew ? a_object : Find(a_object.ParentID);
             if (param.m_name.Length == 0)
             {
                 return ATActionResult.Failed("The name of the dial parameter must not be empty.");

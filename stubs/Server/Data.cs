@@ -13,7 +13,6 @@ namespace CALBEREL.Atlas
         public ATGuid(string a_value) { Value = a_value ?? string.Empty; }
         public string Value { get; set; }
         public bool IsEmptyGuid => Value.Length == 0 || Guid.TryParse(Value, out Guid g) && g == Guid.Empty;
-        public static ATGuid NewGuid() => new ATGuid(Guid.NewGuid().ToString());
         public static ATGuid EmptyGuid() => new ATGuid(Guid.Empty.ToString());
         public override string ToString() => Value;
     }

@@ -10,7 +10,7 @@ namespace CALBEREL.Atlas.Visualization
 {
     public static class ATVisualFilterService
     {
-        public enum Operators { Equal, Contains_Icase, LIKE_FULLTEXT }
+        public enum Operators { Contains_Icase, LIKE_FULLTEXT }
     }
 
     public interface IATVisualFilterElement
@@ -62,12 +62,7 @@ namespace CALBEREL.Atlas.Visualization
 
         private static bool Matches(string a_text, Element a_element)
         {
-            string value = a_element.FilterValue ?? string.Empty;
-            if (a_element.CompareOperator == ATVisualFilterService.Operators.Equal)
-            {
-                return string.Equals(a_text, value, StringComparison.OrdinalIgnoreCase);
-            }
-            return a_text.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
+            return a_text.IndexOf(a_element.FilterValue ?? string.Empty, StringComparison.OrdinalIgnoreCase) >= 0;
         }
     }
 }

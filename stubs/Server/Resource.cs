@@ -53,11 +53,6 @@ namespace CALBEREL.Atlas.Resource
         {
             return m_args == null || m_args.Length == 0 ? ATResourceServices.GetString(m_resourceId, m_key) : ATResourceServices.Format(m_resourceId, m_key, m_args);
         }
-
-        public static implicit operator string(ATResourceString a_value)
-        {
-            return a_value?.ToString();
-        }
     }
 }
 

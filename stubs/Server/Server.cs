@@ -171,9 +171,14 @@ namespace CALBEREL.Atlas.Server
         {
             lock (s_lock)
             {
-                ATServerObject obj = m_objects.FirstOrDefault(o => o.ID == a_id);
+                ATServerObject obj = Find(a_id);
                 return obj == null ? null : new ATVisualObject(this, obj, a_filter);
             }
+        }
+
+        private ATServerObject Find(string a_id)
+        {
+            return m_objects.FirstOrDefault(o => o.ID == a_id);
         }
 
         public List<ATServerObject> GetChildren(string a_parentId)
@@ -200,7 +205,7 @@ namespace CALBEREL.Atlas.Server
             lock (s_lock)
             {
                 ATServerAction action = FindAction(a_object, a_actionId);
-                return action?.CreateParam?.Invoke(m_objects.First(o => o.ID == a_object.ID));
+                return action?.CreateParam?.Invoke(Find(a_object.ID));
             }
         }
 
@@ -213,7 +218,7 @@ namespace CALBEREL.Atlas.Server
                 {
                     return ATActionResult.Failed("The server does not support the action '" + a_actionId + "' on this object.");
                 }
-                ATActionResult result = action.Execute(m_objects.First(o => o.ID == a_object.ID), a_param);
+                ATActionResult result = action.Execute(Find(a_object.ID), a_param);
                 if (result.Result == ATVisualServices.EnActionResult.EnActionResultOk)
                 {
                     Save();

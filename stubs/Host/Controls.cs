@@ -10,7 +10,7 @@ using CALBEREL.Atlas.Visualization;
 namespace CALBEREL.GUI.Framework.Web
 {
     /// <summary>The dialog's title bar: title, description, object info and the save and close buttons.</summary>
-    public class CtrlDetailHeader : CompositeControl
+    public partial class CtrlDetailHeader : CompositeControl
     {
         public event EventHandler SaveDialog;
         public event EventHandler CloseDialog;
@@ -41,13 +41,13 @@ namespace CALBEREL.GUI.Framework.Web
 
     /// <summary>A row of buttons; a click on one raises the bar's Click with the button as sender.</summary>
     [ParseChildren(false)]
-    public class PushButtonBar : Control
+    public partial class PushButtonBar : Control
     {
         public event EventHandler Click;
         internal void OnClick(PushButtonBarButton a_button, EventArgs e) => Click?.Invoke(a_button, e);
     }
 
-    public class PushButtonBarButton : Button
+    public partial class PushButtonBarButton : Button
     {
         protected override void OnClick(EventArgs e)
         {
@@ -56,10 +56,10 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public class SearchBoxSearchEventArgs : EventArgs { }
+    public partial class SearchBoxSearchEventArgs : EventArgs { }
 
     /// <summary>A full-text box with a search and a reset button.</summary>
-    public class SearchBox : CompositeControl
+    public partial class SearchBox : CompositeControl
     {
         private readonly TextBox m_textBox = new TextBox { ID = "Text" };
         public event EventHandler Reset;
@@ -86,7 +86,7 @@ namespace CALBEREL.GUI.Framework.Web
     }
 
     /// <summary>Base of a list's filter control: it fills the list's filter and hands it to the detail view.</summary>
-    public abstract class FRWFilterControl : UserControl
+    public abstract partial class FRWFilterControl : UserControl
     {
         protected ATVisualFilter m_filter;
 
@@ -104,7 +104,7 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
     using CALBEREL.Atlas;
     using CALBEREL.Atlas.Server;
 
-    public static class ConnectorServices
+    public static partial class ConnectorServices
     {
         public static string GetDCObjectInfoForDetailHeader(DCObjectInfo a_info)
         {
@@ -113,7 +113,7 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
         }
     }
 
-    public class ResourceExplorer
+    public partial class ResourceExplorer
     {
         public ResourceExplorer(Page a_page) { }
         public bool IsMobileControlConfigurationEnabled() => ATServer.Instance.MobileControlConfigurationEnabled;
@@ -123,7 +123,7 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
 namespace CALBEREL.GUI.Web.ConfigurationBase.Controls
 {
     /// <summary>Lists the extended settings (table "ExtendedSettings": Name, Value) of the dialog's object.</summary>
-    public class CtrlExtendedSettings : Control
+    public partial class CtrlExtendedSettings : Control
     {
         public event EventHandler OnAddModify;
         public DataSet ExtendedSettings { get; set; }
@@ -147,11 +147,11 @@ namespace CALBEREL.GUI.Web.ConfigurationBase.Controls
 namespace Telerik.Web.UI
 {
     [ParseChildren(false)]
-    public class RadPanelBar : Control { }
+    public partial class RadPanelBar : Control { }
 
     /// <summary>A titled group of controls.</summary>
     [ParseChildren(false)]
-    public class RadPanelItem : Control
+    public partial class RadPanelItem : Control
     {
         public string Text { get; set; }
 
@@ -167,7 +167,7 @@ namespace Telerik.Web.UI
 namespace AjaxControlToolkit
 {
     /// <summary>Client-only input filter: renders nothing here.</summary>
-    public class FilteredTextBoxExtender : Control
+    public partial class FilteredTextBoxExtender : Control
     {
         public string TargetControlID { get; set; }
         public string ValidChars { get; set; }

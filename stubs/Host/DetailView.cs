@@ -14,7 +14,7 @@ using CALBEREL.Atlas.Visualization;
 
 namespace CALBEREL.GUI.Framework.Web
 {
-    public class DetailView : Control, IPostBackEventHandler, IFRWActionPad
+    public partial class DetailView : Control, IPostBackEventHandler, IFRWActionPad
     {
         public const string ControlId = "DetailView";
 

@@ -15,7 +15,7 @@ namespace CALBEREL.GUI.Framework.Web
     /// <summary>Marks a dialog that replaces the list while it is open.</summary>
     public interface IPerformActionModal { }
 
-    public abstract class CtrlPerformAction : UserControl
+    public abstract partial class CtrlPerformAction : UserControl
     {
         public ActionAdapter ActionAdapter { get; private set; }
         public DetailView DetailView => DetailView.Current;
@@ -53,7 +53,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public class ActionAdapter
+    public partial class ActionAdapter
     {
         internal const string ParamKey = "ActionAdapter.Param";
         private readonly Control m_owner;
@@ -123,7 +123,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public class FRWParamMapping
+    public partial class FRWParamMapping
     {
         public FRWParamMapping(string a_field, FRWMapping a_control, FRWMappingLabel a_label)
         {
@@ -137,13 +137,13 @@ namespace CALBEREL.GUI.Framework.Web
         public FRWMappingLabel Label { get; }
     }
 
-    public abstract class FRWMapping
+    public abstract partial class FRWMapping
     {
         public abstract void SetValue(object a_value);
         public abstract object GetValue(Type a_type);
     }
 
-    public class FRWMappingTextBox : FRWMapping
+    public partial class FRWMappingTextBox : FRWMapping
     {
         private readonly TextBox m_textBox;
         public FRWMappingTextBox(TextBox a_textBox) { m_textBox = a_textBox; }
@@ -157,7 +157,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public class FRWMappingCheckBox : FRWMapping
+    public partial class FRWMappingCheckBox : FRWMapping
     {
         private readonly CheckBox m_checkBox;
         public FRWMappingCheckBox(CheckBox a_checkBox) { m_checkBox = a_checkBox; }
@@ -165,7 +165,7 @@ namespace CALBEREL.GUI.Framework.Web
         public override object GetValue(Type a_type) => m_checkBox.Checked;
     }
 
-    public class FRWMappingLabel
+    public partial class FRWMappingLabel
     {
         private readonly Label m_label;
         public FRWMappingLabel(Label a_label) { m_label = a_label; }

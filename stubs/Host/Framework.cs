@@ -13,7 +13,7 @@ using CALBEREL.Atlas.Visualization;
 
 namespace CALBEREL.GUI.Framework.Web
 {
-    public abstract class FRWActionExecutionHandlerWeb
+    public abstract partial class FRWActionExecutionHandlerWeb
     {
         protected FRWActionExecutionHandlerWeb(Page a_page)
         {
@@ -32,7 +32,7 @@ namespace CALBEREL.GUI.Framework.Web
     }
 
     /// <summary>The grid's data: table 0 holds the fixed columns, then one column per list column from index 6 on.</summary>
-    public class FRWListView
+    public partial class FRWListView
     {
         public const int MarkColId = 0;
         public static readonly string[] FixedColumns = { "ObjectID", "ParentID", "ObjectType", "ImageUrl", "ImageTooltip", "ObjectTypeSort" };
@@ -47,7 +47,7 @@ namespace CALBEREL.GUI.Framework.Web
         public DataSet DataSet { get; } = new DataSet();
     }
 
-    public abstract class FRWListViewVisitor : IATVisualVisitor
+    public abstract partial class FRWListViewVisitor : IATVisualVisitor
     {
         public abstract void SetListView(FRWListView a_listView);
         public abstract object Visit(IATVisualObject a_node, object a_param);
@@ -74,7 +74,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public class FRWResourceDetailColumn
+    public partial class FRWResourceDetailColumn
     {
         public const string LanguageDependent = "LanguageDependent";
 
@@ -88,7 +88,7 @@ namespace CALBEREL.GUI.Framework.Web
         public string CssKey { get; }
     }
 
-    public class FRWDetailDisplayInformation
+    public partial class FRWDetailDisplayInformation
     {
         public enum AddOnControlPositions { Left, Top }
         public enum FilterControlPositions { Above }
@@ -125,7 +125,7 @@ namespace CALBEREL.GUI.Framework.Web
         public List<ServiceReference> ServiceReferences { get; } = new List<ServiceReference>();
     }
 
-    public class FRWActionUtilServiceWeb
+    public partial class FRWActionUtilServiceWeb
     {
         public FRWActionUtilServiceWeb(Page a_page)
         {
@@ -156,7 +156,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public class Message : Control
+    public partial class Message : Control
     {
         public enum MessageTypes { Info, Error, Success }
 
@@ -176,7 +176,7 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
     using CALBEREL.GUI.Framework.Web;
 
     /// <summary>Collects nothing: for detail screens without a grid.</summary>
-    public class ListCollectorDummy : FRWListViewVisitor
+    public partial class ListCollectorDummy : FRWListViewVisitor
     {
         public override void SetListView(FRWListView a_listView) { }
         public override object Visit(IATVisualObject a_node, object a_param) => null;
@@ -188,13 +188,13 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
 namespace CALBEREL.GUI.Web.Common.GUIComponents
 {
     /// <summary>The host's GUI component namespace; the module imports it but calls nothing of it.</summary>
-    public static class NamespaceMarker { }
+    public static partial class NamespaceMarker { }
 }
 
 namespace GUIFrameworkLibrary.Callisto
 {
     /// <summary>The host's framework library namespace; the module imports it but calls nothing of it.</summary>
-    public static class NamespaceMarker { }
+    public static partial class NamespaceMarker { }
 }
 
 namespace CALBEREL.GUI.Web.Common

@@ -9,7 +9,7 @@ using CALBEREL.Atlas.Server;
 
 namespace CALBEREL.GUI.Framework.Web
 {
-    public class StartPage : Page
+    public partial class StartPage : Page
     {
         private const string Style = "body{font-family:sans-serif;font-size:14px}form{display:flex}#tree{width:16em}#detail{flex:1}" +
             ".grid{border-collapse:collapse}.grid td,.grid th{border:1px solid #ccc;padding:2px 6px}.selected{font-weight:bold}" +

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace CALBEREL.Atlas
 {
-    public class ATGuid
+    public partial class ATGuid
     {
         public ATGuid(string a_value) { Value = a_value ?? string.Empty; }
         public string Value { get; set; }
@@ -18,7 +18,7 @@ namespace CALBEREL.Atlas
     }
 
     /// <summary>Who created and last changed a directory object, and when.</summary>
-    public class DCObjectInfo
+    public partial class DCObjectInfo
     {
         public DateTime Created { get; set; }
         public DateTime Modified { get; set; }
@@ -32,7 +32,7 @@ namespace CALBEREL.Atlas.Stats
 
 namespace CALBEREL.Atlas.License
 {
-    public static class ATProductCode
+    public static partial class ATProductCode
     {
         public static string GetName(int a_code)
         {
@@ -49,7 +49,7 @@ namespace CALBEREL.Atlas.License
 
 namespace CALBEREL.Atlas.ExtensionMethods.String
 {
-    public static class StringExtensions
+    public static partial class StringExtensions
     {
         /// <summary>Joins the texts with the separator (", " if null) and the last separator (" and " if null) before the last one.</summary>
         public static string Concat(this IEnumerable<string> a_texts, string a_separator, string a_lastSeparator)
@@ -63,7 +63,7 @@ namespace CALBEREL.Atlas.ExtensionMethods.String
 
 namespace CALBEREL.Atlas.Config
 {
-    public class CFGSatellite
+    public partial class CFGSatellite
     {
         public string Name { get; set; }
         public string Description { get; set; }
@@ -78,7 +78,7 @@ namespace CALBEREL.Atlas.Config
 
 namespace CALBEREL.Atlas.Visualization.Config
 {
-    public class CFGBaseDirectoryObjectWithDCObjectInfo
+    public partial class CFGBaseDirectoryObjectWithDCObjectInfo
     {
         public DCObjectInfo DCObjectInfo { get; set; } = new DCObjectInfo();
     }
@@ -86,24 +86,24 @@ namespace CALBEREL.Atlas.Visualization.Config
 
 namespace CALBEREL.Atlas.Visualization.Config.Telephony
 {
-    public class CFGTelStateInfo
+    public partial class CFGTelStateInfo
     {
         public string StateDescription { get; set; }
     }
 
-    public class CFGTelPBXStateInfo : CFGTelStateInfo
+    public partial class CFGTelPBXStateInfo : CFGTelStateInfo
     {
         public enum PBXState { Unknown, Running, RunningWithLineErrors, RunningWithWarnings, Stopped, Disabled, Error }
         public PBXState State { get; set; }
     }
 
-    public class CFGTelLineStateInfo : CFGTelStateInfo
+    public partial class CFGTelLineStateInfo : CFGTelStateInfo
     {
         public enum PBXLineState { Unknown, OK, Error, PsInitialization, OutOfService, Disabled, IncomingLockout, OutgoingLockout, HardwareFailure, IdleAlarm, CallDistribution }
         public PBXLineState State { get; set; }
     }
 
-    public class CFGPBXType
+    public partial class CFGPBXType
     {
         public string Name { get; set; }
         public bool IsTapi { get; set; }
@@ -111,7 +111,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public bool IsFreeSwitchGateway { get; set; }
     }
 
-    public class CFGPBXData
+    public partial class CFGPBXData
     {
         public CFGTelPBXStateInfo StateInfo { get; set; }
         public CFGPBXType Type { get; set; } = new CFGPBXType();
@@ -125,7 +125,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public string LogPath { get; set; }
     }
 
-    public class CFGLineData
+    public partial class CFGLineData
     {
         public CFGTelLineStateInfo StateInfo { get; set; }
         public string ConsoleIdentification { get; set; }
@@ -134,7 +134,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public string DialParam { get; set; }
     }
 
-    public class CFGDialParamData
+    public partial class CFGDialParamData
     {
         public string CountryPreDialNumber { get; set; }
         public string CityPreDialNumber { get; set; }
@@ -145,7 +145,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
 
     /// <summary>The param of the dial parameter new and property actions; the GUI binds its fields by name.</summary>
     [Serializable]
-    public class CFGDialParam : CFGBaseDirectoryObjectWithDCObjectInfo
+    public partial class CFGDialParam : CFGBaseDirectoryObjectWithDCObjectInfo
     {
         [Description("Name")] public string m_name = string.Empty;
         [Description("Country prefix")] public string m_countryPreDialNumber = string.Empty;
@@ -161,14 +161,14 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public DataSet ExtendedSettings { get; set; } = new DataSet();
     }
 
-    public class CFGCallCenterGroup
+    public partial class CFGCallCenterGroup
     {
         public bool IsActive { get; set; }
         public bool IsActiveAnalytics { get; set; }
         public int DataProtectionLevel { get; set; }
     }
 
-    public class CFGMobileControlDevice
+    public partial class CFGMobileControlDevice
     {
         public enum States { Unknown, Active, Expired, Inactive, Locked, WaitingForActivation }
         public States State { get; set; }

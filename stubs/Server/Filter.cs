@@ -8,7 +8,7 @@ using CALBEREL.Atlas.Server;
 
 namespace CALBEREL.Atlas.Visualization
 {
-    public static class ATVisualFilterService
+    public static partial class ATVisualFilterService
     {
         public enum Operators { Contains_Icase, LIKE_FULLTEXT }
     }
@@ -19,7 +19,7 @@ namespace CALBEREL.Atlas.Visualization
         ATVisualFilterService.Operators CompareOperator { get; set; }
     }
 
-    public class ATVisualFilter
+    public partial class ATVisualFilter
     {
         private class Element : IATVisualFilterElement
         {

@@ -2,7 +2,7 @@
 // that the server gives its objects and actions.
 namespace CALBEREL
 {
-    public static class ActionID
+    public static partial class ActionID
     {
         public const string ActionIdDialParamNew = "DialParam.ActionIdNew";
         public const string ActionIdDialParamProperty = "DialParam.ActionIdProperty";
@@ -26,7 +26,7 @@ namespace CALBEREL
 
 namespace CALBEREL.Atlas.PBX
 {
-    public static class DialParam
+    public static partial class DialParam
     {
         public const string ObjecttypeDialParamMain = "DialParam.Container";
         public const string ObjecttypeDialParam = "DialParam.Object";
@@ -35,31 +35,31 @@ namespace CALBEREL.Atlas.PBX
 
 namespace CALBEREL.Atlas.Cfgs
 {
-    public static class TeleConfigSys
+    public static partial class TeleConfigSys
     {
         public const string LogPBXType = CTI.Log.LogPBX.Type;
     }
 }
 
-namespace CALBEREL.CTI.Satellite { public static class Satellite { public const string ContainerType = "Satellite.Container.ObjectType"; public const string Type = "Satellite.ObjectType"; } }
-namespace CALBEREL.CTI.Config { public static class ConfigCTI { public const string TypeRoot = "CTI.Config.Root"; } }
-namespace CALBEREL.CTI.PBX { public static class PBX { public const string Type = "PBX.Object"; } }
-namespace CALBEREL.CTI.Cfgs.Collections { public static class PBX { public const string Type = "PBX.Container"; } }
+namespace CALBEREL.CTI.Satellite { public static partial class Satellite { public const string ContainerType = "Satellite.Container.ObjectType"; public const string Type = "Satellite.ObjectType"; } }
+namespace CALBEREL.CTI.Config { public static partial class ConfigCTI { public const string TypeRoot = "CTI.Config.Root"; } }
+namespace CALBEREL.CTI.PBX { public static partial class PBX { public const string Type = "PBX.Object"; } }
+namespace CALBEREL.CTI.Cfgs.Collections { public static partial class PBX { public const string Type = "PBX.Container"; } }
 namespace CALBEREL.CTI.Cfgs.SpecificCollections
 {
-    public static class PBXFixnet { public const string Type = "PBX.Container.Fixnet"; }
-    public static class PBXMobile { public const string Type = "PBX.Container.Mobile"; }
-    public static class PBXFreeSwitch { public const string Type = "PBX.Container.FreeSwitch"; }
+    public static partial class PBXFixnet { public const string Type = "PBX.Container.Fixnet"; }
+    public static partial class PBXMobile { public const string Type = "PBX.Container.Mobile"; }
+    public static partial class PBXFreeSwitch { public const string Type = "PBX.Container.FreeSwitch"; }
 }
 namespace CALBEREL.CTI.Log
 {
-    public static class LogContainer { public const string Type = "CTILog.Container"; }
-    public static class LogPBX { public const string Type = "CTILog.PBX"; }
+    public static partial class LogContainer { public const string Type = "CTILog.Container"; }
+    public static partial class LogPBX { public const string Type = "CTILog.PBX"; }
 }
 namespace CALBEREL.CallCenter
 {
-    public static class CallCenter { public const string Type = "CallCenter.Root"; }
-    public static class Group
+    public static partial class CallCenter { public const string Type = "CallCenter.Root"; }
+    public static partial class Group
     {
         public const string Type = "CallCenter.Group.Container.ObjectType";
         public const string Type2 = "CallCenter.Group.ObjectType";
@@ -67,16 +67,16 @@ namespace CALBEREL.CallCenter
 }
 namespace CALBEREL.CSAppConfigurationControlDevices
 {
-    public static class MobileControlDeviceContainer { public const string Type = "MobileControlDeviceContainer.ObjectType"; }
-    public static class MobileControlDeviceSys { public const string MobileControlDeviceType = "MobileControlDevice.ObjectType"; }
+    public static partial class MobileControlDeviceContainer { public const string Type = "MobileControlDeviceContainer.ObjectType"; }
+    public static partial class MobileControlDeviceSys { public const string MobileControlDeviceType = "MobileControlDevice.ObjectType"; }
 }
-namespace CALBEREL.CommonConfigurationCTI { public static class CommonConfigurationCTI { public const string Type = "CTI.CommonConfiguration"; } }
-namespace CALBEREL.ConfigurationObjectsCTI { public static class ConfigurationObjectsCTI { public const string Type = "CTI.ConfigurationObjects"; } }
-namespace CALBEREL.SipClientSocket { public static class SipConfigCTI { public const string Type = "CTI.SipConfig"; } }
+namespace CALBEREL.CommonConfigurationCTI { public static partial class CommonConfigurationCTI { public const string Type = "CTI.CommonConfiguration"; } }
+namespace CALBEREL.ConfigurationObjectsCTI { public static partial class ConfigurationObjectsCTI { public const string Type = "CTI.ConfigurationObjects"; } }
+namespace CALBEREL.SipClientSocket { public static partial class SipConfigCTI { public const string Type = "CTI.SipConfig"; } }
 
 namespace CALBEREL.Atlas.Usr
 {
-    public static class Line
+    public static partial class Line
     {
         public const string Type = "Line.Object";
         public const string ColumnNameName = "m_name";
@@ -89,9 +89,9 @@ namespace CALBEREL.Atlas.Usr
 
 namespace CALBEREL.Atlas.Config
 {
-    public static class LineContainer { public const string Type = "PBX.Container.Line"; }
+    public static partial class LineContainer { public const string Type = "PBX.Container.Line"; }
 
-    public static class CFGPBX
+    public static partial class CFGPBX
     {
         public const string XccEndpointHostsName = "XccEndpointHosts";
         public const string XccEndpointPortsName = "XccEndpointPorts";

@@ -7,7 +7,7 @@ using System.Resources;
 
 namespace CALBEREL.Atlas.Resource
 {
-    public static class ATResourceServices
+    public static partial class ATResourceServices
     {
         private static readonly ConcurrentDictionary<string, ResourceManager> s_managers = new ConcurrentDictionary<string, ResourceManager>();
 
@@ -34,7 +34,7 @@ namespace CALBEREL.Atlas.Resource
         }
     }
 
-    public class ATResourceString
+    public partial class ATResourceString
     {
         private readonly string m_resourceId;
         private readonly string m_key;
@@ -60,7 +60,7 @@ namespace CALBEREL.Atlas.Resource
 {
     public enum ATProductCALBEREL { Connect, Enterprise }
 
-    public class ATProductInfo
+    public partial class ATProductInfo
     {
         public ATProductCALBEREL GetInstalledProduct() => Server.ATServer.Instance.InstalledProduct;
     }

@@ -13,7 +13,7 @@ using Newtonsoft.Json;
 
 namespace CALBEREL.Atlas.Server
 {
-    public class ATServerObject
+    public partial class ATServerObject
     {
         public string ID { get; set; }
         public string ParentID { get; set; }
@@ -23,14 +23,14 @@ namespace CALBEREL.Atlas.Server
         public object Data { get; set; }
     }
 
-    public class ATActionInfo : IATVisualActionInfo
+    public partial class ATActionInfo : IATVisualActionInfo
     {
         public ATActionInfo(string a_actionId, string a_displayName) { ActionID = a_actionId; DisplayName = a_displayName; }
         public string ActionID { get; }
         public string DisplayName { get; }
     }
 
-    public class ATActionResult : IATVisualActionResult
+    public partial class ATActionResult : IATVisualActionResult
     {
         public ATVisualServices.EnActionResult Result { get; set; }
         public string Message { get; set; }
@@ -40,7 +40,7 @@ namespace CALBEREL.Atlas.Server
     }
 
     /// <summary>An action the server offers on one object type: how it builds its param and how it runs.</summary>
-    public class ATServerAction
+    public partial class ATServerAction
     {
         public string ObjectType;
         public ATActionInfo Info;
@@ -48,7 +48,7 @@ namespace CALBEREL.Atlas.Server
         public Func<ATServerObject, object, ATActionResult> Execute;
     }
 
-    public class ATVisualObject : IATVisualResourceContainer
+    public partial class ATVisualObject : IATVisualResourceContainer
     {
         private readonly ATServer m_server;
         private readonly ATServerObject m_object;
@@ -79,7 +79,7 @@ namespace CALBEREL.Atlas.Server
         }
     }
 
-    public class ATVisualResourceCollection : IATVisualResourceCollection
+    public partial class ATVisualResourceCollection : IATVisualResourceCollection
     {
         private readonly List<IATVisualObject> m_items;
         public ATVisualResourceCollection(List<IATVisualObject> a_items) { m_items = a_items; }

@@ -38,7 +38,7 @@ namespace CALBEREL.Atlas.Visualization
         IATVisualResourceCollection GetResources();
     }
 
-    public static class ATVisualServices
+    public static partial class ATVisualServices
     {
         public enum EnActionResult { EnActionResultOk, EnActionResultFailed }
     }
@@ -50,7 +50,7 @@ namespace CALBEREL.Atlas.Visualization
         object Param { get; }
     }
 
-    public class ATVisualParamObjectMultiSelect
+    public partial class ATVisualParamObjectMultiSelect
     {
         public ATVisualParamObjectMultiSelect(IList<IATVisualObject> a_objects)
         {

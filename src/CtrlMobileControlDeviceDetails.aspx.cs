@@ -116,7 +116,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                      MessageState.Text = ResX.Ids_MobileControlDeviceStateUnknown;
                      break;
                   }
-               case Atlas.Visualization.Config.Telephony.CFGMobileControlDevice.States.WaitForActivation:
+               case Atlas.Visualization.Config.Telephony.CFGMobileControlDevice.States.WaitingForActivation:
                   {
                      MessageState.MessageType = GUI.Framework.Web.Message.MessageTypes.Success;
                      MessageState.Text =
@@ -243,7 +243,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
          LabelLastDeviceNetwork.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceNetwork;
          LabelLastDeviceReceived_Sent_Total.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceReceived_Sent_Total;
          LabelLastDeviceSessionTime.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceSessionTime;
-         LabelLastDeviceSIM.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceSIM;
+         // InitializeCtrl runs first and may have set the label with the SIM prefix.
+         if (string.IsNullOrEmpty(LabelLastDeviceSIM.Text)) LabelLastDeviceSIM.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceSIM;
          LabelLastDeviceStart.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceStart;
          LabelStatReceived_Sent_Total.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelStatReceived_Sent_Total;
          LabelStatSessionCountDays.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelStatSessionCountDays;

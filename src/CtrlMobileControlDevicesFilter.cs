@@ -6,6 +6,7 @@ using System.Web.UI.WebControls.WebParts;
 using CALBEREL.Atlas.Visualization;
 using CALBEREL.GUI.Framework;
 using CALBEREL.GUI.Framework.Web;
+using CALBEREL.GUI.Web.Common;
 using CALBEREL.GUI.Web.ConfigurationTelephony;
 
 namespace CALBEREL.GUI.Web.ConfigurationTelephony

@@ -40,7 +40,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                         return "~/graphics/mobilephone_gray.png";
                     case CFGMobileControlDevice.States.Locked:
                         return "~/graphics/mobilephone_gray_locked.png";
-                    case CFGMobileControlDevice.States.Unknown:
+                    case CFGMobileControlDevice.States.PartnerAppUnknown:
                         return "~/graphics/mobilephone_gray.png";
                     case CFGMobileControlDevice.States.WaitingForActivation:
                         return "~/graphics/mobilephone_gray.png";
@@ -62,7 +62,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                     return ResX.Ids_MobileControlDeviceStateInactive;
                 case CFGMobileControlDevice.States.Locked:
                     return ResX.Ids_MobileControlDeviceStateLocked;
-                case CFGMobileControlDevice.States.Unknown:
+                case CFGMobileControlDevice.States.PartnerAppUnknown:
                     return ResX.Ids_MobileControlDeviceStateUnknown;
                 case CFGMobileControlDevice.States.WaitingForActivation:
                     return ResX.Ids_MobileControlDeviceStateWaitForActivation(mobileControlDevice.TAN);

@@ -28,7 +28,9 @@ namespace Tests
             string root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
             var start = new ProcessStartInfo("bash", Path.Combine(root, "start.sh")) { WorkingDirectory = root, RedirectStandardOutput = true, RedirectStandardError = true };
             start.Environment["PORT"] = Port.ToString();
+            File.Copy(Path.Combine(root, "tests", "data.json"), Path.Combine(m_dataDir, "data.json"));
             start.Environment["TELEPHONY_DATA_FILE"] = Path.Combine(m_dataDir, "data.json");
+            start.Environment["TELEPHONY_SERVER_FOLDER"] = m_dataDir;
             m_process = Process.Start(start);
             m_process.OutputDataReceived += (s, e) => { };
             m_process.ErrorDataReceived += (s, e) => { };
@@ -48,6 +50,8 @@ namespace Tests
         }
 
         public int Port { get; }
+        /// <summary>The server's folder: the data file and the folders the server's file explorer lists.</summary>
+        public string DataDir => m_dataDir;
         public string BaseUrl => "http://127.0.0.1:" + Port + "/";
 
         public void Dispose()

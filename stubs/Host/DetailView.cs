@@ -195,6 +195,7 @@ namespace CALBEREL.GUI.Framework.Web
         public void RunAction(IATVisualObject a_object, string a_actionId)
         {
             m_actionObject = a_object;
+            m_actionPad.OnPreActionExecute(a_actionId);
             if (m_handlers.Any(h => h.ObjectType == a_object.ObjectType && h.ExecuteAction(a_object, a_actionId)))
             {
                 return;
@@ -221,7 +222,7 @@ namespace CALBEREL.GUI.Framework.Web
             dynamic info = DisplayInfo;
             if (DialogPath != null || info == null)
             {
-                RenderChildren(w);
+                foreach (Control control in Controls.Cast<Control>().Skip(1)) control.RenderControl(w);
                 w.Write("</div>");
                 return;
             }
@@ -249,6 +250,7 @@ namespace CALBEREL.GUI.Framework.Web
             a_node.Visit(collector, null);
             w.Write("<table class=\"grid\"><thead><tr><th></th>");
             if (a_info.ShowImageColumn) w.Write("<th></th>");
+            columns = columns.Where(c => !FRWListView.FixedColumns.Contains(c.Header)).ToList();
             foreach (FRWResourceDetailColumn column in columns)
             {
                 w.Write("<th class=\"" + column.CssKey + "\">" + HttpUtility.HtmlEncode(column.Header) + "</th>");

@@ -15,7 +15,7 @@ namespace CALBEREL.GUI.Framework.Web
     /// <summary>Marks a dialog that replaces the list while it is open.</summary>
     public interface IPerformActionModal { }
 
-    public abstract partial class CtrlPerformAction : UserControl
+    public abstract partial class CtrlPerformAction : FRWScriptManagerControl
     {
         public ActionAdapter ActionAdapter { get; private set; }
         public DetailView DetailView => DetailView.Current;

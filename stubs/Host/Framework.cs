@@ -203,5 +203,6 @@ namespace CALBEREL.GUI.Web.Common
     public interface IExtendedSearchExplorerHelper
     {
         void JumpToExtendedSearch(string a_searchType, string a_objectId);
+        void JumpToExtendedSearch(string a_objectId);
     }
 }

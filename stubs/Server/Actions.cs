@@ -20,11 +20,9 @@ namespace CALBEREL.Atlas.Server
             AddAction(Config.LineContainer.Type, ActionID.ActionIdLineNew, "New line");
             AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteResources, "Delete selected lines");
             AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteAll, "Delete all lines");
-            AddAction(CTI.Log.LogContainer.Type, "CTILog.Container.ActionGeneralSettings", "General settings");
-            AddAction(CTI.Satellite.Satellite.ContainerType, "Satellite.Container.ActionIdNew", "New satellite");
-            AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdDeleteMultiple", "Delete selected devices");
-            AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdLockMultiple", "Lock selected devices");
-            AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdUnlockMultiple", "Unlock selected devices");
+            RegisterCtiLogActions();
+            RegisterSatelliteActions();
+            RegisterMobileDeviceActions();
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdNew", "New call center group");
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdDeleteMultiple", "Delete selected groups");
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings");
@@ -59,6 +57,8 @@ namespace CALBEREL.Atlas.Server
                         InternalCnoLength = p.m_lenInternalNumber,
                         StripTrkAccessCodeIncAndOut = p.m_incomingEleminateOfficePreDialNumber && p.m_outcomingEleminateOfficePreDialNumber,
                     };
+                case CFGPBXData d when a_object.ObjectType == CTI.Log.LogPBX.Type:
+                    return Instance.CtiLogData(a_object);
                 default:
                     return a_object.Data;
             }

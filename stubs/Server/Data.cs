@@ -61,21 +61,6 @@ namespace CALBEREL.Atlas.ExtensionMethods.String
     }
 }
 
-namespace CALBEREL.Atlas.Config
-{
-    public partial class CFGSatellite
-    {
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public string Host { get; set; }
-        public int Port { get; set; }
-        public string Type { get; set; }
-        public string StateName { get; set; }
-        public string StateImage { get; set; }
-        public string StateDescription { get; set; }
-    }
-}
-
 namespace CALBEREL.Atlas.Visualization.Config
 {
     public partial class CFGBaseDirectoryObjectWithDCObjectInfo
@@ -170,7 +155,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
 
     public partial class CFGMobileControlDevice
     {
-        public enum States { Unknown, Active, Expired, Inactive, Locked, WaitingForActivation }
+        public enum States { PartnerAppUnknown, Active, Expired, Inactive, Locked, WaitingForActivation }
         public States State { get; set; }
         public string TAN { get; set; } = string.Empty;
         public string Info { get; set; } = string.Empty;

@@ -49,9 +49,9 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
             if (IsPostBack)
             {
                 ctrlHeader.Title = ResX.Ids_CtiLogDialogTitle(parameters.Name);
-                // The folder is shown with the server's separator and "..." to mark the location
-                // where the logs are kept below it.
-                LiteralPBXLogFolder.Text = parameters.PBXLogFolder + new ConfigurationBase.ResourceExplorer(Page).GetDirectorySeparatorChar() + "...";
+                // The folder is shown with a trailing "\..." to mark the location where the logs
+                // are kept below it.
+                LiteralPBXLogFolder.Text = parameters.PBXLogFolder + "\\...";
                 ActionAdapter.BindData();
             }
         }

@@ -243,8 +243,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
          LabelLastDeviceNetwork.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceNetwork;
          LabelLastDeviceReceived_Sent_Total.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceReceived_Sent_Total;
          LabelLastDeviceSessionTime.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceSessionTime;
-         // InitializeCtrl runs first and may have set the label with the SIM prefix.
-         if (string.IsNullOrEmpty(LabelLastDeviceSIM.Text)) LabelLastDeviceSIM.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceSIM;
+         LabelLastDeviceSIM.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceSIM;
          LabelLastDeviceStart.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelLastDeviceStart;
          LabelStatReceived_Sent_Total.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelStatReceived_Sent_Total;
          LabelStatSessionCountDays.Text = ResX.Ids_CtrlMobileControlDeviceDetails_LabelStatSessionCountDays;

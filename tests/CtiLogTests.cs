@@ -43,7 +43,7 @@ namespace Tests
             browser.SelectNode("CTI logs");
             browser.RunAction("Change log mode", "PBX Hamburg");
             Assert.Equal("CTI log 'PBX Hamburg'", browser.Page.QuerySelector("#detail h1").TextContent);
-            Assert.EndsWith(Path.DirectorySeparatorChar + "...", browser.Page.QuerySelector("#detail fieldset td:nth-child(2)").TextContent);
+            Assert.EndsWith("\\...", browser.Page.QuerySelector("#detail fieldset td:nth-child(2)").TextContent);
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [browser.Page.QuerySelector("select[id$=DropDownListLogMode]").GetAttribute("name")] = "Debug" });
             Assert.Equal("The settings have been saved.", browser.Message);
             Assert.Equal("Debug", Cells(browser, "PBX Hamburg")[1]);

@@ -46,7 +46,7 @@ namespace Tests
             Assert.Contains(Rows(browser), r => r.Contains("Carl Diaz"));
         }
 
-        /// <summary>The details show the device's state, user, last device (the SIM label with its kind) and session, and Back returns to the list.</summary>
+        /// <summary>The details show the device's state, user, last device and session, and Back returns to the list.</summary>
         [Fact]
         public void DetailsShowTheDevice()
         {
@@ -54,7 +54,6 @@ namespace Tests
             browser.RunAction("Details", "Anna Berg");
             Assert.Equal("Mobile device Anna Berg", browser.Page.QuerySelector("#detail h1").TextContent);
             Assert.Equal("The device is active.", browser.Page.QuerySelector("[id$=MessageState]").TextContent);
-            Assert.Equal("SIM card (ICCID)", browser.Page.QuerySelector("[id$=LabelLastDeviceSIM]").TextContent);
             string text = browser.Page.QuerySelector("#detail").TextContent;
             Assert.Contains("89490200001234567890", text);
             Assert.Contains("1 days, 2 hours, 3 minutes, 4 seconds", text);

@@ -27,7 +27,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 		protected override string GetActionID() { return "Conferencing.Settings.ActionConferencingDiagnostic "; }
 
 		protected override void InitializeCtrl() {
-			base.CtrlDetailHeader.HelpTopicId = 78;
+			CtrlDetailHeader.HelpTopicId = 78;
 			var param = (CFGLineDiagnosticParam)ActionAdapter.GetParam();
 
 			ActionAdapter.AddParamMapping(new FRWParamMapping("StatusDescription", new FRWMappingTextBox(TextBoxStatus), new FRWMappingLabel(LabelStatus)));

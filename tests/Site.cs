@@ -90,8 +90,12 @@ namespace Tests
             foreach (IElement input in Page.QuerySelectorAll("form input[name]"))
             {
                 string type = input.GetAttribute("type") ?? "text";
-                if (type == "submit" || (type == "checkbox" && !input.HasAttribute("checked"))) continue;
-                fields.Add(new(input.GetAttribute("name"), input.GetAttribute("value") ?? string.Empty));
+                if (type == "submit" || ((type == "checkbox" || type == "radio") && !input.HasAttribute("checked"))) continue;
+                fields.Add(new(input.GetAttribute("name"), input.GetAttribute("value") ?? (type == "checkbox" ? "on" : string.Empty)));
+            }
+            foreach (IElement select in Page.QuerySelectorAll("form select[name]"))
+            {
+                fields.Add(new(select.GetAttribute("name"), (select.QuerySelector("option[selected]") ?? select.QuerySelector("option"))?.GetAttribute("value") ?? string.Empty));
             }
             fields.RemoveAll(f => a_values.ContainsKey(f.Key));
             fields.AddRange(a_values.Where(v => v.Value != null));

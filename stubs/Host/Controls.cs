@@ -9,11 +9,12 @@ using CALBEREL.Atlas.Visualization;
 
 namespace CALBEREL.GUI.Framework.Web
 {
-    /// <summary>The dialog's title bar: title, description, object info and the save and close buttons.</summary>
+    /// <summary>The dialog's title bar: title, description, object info and the save, close and (for a dialog that refreshes) refresh buttons.</summary>
     public partial class CtrlDetailHeader : CompositeControl
     {
         public event EventHandler SaveDialog;
         public event EventHandler CloseDialog;
+        public event EventHandler RefreshDialog;
 
         public int HelpTopicId { get; set; }
         public string Title { get; set; }
@@ -21,19 +22,23 @@ namespace CALBEREL.GUI.Framework.Web
         public string Info { get; set; }
         public Button SaveButton { get; } = new Button { ID = "Save", Text = "Save" };
         public Button CloseButton { get; } = new Button { ID = "Close", Text = "Close" };
+        public Button RefreshButton { get; } = new Button { ID = "Refresh", Text = "Refresh" };
 
         protected override void CreateChildControls()
         {
             SaveButton.Click += (s, e) => SaveDialog?.Invoke(this, e);
             CloseButton.Click += (s, e) => CloseDialog?.Invoke(this, e);
+            RefreshButton.Click += (s, e) => RefreshDialog?.Invoke(this, e);
             Controls.Add(SaveButton);
             Controls.Add(CloseButton);
+            Controls.Add(RefreshButton);
         }
 
         protected override void Render(HtmlTextWriter w)
         {
             w.Write("<div class=\"header\"><h1>" + HttpUtility.HtmlEncode(Title) + "</h1><p class=\"description\">" + HttpUtility.HtmlEncode(Description) + "</p>");
             if (!string.IsNullOrEmpty(Info)) w.Write("<p class=\"info\">" + HttpUtility.HtmlEncode(Info) + "</p>");
+            RefreshButton.Visible = RefreshDialog != null;
             RenderChildren(w);
             w.Write("</div>");
         }

@@ -126,7 +126,11 @@ namespace CALBEREL.GUI.Framework.Web
             NodeId = a_id;
             Page.Session.Remove("DetailView.Filter");
             CloseDialog();
+            OnNodeSelected();
         }
+
+        /// <summary>Opens what a node shows in place of a list (see DetailView.Settings.cs).</summary>
+        partial void OnNodeSelected();
 
         public void ShowDialog(string a_path)
         {
@@ -143,12 +147,12 @@ namespace CALBEREL.GUI.Framework.Web
 
         public void Return()
         {
-            CloseDialog();
+            Return(true);
         }
 
         private void CloseDialog()
         {
-            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey })
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey, SubDialogsKey })
             {
                 Page.Session.Remove(key);
             }
@@ -221,7 +225,7 @@ namespace CALBEREL.GUI.Framework.Web
             dynamic info = DisplayInfo;
             if (DialogPath != null || info == null)
             {
-                RenderChildren(w);
+                foreach (Control control in Controls.Cast<Control>().Skip(1)) control.RenderControl(w);
                 w.Write("</div>");
                 return;
             }

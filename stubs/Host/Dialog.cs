@@ -93,6 +93,7 @@ namespace CALBEREL.GUI.Framework.Web
                 mapping.Control.SetValue(field.GetValue(param));
                 mapping.Label?.SetText(Caption(field));
             }
+            (m_owner as CtrlPerformAction)?.OnAfterAutoDataBind();
         }
 
         /// <summary>The field's name as the server describes it.</summary>
@@ -161,8 +162,8 @@ namespace CALBEREL.GUI.Framework.Web
     {
         private readonly CheckBox m_checkBox;
         public FRWMappingCheckBox(CheckBox a_checkBox) { m_checkBox = a_checkBox; }
-        public override void SetValue(object a_value) => m_checkBox.Checked = (bool)a_value;
-        public override object GetValue(Type a_type) => m_checkBox.Checked;
+        public override void SetValue(object a_value) => m_checkBox.Checked = (bool)a_value != m_inverted;
+        public override object GetValue(Type a_type) => m_checkBox.Checked != m_inverted;
     }
 
     public partial class FRWMappingLabel

@@ -24,6 +24,8 @@ namespace CALBEREL.GUI.Framework.Web
             Controls.Add(form);
             Controls.Add(new LiteralControl("</body></html>"));
             m_detailView = new DetailView();
+            // The module's UpdatePanels need a ScriptManager; without partial rendering they post the whole page.
+            form.Controls.Add(new ScriptManager { ID = "ScriptManager", EnablePartialRendering = false });
             form.Controls.Add(new Tree { DetailView = m_detailView });
             form.Controls.Add(m_detailView);
             base.OnInit(e);

@@ -28,6 +28,7 @@ namespace CALBEREL.Atlas.Server
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdNew", "New call center group");
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdDeleteMultiple", "Delete selected groups");
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings");
+            RegisterSettingsActions();
         }
 
         private static DataSet NewExtendedSettings()

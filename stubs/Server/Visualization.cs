@@ -40,7 +40,8 @@ namespace CALBEREL.Atlas.Visualization
 
     public static partial class ATVisualServices
     {
-        public enum EnActionResult { EnActionResultOk, EnActionResultFailed }
+        /// <summary>ActionExecuted and Succeeded are names of the success that some callers use.</summary>
+        public enum EnActionResult { EnActionResultOk, EnActionResultFailed, ActionExecuted = EnActionResultOk, Succeeded = EnActionResultOk }
     }
 
     public interface IATVisualActionResult

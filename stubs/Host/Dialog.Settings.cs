@@ -1,0 +1,162 @@
+// Stand-in for the host web GUI: what the settings pages call of the dialog machinery: result
+// messages, script and web service references, the mappings of list, radio button and password
+// controls, the password box, and the client connector that runs an action by object type.
+using System;
+using System.Collections;
+using System.IO;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using CALBEREL.Atlas.Server;
+using CALBEREL.Atlas.Visualization;
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    public abstract partial class CtrlPerformAction
+    {
+        /// <summary>The ID of the page's ScriptManager (the start page has one of that ID).</summary>
+        public string ScriptManagerId { get; set; }
+
+        /// <summary>Called after the ActionAdapter bound the param to the controls.</summary>
+        protected virtual void AfterAutoDataBind() { }
+
+        internal void OnAfterAutoDataBind() => AfterAutoDataBind();
+
+        /// <summary>Shows the text on success (if any) and calls back; shows the server's message on failure.</summary>
+        protected void EvalActionResult(IATVisualActionResult a_result, string a_message, Action a_onSuccess = null)
+        {
+            new FRWActionUtilServiceWeb(Page).EvalActionResult(a_result, a_message, a_onSuccess);
+        }
+
+        protected void ShowError(string a_text)
+        {
+            DetailView.ShowMessage(a_text, Message.MessageTypes.Error);
+        }
+
+        /// <summary>Adds the host's client script of that name to the page (the host's scripts stand in the Stubs assembly); an unknown one adds nothing.</summary>
+        protected void AddScriptReference(string a_resource, string a_assembly)
+        {
+            Stream stream = typeof(CtrlPerformAction).Assembly.GetManifestResourceStream(a_resource);
+            if (stream == null) return;
+            using (var reader = new StreamReader(stream))
+            {
+                Page.ClientScript.RegisterClientScriptBlock(typeof(CtrlPerformAction), a_resource, reader.ReadToEnd(), true);
+            }
+        }
+
+        /// <summary>The host's web services are not part of the stand-in: the pages work without them.</summary>
+        protected void AddWebserviceReference(string a_url) { }
+    }
+
+    public partial class ActionAdapter
+    {
+        /// <summary>The param; with a_reload fetched anew from the server.</summary>
+        public object GetParam(bool a_reload)
+        {
+            if (a_reload) m_owner.Page.Session.Remove(ParamKey);
+            return GetParam();
+        }
+    }
+
+    public partial class FRWParamMapping
+    {
+        public FRWParamMapping(string a_field, FRWMapping a_control) : this(a_field, a_control, null) { }
+    }
+
+    public partial class FRWMappingCheckBox
+    {
+        private readonly bool m_inverted;
+
+        /// <summary>With a_inverted the box is ticked when the field is false.</summary>
+        public FRWMappingCheckBox(CheckBox a_checkBox, bool a_inverted) : this(a_checkBox) { m_inverted = a_inverted; }
+    }
+
+    public partial class FRWMappingRadioButton : FRWMapping
+    {
+        private readonly RadioButton m_radioButton;
+        public FRWMappingRadioButton(RadioButton a_radioButton) { m_radioButton = a_radioButton; }
+        public override void SetValue(object a_value) => m_radioButton.Checked = (bool)a_value;
+        public override object GetValue(Type a_type) => m_radioButton.Checked;
+    }
+
+    public partial class FRWMappingPasswordTextBox : FRWMapping
+    {
+        private readonly PasswordTextBox m_textBox;
+        public FRWMappingPasswordTextBox(PasswordTextBox a_textBox) { m_textBox = a_textBox; }
+        public override void SetValue(object a_value) => m_textBox.Text = Convert.ToString(a_value);
+        public override object GetValue(Type a_type) => m_textBox.Text;
+    }
+
+    /// <summary>A list control whose items come from a dictionary (value to text); the field holds the selected value.</summary>
+    public partial class FRWMappingListControl : FRWMapping
+    {
+        private readonly ListControl m_listControl;
+
+        public FRWMappingListControl(ListControl a_listControl, IDictionary a_items, bool a_addEmptyItem)
+        {
+            m_listControl = a_listControl;
+            m_listControl.Items.Clear();
+            if (a_addEmptyItem) m_listControl.Items.Add(string.Empty);
+            foreach (DictionaryEntry item in a_items)
+            {
+                m_listControl.Items.Add(new ListItem(Convert.ToString(item.Value), Convert.ToString(item.Key)));
+            }
+        }
+
+        public override void SetValue(object a_value)
+        {
+            m_listControl.ClearSelection();
+            ListItem item = m_listControl.Items.FindByValue(Convert.ToString(a_value));
+            if (item != null) item.Selected = true;
+        }
+
+        public override object GetValue(Type a_type) => Convert.ChangeType(m_listControl.SelectedValue, a_type);
+    }
+
+    /// <summary>A password box that can show the stored password.</summary>
+    public partial class PasswordTextBox : TextBox
+    {
+        public PasswordTextBox() { TextMode = TextBoxMode.Password; }
+        public bool DisplayExistingPassword { get; set; }
+        public int RequiredPasswordComplexity { get; set; }
+        public string ComponentID => ClientID;
+
+        protected override void AddAttributesToRender(HtmlTextWriter a_writer)
+        {
+            base.AddAttributesToRender(a_writer);
+            if (DisplayExistingPassword) a_writer.AddAttribute(HtmlTextWriterAttribute.Value, Text);
+        }
+    }
+
+    public partial class PushButtonBarButton
+    {
+        /// <summary>The id of the button in the browser.</summary>
+        public string ComponentID => ClientID;
+    }
+
+    /// <summary>The connection to the server for actions outside the tree's objects.</summary>
+    public partial class FRWClientConnector
+    {
+        public static FRWClientConnector Instance { get; } = new FRWClientConnector();
+        public FRWActionManager ActionManager { get; } = new FRWActionManager();
+    }
+
+    public partial class FRWActionManager
+    {
+        /// <summary>Runs the action of the server's action manager on the object (or, for system objects, the object type).</summary>
+        public IATVisualActionResult ExecuteAction(string a_module, string a_actionManager, string a_parentId, string a_objectId, string a_objectType, string a_actionId, object a_param)
+        {
+            return ATServer.Instance.ExecuteAction(a_objectType, a_objectId, a_actionId, a_param);
+        }
+    }
+}
+
+namespace CALBEREL.GUI.Framework.Web.ExtensionMethods
+{
+    public static partial class TextBoxExtensions
+    {
+        public static void SetEnabled(this TextBox a_textBox, bool a_enabled)
+        {
+            a_textBox.Enabled = a_enabled;
+        }
+    }
+}

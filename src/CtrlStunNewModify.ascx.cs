@@ -7,7 +7,6 @@ using CALBEREL.Atlas.Visualization;
 using CALBEREL.Atlas.Visualization.Config;
 using CALBEREL.Atlas.Visualization.Config.Telephony;
 using CALBEREL.GUI.Framework.Web;
-using UCC.Service.CltImplementation.Shared;
 using CALBEREL.GUI.Web.ConfigurationBase;
 
 namespace CALBEREL.GUI.Web.ConfigurationTelephony
@@ -64,7 +63,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         int port = TextBoxPort.Text == string.Empty ? 0 : Convert.ToInt32(TextBoxPort.Text);
         // Only a row that is both new and has no Guid yet is appended; anything else updates the
         // matching entries in StunServers in place.
-        if (Parameters.SelectedStunServer.RowStatus == (int)CltDbRowStatus.RowNew && Parameters.SelectedStunServer.Guid == ATGuid.Empty)
+        if (Parameters.SelectedStunServer.RowStatus == (int)eRowStatuses.New && Parameters.SelectedStunServer.Guid == ATGuid.Empty)
           Parameters.StunServers.Add(CreateEntity());
         else
         {
@@ -91,7 +90,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
     {
       int port = TextBoxPort.Text == string.Empty ? 0 : Convert.ToInt32(TextBoxPort.Text);
       // CreateEntity is only reached for new rows, so a fresh Guid is always assigned here.
-      var entity = new CFGStunTurnServer(ATGuid.NewGuid(), StunTurnType.Stun)
+      var entity = new CFGStunTurnServer(ATGuid.NewGuid(), StunTurnType.StunServer)
                 {Name = TextBoxName.Text, Uri = TextBoxIP.Text, Port = port, IsActive = CheckBoxIsActive.Checked, RowStatus = Parameters.SelectedStunServer.RowStatus, Remarks = TextBoxRemarks.Text};
       return entity;
     }
@@ -101,7 +100,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       try
       {
         string ipAddr = TextBoxIP.Text;
-        if (!CFGStunTurnServer.IsUriValid(ipAddr, StunTurnType.Stun))
+        if (!CFGStunTurnServer.IsUriValid(ipAddr, StunTurnType.StunServer))
         {
           ShowError(ResX.Ids_InvalidSTUNServerAddress);
           return false;
@@ -121,7 +120,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       try
       {
         string ipAddr = TextBoxIP.Text;
-        if (!string.IsNullOrEmpty(ipAddr) && !CFGStunTurnServer.IsUriValid(ipAddr, StunTurnType.Stun))
+        if (!string.IsNullOrEmpty(ipAddr) && !CFGStunTurnServer.IsUriValid(ipAddr, StunTurnType.StunServer))
         {
           ShowError(ResX.Ids_InvalidSTUNServerAddress);
           return false;

@@ -10,7 +10,6 @@ using CALBEREL.Atlas.Visualization.Config.Telephony;
 using CALBEREL.GUI.Framework.Web;
 using CALBEREL.Telephony.Media;
 using Telerik.Web.UI;
-using UCC.Service.CltImplementation.Shared;
 using CALBEREL.GUI.Web.ConfigurationBase;
 
 
@@ -43,7 +42,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       if (Parameters.SelectedTurnServer == null)
       {
         // A new TURN entry starts with an empty Guid, which Save uses to tell new from existing.
-        Parameters.SelectedTurnServer = new CFGStunTurnServer(ATGuid.Empty, StunTurnType.Turn);
+        Parameters.SelectedTurnServer = new CFGStunTurnServer(ATGuid.Empty, StunTurnType.TurnServer);
       }
       FillProviderList();
       TextBoxName.Text = Parameters.SelectedTurnServer.Name;
@@ -85,7 +84,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         CFGStunTurnServer entity = CreateEntity();
         // Only a row that is both new and has no Guid yet is appended; anything else updates the
         // matching entries in TurnServers in place.
-        if (Parameters.SelectedTurnServer.RowStatus == (int) CltDbRowStatus.RowNew &&
+        if (Parameters.SelectedTurnServer.RowStatus == (int)eRowStatuses.New &&
             Parameters.SelectedTurnServer.Guid == ATGuid.Empty)
           Parameters.TurnServers.Add(entity);
         else
@@ -133,7 +132,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         };
       // Only non-Xirsys providers carry a port; for Xirsys the port keeps whatever the constructor
       // gives it. An empty port box is stored as 0.
-      if (entity.ProviderType.StunTurnType != StunTurnType.Xirsys)
+      if (entity.ProviderType.StunTurnType != StunTurnType.XirsysTurnServer)
       {
         entity.Port = string.IsNullOrEmpty(TextBoxTurnProviderPort.Text) ? 0 : Convert.ToInt32(TextBoxTurnProviderPort.Text);
       }
@@ -152,12 +151,12 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 
         // Each provider type has its own required fields; a type that is neither Xirsys nor Turn
         // passes with only a name.
-        if (StunTurnProviderType.FromDisplayName(DropDownListProviders.SelectedValue).StunTurnType == StunTurnType.Xirsys)
+        if (StunTurnProviderType.FromDisplayName(DropDownListProviders.SelectedValue).StunTurnType == StunTurnType.XirsysTurnServer)
         {
           return XirsysValidation();
         }
 
-        if (StunTurnProviderType.FromDisplayName(DropDownListProviders.SelectedValue).StunTurnType ==  StunTurnType.Turn)
+        if (StunTurnProviderType.FromDisplayName(DropDownListProviders.SelectedValue).StunTurnType ==  StunTurnType.TurnServer)
         {
           return TurnValidation();
         }
@@ -203,8 +202,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       {
         // The address is accepted either with the "turn:" scheme added or as typed, so users may
         // enter it with or without the prefix.
-        if(!CFGStunTurnServer.IsUriValid("turn:" + TextBoxTurnProviderAddress.Text, StunTurnType.Turn) &&
-           !CFGStunTurnServer.IsUriValid(TextBoxTurnProviderAddress.Text, StunTurnType.Turn)) 
+        if(!CFGStunTurnServer.IsUriValid("turn:" + TextBoxTurnProviderAddress.Text, StunTurnType.TurnServer) &&
+           !CFGStunTurnServer.IsUriValid(TextBoxTurnProviderAddress.Text, StunTurnType.TurnServer)) 
         {
           ShowError(ResX.Ids_Err_InvalidVarConfigValue(TextBoxTurnProviderAddress.Text, ResX.Ids_LabelTurnProviderAddress));
           return false;
@@ -289,8 +288,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       // StunTurnProviderType.FromDisplayName.
       m_providerList = new List<KeyValuePair<string, string>>
       {
-        new KeyValuePair<string, string>(StunTurnProviderType.GetNameOfProvider(StunTurnType.Xirsys), StunTurnProviderType.GetNameOfProvider(StunTurnType.Xirsys)),
-        new KeyValuePair<string, string>(StunTurnProviderType.GetNameOfProvider(StunTurnType.Turn), StunTurnProviderType.GetNameOfProvider(StunTurnType.Turn))
+        new KeyValuePair<string, string>(StunTurnProviderType.GetNameOfProvider(StunTurnType.XirsysTurnServer), StunTurnProviderType.GetNameOfProvider(StunTurnType.XirsysTurnServer)),
+        new KeyValuePair<string, string>(StunTurnProviderType.GetNameOfProvider(StunTurnType.TurnServer), StunTurnProviderType.GetNameOfProvider(StunTurnType.TurnServer))
       };
       DropDownListProviders.DataSource = m_providerList;
       DropDownListProviders.DataValueField = "Key";
@@ -322,7 +321,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       // Both fieldsets are hidden first, then exactly one is shown; an unknown or null provider
       // falls to the plain TURN fieldset.
       FieldSetXirsys.Visible = FieldSetTern.Visible = false;
-      if (StunTurnProviderType.FromDisplayName(DropDownListProviders.SelectedValue)?.StunTurnType == StunTurnType.Xirsys)
+      if (StunTurnProviderType.FromDisplayName(DropDownListProviders.SelectedValue)?.StunTurnType == StunTurnType.XirsysTurnServer)
       {
         FieldSetXirsys.Visible = true;
       }

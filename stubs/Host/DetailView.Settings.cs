@@ -17,6 +17,7 @@ namespace CALBEREL.GUI.Framework.Web
             [ATServer.CTISettingsType] = "~/WebConfigurationTelephony/CtrlGeneralSettings.ascx",
             [ATServer.TSPSettingsType] = "~/WebConfigurationTelephony/CtrlTSPSettings.ascx",
             [ATServer.ConferencingSettingsType] = "~/WebConfigurationTelephony/CtrlConferencingSettings.ascx",
+            [ATServer.NetworkSettingsType] = "~/WebConfigurationTelephony/CtrlNetworkSettings.ascx",
         };
 
         /// <summary>The detail view the control sits in.</summary>
@@ -38,11 +39,12 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>Opens the dialog over the open one; without an action id it works on the open dialog's action and param.</summary>
         public void ShowSubDialog(string a_path, string a_actionId, object a_objectInfo, bool a_modal)
         {
-            SubDialogs.Push(new[] { DialogPath, DialogActionId, DialogObjectId, Page.Session[ActionAdapter.ParamKey] });
+            string actionId = (FindControl("Dialog") as CtrlPerformAction)?.ActionAdapter.ActionId ?? DialogActionId;
+            SubDialogs.Push(new[] { DialogPath, actionId, DialogObjectId, Page.Session[ActionAdapter.ParamKey] });
             Page.Session["DetailView.Dialog"] = a_path;
+            Page.Session["DetailView.ActionId"] = a_actionId ?? actionId;
             if (a_actionId != null)
             {
-                Page.Session["DetailView.ActionId"] = a_actionId;
                 Page.Session.Remove(ActionAdapter.ParamKey);
             }
             m_rebuild = true;

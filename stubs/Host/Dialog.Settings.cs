@@ -16,10 +16,14 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>The ID of the page's ScriptManager (the start page has one of that ID).</summary>
         public string ScriptManagerId { get; set; }
 
-        /// <summary>Called after the ActionAdapter bound the param to the controls.</summary>
+        /// <summary>Called after InitializeCtrl, when the dialog's controls show the param.</summary>
         protected virtual void AfterAutoDataBind() { }
 
-        internal void OnAfterAutoDataBind() => AfterAutoDataBind();
+        /// <summary>On success goes back to the list or the dialog under this one; otherwise shows the server's message and stays.</summary>
+        protected void EvalActionResultAndReturn(IATVisualActionResult a_result)
+        {
+            EvalActionResultAndReturn(a_result, null);
+        }
 
         /// <summary>Shows the text on success (if any) and calls back; shows the server's message on failure.</summary>
         protected void EvalActionResult(IATVisualActionResult a_result, string a_message, Action a_onSuccess = null)
@@ -49,6 +53,11 @@ namespace CALBEREL.GUI.Framework.Web
 
     public partial class ActionAdapter
     {
+        public object Param => GetParam();
+
+        /// <summary>The action the dialog performs.</summary>
+        internal string ActionId => m_actionId;
+
         /// <summary>The param; with a_reload fetched anew from the server.</summary>
         public object GetParam(bool a_reload)
         {

@@ -30,6 +30,7 @@ namespace CALBEREL.GUI.Framework.Web
             base.OnInit(e);
             ActionAdapter = new ActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
             InitializeCtrl();
+            AfterAutoDataBind();
         }
 
         /// <summary>On success shows the text and goes back to the list; otherwise shows the server's message and stays.</summary>
@@ -93,7 +94,6 @@ namespace CALBEREL.GUI.Framework.Web
                 mapping.Control.SetValue(field.GetValue(param));
                 mapping.Label?.SetText(Caption(field));
             }
-            (m_owner as CtrlPerformAction)?.OnAfterAutoDataBind();
         }
 
         /// <summary>The field's name as the server describes it.</summary>

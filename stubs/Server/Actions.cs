@@ -29,6 +29,7 @@ namespace CALBEREL.Atlas.Server
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdDeleteMultiple", "Delete selected groups");
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings");
             RegisterSettingsActions();
+            RegisterNetworkActions();
         }
 
         private static DataSet NewExtendedSettings()

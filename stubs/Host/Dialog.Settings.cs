@@ -3,6 +3,7 @@
 // controls, the password box, and the client connector that runs an action by object type.
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using System.IO;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -121,9 +122,11 @@ namespace CALBEREL.GUI.Framework.Web
         public override object GetValue(Type a_type) => Convert.ChangeType(m_listControl.SelectedValue, a_type);
     }
 
-    /// <summary>A password box that can show the stored password.</summary>
+    /// <summary>A password box; with DisplayExistingPassword a stored password shows as a mask, and the mask posted back leaves it unchanged.</summary>
     public partial class PasswordTextBox : TextBox
     {
+        private const string Mask = "***************";
+
         public PasswordTextBox() { TextMode = TextBoxMode.Password; }
         public bool DisplayExistingPassword { get; set; }
         public int RequiredPasswordComplexity { get; set; }
@@ -132,7 +135,12 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void AddAttributesToRender(HtmlTextWriter a_writer)
         {
             base.AddAttributesToRender(a_writer);
-            if (DisplayExistingPassword) a_writer.AddAttribute(HtmlTextWriterAttribute.Value, Text);
+            if (DisplayExistingPassword && Text.Length > 0) a_writer.AddAttribute(HtmlTextWriterAttribute.Value, Mask);
+        }
+
+        protected override bool LoadPostData(string a_postDataKey, NameValueCollection a_postCollection)
+        {
+            return a_postCollection[a_postDataKey] != Mask && base.LoadPostData(a_postDataKey, a_postCollection);
         }
     }
 

@@ -78,7 +78,7 @@ namespace CALBEREL.Atlas.Server
             {
                 return ATActionResult.Failed("The account '" + param.AccountName + "' does not exist.");
             }
-            param.Password = GetSettings(Find("00000000-0000-0000-0001-000000000282"), () => new CFGTSPSettings()).Password;
+            param.Password = GetSettings(m_objects.First(o => o.ObjectType == TSPSettingsType), () => new CFGTSPSettings()).Password;
             return new ATActionResult { Result = ATVisualServices.EnActionResult.ActionExecuted, Param = param };
         }
 

@@ -53,31 +53,6 @@ namespace CALBEREL.GUI.Framework.Web
     }
 
     /// <summary>Fills a list control with the items of a list and maps the selected value.</summary>
-    public partial class FRWMappingListControl : FRWMapping
-    {
-        private readonly ListControl m_listControl;
-
-        public FRWMappingListControl(ListControl a_listControl, IEnumerable a_items, bool a_addEmptyItem)
-        {
-            m_listControl = a_listControl;
-            m_listControl.Items.Clear();
-            if (a_addEmptyItem) m_listControl.Items.Add(string.Empty);
-            foreach (object item in a_items)
-            {
-                m_listControl.Items.Add(item as ListItem ?? new ListItem(Convert.ToString(item)));
-            }
-        }
-
-        /// <summary>Selects the item of the value; a value the list does not hold selects none.</summary>
-        public override void SetValue(object a_value)
-        {
-            m_listControl.ClearSelection();
-            ListItem item = m_listControl.Items.FindByValue(Convert.ToString(a_value));
-            if (item != null) item.Selected = true;
-        }
-
-        public override object GetValue(Type a_type) => Convert.ChangeType(m_listControl.SelectedValue, a_type);
-    }
 }
 
 namespace CALBEREL.GUI.Web.ConfigurationBase

@@ -126,7 +126,11 @@ namespace CALBEREL.GUI.Framework.Web
             NodeId = a_id;
             Page.Session.Remove("DetailView.Filter");
             CloseDialog();
+            OnNodeSelected();
         }
+
+        /// <summary>Opens what a node shows in place of a list (see DetailView.Settings.cs).</summary>
+        partial void OnNodeSelected();
 
         public void ShowDialog(string a_path)
         {
@@ -143,12 +147,12 @@ namespace CALBEREL.GUI.Framework.Web
 
         public void Return()
         {
-            CloseDialog();
+            Return(true);
         }
 
         private void CloseDialog()
         {
-            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey })
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey, SubDialogsKey })
             {
                 Page.Session.Remove(key);
             }

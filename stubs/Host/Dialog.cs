@@ -30,6 +30,7 @@ namespace CALBEREL.GUI.Framework.Web
             base.OnInit(e);
             ActionAdapter = new ActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
             InitializeCtrl();
+            AfterAutoDataBind();
         }
 
         /// <summary>On success shows the text and goes back to the list; otherwise shows the server's message and stays.</summary>
@@ -161,8 +162,8 @@ namespace CALBEREL.GUI.Framework.Web
     {
         private readonly CheckBox m_checkBox;
         public FRWMappingCheckBox(CheckBox a_checkBox) { m_checkBox = a_checkBox; }
-        public override void SetValue(object a_value) => m_checkBox.Checked = (bool)a_value;
-        public override object GetValue(Type a_type) => m_checkBox.Checked;
+        public override void SetValue(object a_value) => m_checkBox.Checked = (bool)a_value != m_inverted;
+        public override object GetValue(Type a_type) => m_checkBox.Checked != m_inverted;
     }
 
     public partial class FRWMappingLabel

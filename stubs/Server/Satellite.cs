@@ -58,7 +58,7 @@ namespace CALBEREL.Atlas.Resource
 
         public string GetHelpUrl(int a_topicId, string a_twoLetterLanguage, GUI.Framework.Web.Services.HelpServices a_kind)
         {
-            return "~/help/" + a_twoLetterLanguage + "/" + a_kind + "/" + a_topicId + ".htm";
+            return System.Web.VirtualPathUtility.ToAbsolute("~/help/") + a_twoLetterLanguage + "/" + a_kind + "/" + a_topicId + ".htm";
         }
     }
 }

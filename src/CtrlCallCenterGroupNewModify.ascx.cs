@@ -710,6 +710,9 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 					param.QueueDefaultValues.MaxMissedCalls.ToString(), //MaxMissedCalls
 					param.QueueDefaultValues.ForwardingOutsideBusinessActive.ToString(), //ForwardingOutsideBusinessActive
 					param.QueueDefaultValues.ForwardingInsideBusinessActive.ToString(), //ForwardingInsideBusinessActive
+					String.Empty, //Name
+					true.ToString(), //ContainerUserAsAgent
+					String.Empty, //NotificationRecipients
 				},
 				true
 			);
@@ -718,13 +721,13 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 			// German users get the DE default sounds. Every other language gets the EN sounds.
 			string culture = CALBEREL.GUI.Framework.Web.Services.UserLanguage.UserTwoLetterISOLanguageName;
 
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundExitDE.ToString() : param.QueueDefaultValues.SoundExitEN.ToString(), ATCallCenterSoundUsage.QueueExit.ToString() }, true);
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundFallbackDE.ToString() : param.QueueDefaultValues.SoundFallbackEN.ToString(), ATCallCenterSoundUsage.QueueFallback.ToString() }, true);
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundGreetingDE.ToString() : param.QueueDefaultValues.SoundGreetingEN.ToString(), ATCallCenterSoundUsage.QueueGreeting.ToString() }, true);
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundInBusinessDE.ToString() : param.QueueDefaultValues.SoundInBusinessEN.ToString(), ATCallCenterSoundUsage.QueueInBusiness.ToString() }, true);
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundWaitingDE.ToString() : param.QueueDefaultValues.SoundWaitingEN.ToString(), ATCallCenterSoundUsage.QueueWaiting.ToString() }, true);
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundForwardingDE.ToString() : param.QueueDefaultValues.SoundForwardingEN.ToString(), ATCallCenterSoundUsage.QueueForwarding.ToString() }, true);
-			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundRecordingDE.ToString() : param.QueueDefaultValues.SoundRecordingEN.ToString(), ATCallCenterSoundUsage.QueueAnnouncementRecording.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundExitDE.ToString() : param.QueueDefaultValues.SoundExitEN.ToString(), ATCallCenterSoundUsage.Exit.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundFallbackDE.ToString() : param.QueueDefaultValues.SoundFallbackEN.ToString(), ATCallCenterSoundUsage.Fallback.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundGreetingDE.ToString() : param.QueueDefaultValues.SoundGreetingEN.ToString(), ATCallCenterSoundUsage.Greeting.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundInBusinessDE.ToString() : param.QueueDefaultValues.SoundInBusinessEN.ToString(), ATCallCenterSoundUsage.InBusinessTime.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundWaitingDE.ToString() : param.QueueDefaultValues.SoundWaitingEN.ToString(), ATCallCenterSoundUsage.Waiting.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundForwardingDE.ToString() : param.QueueDefaultValues.SoundForwardingEN.ToString(), ATCallCenterSoundUsage.Forwarding.ToString() }, true);
+			_ = param.Queues.Tables["QueueSounds"].LoadDataRow(new object[] { queueId, culture == "de" ? param.QueueDefaultValues.SoundRecordingDE.ToString() : param.QueueDefaultValues.SoundRecordingEN.ToString(), ATCallCenterSoundUsage.Recording.ToString() }, true);
 
 			// The default business hours are Monday to Friday, 08:00 to 17:00, with one row per
 			// day and its own GUID.

@@ -28,6 +28,7 @@ namespace Tests
             string root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
             var start = new ProcessStartInfo("bash", Path.Combine(root, "start.sh")) { WorkingDirectory = root, RedirectStandardOutput = true, RedirectStandardError = true };
             start.Environment["PORT"] = Port.ToString();
+            File.Copy(Path.Combine(root, "tests", "data.json"), Path.Combine(m_dataDir, "data.json"));
             start.Environment["TELEPHONY_DATA_FILE"] = Path.Combine(m_dataDir, "data.json");
             m_process = Process.Start(start);
             m_process.OutputDataReceived += (s, e) => { };
@@ -91,7 +92,7 @@ namespace Tests
             {
                 string type = input.GetAttribute("type") ?? "text";
                 if (type == "submit" || (type == "checkbox" && !input.HasAttribute("checked"))) continue;
-                fields.Add(new(input.GetAttribute("name"), input.GetAttribute("value") ?? string.Empty));
+                fields.Add(new(input.GetAttribute("name"), input.GetAttribute("value") ?? (type == "checkbox" ? "on" : string.Empty)));
             }
             fields.RemoveAll(f => a_values.ContainsKey(f.Key));
             fields.AddRange(a_values.Where(v => v.Value != null));

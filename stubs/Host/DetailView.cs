@@ -90,7 +90,7 @@ namespace CALBEREL.GUI.Framework.Web
         {
             if (DialogPath != null)
             {
-                AddControl(DialogPath, "Dialog");
+                if (!BuildSubDialog()) AddControl(DialogPath, "Dialog");
                 return;
             }
             dynamic info = DisplayInfo;
@@ -106,7 +106,7 @@ namespace CALBEREL.GUI.Framework.Web
         {
             if (!File.Exists(HttpContext.Current.Server.MapPath(a_path)))
             {
-                if (a_id == "Dialog") ShowMessage("The dialog " + a_path + " is not available.", Message.MessageTypes.Error);
+                if (a_id.EndsWith("Dialog")) ShowMessage("The dialog " + a_path + " is not available.", Message.MessageTypes.Error);
                 return null;
             }
             Control control = Page.LoadControl(a_path);
@@ -143,12 +143,12 @@ namespace CALBEREL.GUI.Framework.Web
 
         public void Return()
         {
-            CloseDialog();
+            if (!ReturnFromSubDialog()) CloseDialog();
         }
 
         private void CloseDialog()
         {
-            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey })
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", FRWActionAdapter.ParamKey, SubDialogKey, SelectionKey })
             {
                 Page.Session.Remove(key);
             }
@@ -221,7 +221,7 @@ namespace CALBEREL.GUI.Framework.Web
             dynamic info = DisplayInfo;
             if (DialogPath != null || info == null)
             {
-                RenderChildren(w);
+                foreach (Control control in Controls.Cast<Control>().Skip(1)) control.RenderControl(w);
                 w.Write("</div>");
                 return;
             }

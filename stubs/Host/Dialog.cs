@@ -17,7 +17,7 @@ namespace CALBEREL.GUI.Framework.Web
 
     public abstract partial class CtrlPerformAction : UserControl
     {
-        public ActionAdapter ActionAdapter { get; private set; }
+        public FRWActionAdapter ActionAdapter { get; private set; }
         public DetailView DetailView => DetailView.Current;
 
         /// <summary>The action the dialog performs when the handler that opened it named none.</summary>
@@ -28,7 +28,7 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            ActionAdapter = new ActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
+            ActionAdapter = new FRWActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
             InitializeCtrl();
         }
 
@@ -53,7 +53,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public partial class ActionAdapter
+    public partial class FRWActionAdapter
     {
         internal const string ParamKey = "ActionAdapter.Param";
         private readonly Control m_owner;
@@ -61,7 +61,7 @@ namespace CALBEREL.GUI.Framework.Web
         private readonly string m_objectId;
         private readonly System.Collections.Generic.List<FRWParamMapping> m_mappings = new System.Collections.Generic.List<FRWParamMapping>();
 
-        public ActionAdapter(Control a_owner, string a_actionId, string a_objectId)
+        public FRWActionAdapter(Control a_owner, string a_actionId, string a_objectId)
         {
             m_owner = a_owner;
             m_actionId = a_actionId;

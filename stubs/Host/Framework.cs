@@ -166,7 +166,7 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void Render(HtmlTextWriter a_writer)
         {
             if (string.IsNullOrEmpty(Text)) return;
-            a_writer.Write("<div id=\"" + ClientID + "\" class=\"message message-" + MessageType + "\">" + HttpUtility.HtmlEncode(Text) + "</div>");
+            a_writer.Write("<div id=\"" + ClientID + "\" class=\"message message-" + MessageType + "\">" + (IsHtml ? Text : HttpUtility.HtmlEncode(Text)) + "</div>");
         }
     }
 }

@@ -23,6 +23,7 @@ namespace CALBEREL.GUI.Framework.Web
             var form = new HtmlForm { ID = "form" };
             Controls.Add(form);
             Controls.Add(new LiteralControl("</body></html>"));
+            form.Controls.Add(new ScriptManager { ID = "ScriptManager" });
             m_detailView = new DetailView();
             form.Controls.Add(new Tree { DetailView = m_detailView });
             form.Controls.Add(m_detailView);

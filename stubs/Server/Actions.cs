@@ -25,9 +25,7 @@ namespace CALBEREL.Atlas.Server
             AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdDeleteMultiple", "Delete selected devices");
             AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdLockMultiple", "Lock selected devices");
             AddAction(CSAppConfigurationControlDevices.MobileControlDeviceContainer.Type, "MobileControlDevice.ActionIdUnlockMultiple", "Unlock selected devices");
-            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdNew", "New call center group");
-            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdDeleteMultiple", "Delete selected groups");
-            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings");
+            RegisterCallCenterActions();
         }
 
         private static DataSet NewExtendedSettings()
@@ -59,6 +57,8 @@ namespace CALBEREL.Atlas.Server
                         InternalCnoLength = p.m_lenInternalNumber,
                         StripTrkAccessCodeIncAndOut = p.m_incomingEleminateOfficePreDialNumber && p.m_outcomingEleminateOfficePreDialNumber,
                     };
+                case CFGCallCenterGroup g:
+                    return GroupObjectData(g);
                 default:
                     return a_object.Data;
             }

@@ -52,7 +52,7 @@ namespace CALBEREL.Atlas.ExtensionMethods.String
     public static partial class StringExtensions
     {
         /// <summary>Joins the texts with the separator (", " if null) and the last separator (" and " if null) before the last one.</summary>
-        public static string Concat(this IEnumerable<string> a_texts, string a_separator, string a_lastSeparator)
+        public static string Concat(this IEnumerable<string> a_texts, string a_separator = null, string a_lastSeparator = null)
         {
             var list = a_texts.ToList();
             if (list.Count < 2) return string.Join(string.Empty, list);
@@ -159,13 +159,6 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
 
         public string Name => m_name;
         public DataSet ExtendedSettings { get; set; } = new DataSet();
-    }
-
-    public partial class CFGCallCenterGroup
-    {
-        public bool IsActive { get; set; }
-        public bool IsActiveAnalytics { get; set; }
-        public int DataProtectionLevel { get; set; }
     }
 
     public partial class CFGMobileControlDevice

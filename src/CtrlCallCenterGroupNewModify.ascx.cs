@@ -588,7 +588,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 					"00000000-0000-0000-0001-000000000740",
 					"CallCenter.Group.ObjectType",
 					imageQueueItem,
-					TextBoxName.Text.Trim(),
+					dr["Name"],
 					String.IsNullOrEmpty(gateways) ? "<a href=\"#\" onclick=\"return callCenterGroupGuiController.JumpToGateway('');\">" + ResX.Ids_CtrlCallCenterGroupNewModify_LiteralNoGatewayConfigured_Text + "<span class=\"linkimage\"></span></a>" : gateways,
 					String.IsNullOrEmpty(fmcGateways) ? ResX.Ids_CtrlCallCenterGroupNewModify_LiteralUnavailable_Text : fmcGateways,
 					distributionStrategyTitle,

@@ -557,7 +557,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         { get { return ( string )Queue[ "QueueID" ]; } }
         private string QueueName
         {
-            get { return param.Name; }
+            get { return ( string )Queue[ "Name" ]; }
             set
             {
                 Queue[ "Name" ] = value.ToString();

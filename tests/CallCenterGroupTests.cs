@@ -10,19 +10,21 @@ namespace Tests
     [Collection("site")]
     public class CallCenterGroupTests
     {
-        private const string Anna = "5d0c3e0e-0000-4000-8000-000000000001";
-        private const string Ben = "5d0c3e0e-0000-4000-8000-000000000002";
+        internal const string Anna = "5d0c3e0e-0000-4000-8000-000000000001";
+        internal const string Ben = "5d0c3e0e-0000-4000-8000-000000000002";
         private readonly SiteFixture m_site;
         public CallCenterGroupTests(SiteFixture a_site) { m_site = a_site; }
 
-        private static IElement Link(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("a[id$=_" + a_id + "]");
+        internal static IElement Link(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("a[id$=_" + a_id + "]");
 
         private static string Checked(Browser a_browser, string a_name) => a_browser.Page.QuerySelector("input[name$='" + a_name + "']").GetAttribute("checked");
 
         /// <summary>Opens the new group dialog, fills name and description and adds the users through the selection dialog.</summary>
-        private Browser NewGroup(string a_name, string a_description, params string[] a_users)
+        private Browser NewGroup(string a_name, string a_description, params string[] a_users) => NewGroup(m_site, a_name, a_description, a_users);
+
+        internal static Browser NewGroup(SiteFixture a_site, string a_name, string a_description, params string[] a_users)
         {
-            var browser = new Browser(m_site);
+            var browser = new Browser(a_site);
             browser.SelectNode("Call center groups");
             browser.RunAction("New call center group");
             browser.Page.QuerySelector("input[id$=_TextBoxName]").SetAttribute("value", a_name);

@@ -362,11 +362,11 @@ namespace CALBEREL.GUI.Framework.Web
     public abstract partial class CheckedValuesControl : Control, IPostBackDataHandler
     {
         /// <summary>Ticks the entries with the posted values and no others.</summary>
-        protected abstract void SetChecked(string[] a_values);
+        protected abstract void SetChecked(string[] a_values, NameValueCollection a_postCollection);
 
         public bool LoadPostData(string a_postDataKey, NameValueCollection a_postCollection)
         {
-            SetChecked(a_postCollection.GetValues(a_postDataKey) ?? new string[0]);
+            SetChecked(a_postCollection.GetValues(a_postDataKey) ?? new string[0], a_postCollection);
             return false;
         }
 
@@ -420,7 +420,7 @@ namespace CALBEREL.GUI.Framework.Web
             foreach (DataRow row in Table?.Rows.Cast<DataRow>().ToList() ?? new List<DataRow>()) row["Selected"] = a_selected(row);
         }
 
-        protected override void SetChecked(string[] a_values) => SetSelected(r => a_values.Contains((string)r["ObjectID"]));
+        protected override void SetChecked(string[] a_values, NameValueCollection a_postCollection) => SetSelected(r => a_values.Contains((string)r["ObjectID"]));
 
         protected override void Render(HtmlTextWriter w)
         {
@@ -520,6 +520,8 @@ namespace Telerik.Web.UI
     /// <summary>A date field: posts the date as yyyy-MM-dd.</summary>
     public partial class RadDatePicker : WebControl, IPostBackDataHandler
     {
+        public event EventHandler SelectedDateChanged;
+
         public DateTime? SelectedDate { get; set; }
 
         public virtual bool LoadPostData(string a_postDataKey, NameValueCollection a_postCollection)
@@ -529,7 +531,7 @@ namespace Telerik.Web.UI
             return old != SelectedDate;
         }
 
-        public virtual void RaisePostDataChangedEvent() { }
+        public void RaisePostDataChangedEvent() => SelectedDateChanged?.Invoke(this, EventArgs.Empty);
 
         protected override void Render(HtmlTextWriter w)
         {
@@ -639,9 +641,14 @@ namespace Telerik.Web.UI
                 ItemTemplate?.InstantiateIn(item);
                 item.DataBind();
             }
+            m_boundItems = Items.ToList();
         }
 
-        protected override void SetChecked(string[] a_values) => Items.ForEach(i => i.Selected = a_values.Contains(i.Value));
+        protected override void SetChecked(string[] a_values, NameValueCollection a_postCollection)
+        {
+            RestoreOrder(a_postCollection);
+            Items.ForEach(i => i.Selected = a_values.Contains(i.Value));
+        }
 
         protected override void Render(HtmlTextWriter w)
         {
@@ -655,6 +662,7 @@ namespace Telerik.Web.UI
                 w.Write("</li>");
             }
             w.Write("</ul>");
+            RenderCommands(w);
         }
     }
 }

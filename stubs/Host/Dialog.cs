@@ -93,6 +93,7 @@ namespace CALBEREL.GUI.Framework.Web
                 mapping.Control.SetValue(field.GetValue(param));
                 mapping.Label?.SetText(Caption(field));
             }
+            AutoDataBind();
         }
 
         /// <summary>The field's name as the server describes it.</summary>

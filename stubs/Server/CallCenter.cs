@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using CALBEREL.Atlas.Config;
@@ -241,6 +242,34 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         }
     }
 
+    /// <summary>A FreeSWITCH gateway that can dial out for call-center queues, with its dial-in entries (gateway, queue).</summary>
+    public partial class CFGCallCenterGroup_FMCGateway
+    {
+        public CFGCallCenterGroup_FMCGateway(string a_guid, string a_name, bool a_enabled, List<ValueTuple<Guid, Guid>> a_dialInEntries)
+        {
+            Guid = a_guid;
+            Name = a_name;
+            Enabled = a_enabled;
+            CallCenterDialInEntries = a_dialInEntries;
+        }
+
+        public string Guid { get; }
+        public string Name { get; }
+        public bool Enabled { get; }
+        public List<ValueTuple<Guid, Guid>> CallCenterDialInEntries { get; }
+    }
+
+    /// <summary>A server-wide absence (holiday) of the call center.</summary>
+    public partial class CFGCallCenterExclusion
+    {
+        public Guid ID { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public DateTime Start { get; set; }
+        public DateTime End { get; set; }
+        public bool Annual { get; set; }
+    }
+
     /// <summary>A sound of the server's sound store.</summary>
     public partial class CFGCallCenterSound
     {
@@ -331,6 +360,62 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         [JsonIgnore]
         public Dictionary<string, string> DaysOfWeek => Enum.GetValues(typeof(ScheduleCollection.Public.ATScheduledDaysOfWeek)).Cast<object>().ToDictionary(d => d.ToString(), d => d.ToString());
 
+        [JsonIgnore]
+        public Dictionary<string, string> ForwardingTargetTypes => new Dictionary<string, string>
+        {
+            [ATCallCenterForwardingTargetType.Vmns.ToString()] = "Voicemail",
+            [ATCallCenterForwardingTargetType.DirectNumber.ToString()] = "Phone number",
+            [ATCallCenterForwardingTargetType.Queue.ToString()] = "Other queue",
+        };
+
+        /// <summary>The queues of all groups as the server has them: queue id and name.</summary>
+        [JsonIgnore] public Dictionary<string, string> AllQueues => ATServer.Instance.AllQueues();
+
+        /// <summary>The FreeSWITCH gateways that can dial out for the queues (the server has none configured).</summary>
+        [JsonIgnore] public List<CFGCallCenterGroup_FMCGateway> Gateways => new List<CFGCallCenterGroup_FMCGateway>();
+
+        /// <summary>The server-wide absences (holidays) a queue can refer to (none configured).</summary>
+        [JsonIgnore] public List<CFGCallCenterExclusion> AllExclusions => new List<CFGCallCenterExclusion>();
+
+        /// <summary>The empty id, which stands for an absence of the queue's own, and the server-wide absences.</summary>
+        [JsonIgnore]
+        public List<KeyValuePair<string, string>> AllExclusionsSorted => new[] { new KeyValuePair<string, string>(Guid.Empty.ToString(), string.Empty) }
+            .Concat(AllExclusions.OrderBy(e => e.Name).Select(e => new KeyValuePair<string, string>(e.ID.ToString(), e.Name))).ToList();
+
+        [JsonIgnore] public List<CFGCallCenterSound> ExitSounds => Sounds(ATCallCenterSoundUsage.Exit);
+        [JsonIgnore] public List<CFGCallCenterSound> FallbackSounds => Sounds(ATCallCenterSoundUsage.Fallback);
+        [JsonIgnore] public List<CFGCallCenterSound> GreetingSounds => Sounds(ATCallCenterSoundUsage.Greeting);
+        [JsonIgnore] public List<CFGCallCenterSound> InBusinessSounds => Sounds(ATCallCenterSoundUsage.InBusinessTime);
+        [JsonIgnore] public List<CFGCallCenterSound> WaitingSounds => Sounds(ATCallCenterSoundUsage.Waiting);
+        [JsonIgnore] public List<CFGCallCenterSound> ForwardingSounds => Sounds(ATCallCenterSoundUsage.Forwarding);
+        [JsonIgnore] public List<CFGCallCenterSound> RecordingSounds => Sounds(ATCallCenterSoundUsage.Recording);
+        [JsonIgnore] public List<CFGCallCenterSound> ExclusionSounds => Sounds(ATCallCenterSoundUsage.Exclusion);
+        [JsonIgnore] public List<KeyValuePair<string, string>> ExitSoundsSorted => Sorted(ExitSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> FallbackSoundsSorted => Sorted(FallbackSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> GreetingSoundsSorted => Sorted(GreetingSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> InBusinessSoundsSorted => Sorted(InBusinessSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> WaitingSoundsSorted => Sorted(WaitingSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> ForwardingSoundsSorted => Sorted(ForwardingSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> RecordingSoundsSorted => Sorted(RecordingSounds);
+        [JsonIgnore] public List<KeyValuePair<string, string>> ExclusionSoundsSorted => Sorted(ExclusionSounds);
+
+        private static List<CFGCallCenterSound> Sounds(ATCallCenterSoundUsage a_usage) => ATServer.Instance.Sounds.Where(s => s.Usage == a_usage).ToList();
+
+        private static List<KeyValuePair<string, string>> Sorted(List<CFGCallCenterSound> a_sounds) =>
+            a_sounds.OrderBy(s => s.Description).Select(s => new KeyValuePair<string, string>(s.SoundId, s.Description)).ToList();
+
+        /// <summary>A time as the queue tables store it ("HH:mm"), or null.</summary>
+        public static TimeSpan? ToTimeSpan(string a_text) =>
+            TimeSpan.TryParseExact(a_text ?? string.Empty, new[] { @"h\:mm", @"hh\:mm", @"hh\:mm\:ss" }, CultureInfo.InvariantCulture, out TimeSpan time) ? time : (TimeSpan?)null;
+
+        /// <summary>A date as the queue tables store it ("yyyy-MM-dd"), or null.</summary>
+        public static DateTime? ToDateTime(string a_text) =>
+            DateTime.TryParse(a_text ?? string.Empty, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date.Date : (DateTime?)null;
+
+        public static string ToInvariantString(TimeSpan? a_time) => a_time?.ToString(@"hh\:mm", CultureInfo.InvariantCulture) ?? string.Empty;
+
+        public static string ToInvariantString(DateTime? a_date) => a_date?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) ?? string.Empty;
+
         public ATVisualParamInfo GetParamInfo(string a_name) => new ATVisualParamInfo
         {
             VisualInfo = ATVisualServices.EnVisualInfo.Enabled,
@@ -398,6 +483,16 @@ namespace CALBEREL.Atlas.Server
                 Value = "No statistics licence is installed: the licence service grants none, so analytics data of the call center groups is not recorded.",
             });
             m_moduleActions["ActionManager.CallCenter.Music/CallCenter.Music.ActionIdGet"] = GetMusic;
+        }
+
+        /// <summary>The queues of all stored groups: queue id and name.</summary>
+        public Dictionary<string, string> AllQueues()
+        {
+            lock (s_lock)
+            {
+                return m_objects.Select(o => o.Data).OfType<CFGCallCenterGroup>().SelectMany(g => g.Queues.Tables["Queues"].Rows.Cast<DataRow>())
+                    .ToDictionary(r => (string)r["QueueID"], r => Convert.ToString(r["Name"]));
+            }
         }
 
         /// <summary>Runs an action of a module's action manager that works on no object of the tree.</summary>

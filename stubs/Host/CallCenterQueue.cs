@@ -1,0 +1,451 @@
+// Stand-in for the host web GUI: what the call-center queue editor uses of it. The draggable
+// list (rows of a data table shown through column templates, with add, delete and move buttons
+// per row, its working table kept in view state), the list box transfer and reordering, the
+// time picker, the help links, and the client-side AJAX controls, which render plain or nothing.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using CALBEREL.Atlas.Visualization;
+using CALBEREL.GUI.Framework.Web;
+using Telerik.Web.UI;
+
+namespace CALBEREL.Atlas.Visualization
+{
+    /// <summary>The result of an action that succeeded without the server.</summary>
+    public partial class ATVisualActionResultOk : IATVisualActionResult
+    {
+        public ATVisualServices.EnActionResult Result => ATVisualServices.EnActionResult.EnActionResultOk;
+        public string Message => null;
+        public object Param => null;
+    }
+}
+
+namespace CALBEREL.GUI.Web.ConfigurationBase
+{
+    public static partial class HelpTopic
+    {
+        public const int CallCenterGroups = 77;
+    }
+
+    public static partial class HelpServices
+    {
+        public const string UrlDocumentation = "documentation";
+    }
+
+    /// <summary>Where the help pages are; the stand-in host has none, so the links point to an empty anchor.</summary>
+    public partial class ATHelpLookupServices
+    {
+        public static ATHelpLookupServices Instance { get; } = new ATHelpLookupServices();
+
+        public string GetHelpUrl(int a_topic, string a_language, string a_kind) => "#help-" + a_topic;
+    }
+}
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    public partial class CtrlDetailHeader
+    {
+        /// <summary>The titles of the objects above the dialog's one, shown as its path.</summary>
+        public ArrayList HeaderHistoryDatas
+        {
+            get => new ArrayList((Info ?? string.Empty).Split(new[] { " > " }, StringSplitOptions.RemoveEmptyEntries));
+            set => Info = string.Join(" > ", value.Cast<object>());
+        }
+    }
+
+    public abstract partial class CtrlPerformAction
+    {
+        /// <summary>The host's web services are not part of the stand-in: the reference is not served.</summary>
+        protected void AddWebserviceReference(string a_virtualPath) { }
+
+        /// <summary>Runs after BindData has bound the dialog's controls to their data sources.</summary>
+        protected internal virtual void AfterAutoDataBind() { }
+    }
+
+    public partial class FRWActionAdapter
+    {
+        /// <summary>Binds the dialog's controls to the data sources it set, then lets it finish.</summary>
+        private void AutoDataBind()
+        {
+            m_owner.DataBind();
+            (m_owner as CtrlPerformAction)?.AfterAutoDataBind();
+        }
+    }
+
+    /// <summary>A button of the host's look.</summary>
+    public partial class PushButton : Button
+    {
+        public string ComponentID => ClientID;
+    }
+
+    public interface IDraggableListResolveDataAccessLayer
+    {
+        string DraggableListResolveDataAccessLayer(DraggableList a_draggableList);
+    }
+
+    /// <summary>The data access of a draggable list that shows a DataTable (or a DataSet's first table).</summary>
+    public partial class DraggableListDALDataSetOrDataTable { }
+
+    public partial class DraggableList_EventArgsInitRow : EventArgs
+    {
+        public object Row { get; set; }
+        public int RowIndex { get; set; }
+    }
+
+    public partial class DraggableList_EventArgsFixRow : EventArgs
+    {
+        public int RowIndex { get; set; }
+        public bool FixRow { get; set; }
+    }
+
+    public partial class DraggableList_EventArgsInitControls : EventArgs
+    {
+        public int RowIndex { get; set; }
+        public bool AddVisible { get; set; } = true;
+        public bool DragVisible { get; set; } = true;
+        public bool DeleteVisible { get; set; } = true;
+    }
+
+    /// <summary>
+    /// Rows of a data table shown through the column templates, each with buttons to add a row
+    /// after it, delete it or move it up. The working table is kept in view state; edits of the
+    /// row controls go into it through the page's handlers, and the rows are bound anew before
+    /// rendering.
+    /// </summary>
+    [ParseChildren(true), PersistChildren(false)]
+    public partial class DraggableList : Control, INamingContainer
+    {
+        private readonly GridView m_columns = new GridView();
+        private DataTable m_table;
+        private bool m_bind;
+
+        public event EventHandler<DraggableList_EventArgsInitRow> InitRow;
+        public event EventHandler<DraggableList_EventArgsFixRow> FixRow;
+        public event EventHandler<DraggableList_EventArgsInitControls> InitControls;
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public DataControlFieldCollection Columns => m_columns.Columns;
+
+        public object DataSource
+        {
+            get => m_table;
+            set => m_table = value as DataTable ?? (value as DataSet)?.Tables[0];
+        }
+
+        public string RefreshCause { get; set; }
+        public string DisplayEmptyInfoText { get; set; }
+        public string NoRowInfoLabelText { get; set; }
+        public string ComponentID => ClientID;
+
+        private PlaceHolder Rows => (PlaceHolder)Controls[0];
+
+        /// <summary>Raises DataBinding; the rows are bound when the list loads and again before rendering.</summary>
+        public override void DataBind()
+        {
+            OnDataBinding(EventArgs.Empty);
+            m_bind = true;
+        }
+
+        protected override void LoadViewState(object a_state)
+        {
+            base.LoadViewState(a_state);
+            if (ViewState["Table"] is DataTable table) m_table = table;
+        }
+
+        protected override object SaveViewState()
+        {
+            ViewState["Table"] = m_table;
+            return base.SaveViewState();
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            Columns.Add(new TemplateField { ItemTemplate = new CommandTemplate() });
+            Controls.Add(new PlaceHolder());
+            var add = new Button { ID = "AddRow", Text = "+" };
+            add.Click += (s, a) => AddRow(m_table.Rows.Count);
+            Controls.Add(add);
+            Controls.Add(new LoadedHook { ID = "Loaded" });
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            if (m_bind) Bind();
+            Controls.OfType<Button>().First().Visible = m_table != null && m_table.Rows.Count == 0;
+            base.OnPreRender(e);
+        }
+
+        /// <summary>
+        /// Shows the rows of the table in a new grid, so that the row controls get the same names on
+        /// each request; the grid goes into a loaded place, so that its controls load (and name
+        /// their data sources) before they are bound.
+        /// </summary>
+        private void Bind()
+        {
+            if (m_table == null) return;
+            Rows.Controls.Clear();
+            var grid = new GridView { ID = "Grid", AutoGenerateColumns = false, ShowHeaderWhenEmpty = true, CssClass = "grid", EnableViewState = false };
+            foreach (DataControlField column in Columns) grid.Columns.Add(column);
+            grid.RowCommand += Grid_RowCommand;
+            grid.RowDataBound += Grid_RowDataBound;
+            Rows.Controls.Add(grid);
+            grid.DataSource = m_table.DefaultView;
+            grid.DataBind();
+        }
+
+        /// <summary>Shows the rows as they were sent once the rows' place has loaded, so that the posted values and commands find their controls.</summary>
+        private class LoadedHook : Control
+        {
+            protected override void OnLoad(EventArgs e)
+            {
+                base.OnLoad(e);
+                ((DraggableList)Parent).Bind();
+            }
+        }
+
+        private void AddRow(int a_index)
+        {
+            DataRow row = m_table.NewRow();
+            InitRow?.Invoke(this, new DraggableList_EventArgsInitRow { Row = row, RowIndex = a_index });
+            m_table.Rows.InsertAt(row, a_index);
+            m_bind = true;
+        }
+
+        private void Grid_RowCommand(object a_sender, GridViewCommandEventArgs e)
+        {
+            int index = Convert.ToInt32(e.CommandArgument, CultureInfo.InvariantCulture);
+            switch (e.CommandName)
+            {
+                case "AddRow":
+                    AddRow(index + 1);
+                    break;
+                case "DeleteRow":
+                    m_table.Rows.RemoveAt(index);
+                    break;
+                case "MoveUp":
+                    DataRow row = m_table.Rows[index];
+                    object[] values = row.ItemArray;
+                    m_table.Rows.Remove(row);
+                    DataRow moved = m_table.NewRow();
+                    moved.ItemArray = values;
+                    m_table.Rows.InsertAt(moved, index - 1);
+                    break;
+            }
+            m_bind = true;
+        }
+
+        private void Grid_RowDataBound(object a_sender, GridViewRowEventArgs e)
+        {
+            if (e.Row.RowType != DataControlRowType.DataRow) return;
+            var fix = new DraggableList_EventArgsFixRow { RowIndex = e.Row.RowIndex };
+            FixRow?.Invoke(this, fix);
+            var controls = new DraggableList_EventArgsInitControls { RowIndex = e.Row.RowIndex, DragVisible = !fix.FixRow };
+            InitControls?.Invoke(this, controls);
+            foreach (var command in new[] { ("AddRow", controls.AddVisible), ("DeleteRow", controls.DeleteVisible), ("MoveUp", controls.DragVisible && e.Row.RowIndex > 0) })
+            {
+                var button = (Button)e.Row.FindControl(command.Item1);
+                button.CommandArgument = e.Row.RowIndex.ToString(CultureInfo.InvariantCulture);
+                button.Visible = command.Item2;
+            }
+        }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            w.Write("<div class=\"draggablelist\" id=\"" + ClientID + "\">");
+            if (m_table != null && m_table.Rows.Count == 0) w.Write("<p class=\"norows\">" + HttpUtility.HtmlEncode(NoRowInfoLabelText ?? DisplayEmptyInfoText) + "</p>");
+            RenderChildren(w);
+            w.Write("</div>");
+        }
+
+        /// <summary>The buttons of a row: add a row after it, delete it, move it up.</summary>
+        private class CommandTemplate : ITemplate
+        {
+            public void InstantiateIn(Control a_container)
+            {
+                foreach (var command in new[] { ("AddRow", "+"), ("DeleteRow", "x"), ("MoveUp", "^") })
+                {
+                    a_container.Controls.Add(new Button { ID = command.Item1, CommandName = command.Item1, Text = command.Item2 });
+                }
+            }
+        }
+
+    }
+}
+
+namespace Telerik.Web.UI
+{
+    public enum RadListBoxSort { None, Ascending, Descending }
+
+    public partial class RadListBoxEventArgs : EventArgs
+    {
+        public RadListBoxEventArgs(IList<RadListBoxItem> a_items) { Items = a_items; }
+        public IList<RadListBoxItem> Items { get; }
+    }
+
+    public partial class RadListBoxItem : IComparable
+    {
+        public int CompareTo(object a_other) => string.Compare(Text, (a_other as RadListBoxItem)?.Text, StringComparison.CurrentCultureIgnoreCase);
+    }
+
+    public partial class RadListBoxItemCollection
+    {
+        public void Sort(IComparer a_comparer) => Sort((a, b) => a_comparer.Compare(a, b));
+    }
+
+    /// <summary>
+    /// Transfer and reordering: a list box with TransferToID moves its ticked items to that list
+    /// box; with AllowReorder the ticked items move up. Each list box posts the values of its items
+    /// in order, so that the items stay where the user put them across postbacks.
+    /// </summary>
+    public partial class RadListBox : IPostBackEventHandler
+    {
+        private List<RadListBoxItem> m_boundItems = new List<RadListBoxItem>();
+
+        public event EventHandler<RadListBoxEventArgs> Inserted;
+        public event EventHandler<RadListBoxEventArgs> Reordered;
+
+        public string TransferToID { get; set; }
+        public bool AllowReorder { get; set; }
+        public RadListBoxSort Sort { get; set; }
+
+        private RadListBox TransferTo => string.IsNullOrEmpty(TransferToID) ? null : NamingContainer.FindControl(TransferToID) as RadListBox;
+
+        /// <summary>The partner list box of a transfer, in either direction.</summary>
+        private RadListBox Partner => TransferTo ?? NamingContainer.Controls.OfType<RadListBox>().FirstOrDefault(b => b.TransferToID == ID)
+            ?? FindPartner(NamingContainer);
+
+        private RadListBox FindPartner(Control a_root)
+        {
+            foreach (Control control in a_root.Controls)
+            {
+                if (control is RadListBox box && box.TransferToID == ID) return box;
+                RadListBox found = control is INamingContainer ? null : FindPartner(control);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>Puts the items in the posted order; an item the partner list box was bound with comes over from it.</summary>
+        private void RestoreOrder(NameValueCollection a_postCollection)
+        {
+            string order = a_postCollection[UniqueID + "$order"];
+            if (order == null) return;
+            List<RadListBoxItem> pool = m_boundItems.Concat(Partner?.m_boundItems ?? new List<RadListBoxItem>()).ToList();
+            List<RadListBoxItem> items = order.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(v => pool.FirstOrDefault(i => i.Value == HttpUtility.UrlDecode(v))).Where(i => i != null).ToList();
+            foreach (RadListBoxItem item in Items.ToList()) Items.Remove(item);
+            foreach (RadListBoxItem item in items)
+            {
+                item.Parent?.Controls.Remove(item);
+                Items.Add(item);
+            }
+        }
+
+        public void RaisePostBackEvent(string a_argument)
+        {
+            List<RadListBoxItem> selected = Items.Where(i => i.Selected).ToList();
+            if (a_argument == "transfer" && TransferTo != null)
+            {
+                foreach (RadListBoxItem item in selected)
+                {
+                    Items.Remove(item);
+                    item.Selected = false;
+                    TransferTo.Items.Add(item);
+                }
+                TransferTo.Inserted?.Invoke(TransferTo, new RadListBoxEventArgs(selected));
+            }
+            else if (a_argument == "back" && Partner != null)
+            {
+                foreach (RadListBoxItem item in selected)
+                {
+                    Items.Remove(item);
+                    item.Selected = false;
+                    Partner.Items.Add(item);
+                }
+                Partner.Inserted?.Invoke(Partner, new RadListBoxEventArgs(selected));
+            }
+            else if (a_argument == "up" && selected.Count > 0 && Items.IndexOf(selected[0]) > 0)
+            {
+                int index = Items.IndexOf(selected[0]);
+                Items.RemoveAt(index);
+                Items.Insert(index - 1, selected[0]);
+                Reordered?.Invoke(this, new RadListBoxEventArgs(selected));
+            }
+        }
+
+        private void RenderCommands(HtmlTextWriter w)
+        {
+            w.Write("<input type=\"hidden\" name=\"" + UniqueID + "$order\" value=\"" + HttpUtility.HtmlAttributeEncode(string.Join("|", Items.Select(i => HttpUtility.UrlEncode(i.Value)))) + "\"/>");
+            foreach (var command in new[] { ("transfer", "&gt;", TransferTo != null), ("back", "&lt;", TransferTo == null && Partner != null), ("up", "^", AllowReorder) })
+            {
+                if (command.Item3) w.Write("<a class=\"listbox_command\" data-command=\"" + command.Item1 + "\" href=\"" + Page.ClientScript.GetPostBackClientHyperlink(this, command.Item1) + "\">" + command.Item2 + "</a> ");
+            }
+        }
+    }
+
+    /// <summary>A time field: posts the time as HH:mm.</summary>
+    public partial class RadTimePicker : RadDatePicker
+    {
+        public TimeSpan? SelectedTime { get; set; }
+
+        public override bool LoadPostData(string a_postDataKey, NameValueCollection a_postCollection)
+        {
+            TimeSpan? old = SelectedTime;
+            SelectedTime = TimeSpan.TryParseExact(a_postCollection[a_postDataKey], @"hh\:mm", CultureInfo.InvariantCulture, out TimeSpan time) ? time : (TimeSpan?)null;
+            return old != SelectedTime;
+        }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            w.Write("<input type=\"time\" name=\"" + UniqueID + "\" id=\"" + ClientID + "\" value=\"" + SelectedTime?.ToString(@"hh\:mm") + "\"" + (Enabled ? string.Empty : " disabled=\"disabled\"") + "/>");
+        }
+    }
+}
+
+namespace AjaxControlToolkit
+{
+    public enum AsyncFileUploadState { Success, Failed }
+
+    public partial class AsyncFileUploadEventArgs : EventArgs
+    {
+        public AsyncFileUploadState State { get; set; }
+        public string StatusMessage { get; set; }
+    }
+
+    /// <summary>A file upload that reports the uploaded file's bytes.</summary>
+    public partial class AsyncFileUpload : System.Web.UI.WebControls.FileUpload
+    {
+        public event EventHandler<AsyncFileUploadEventArgs> UploadedComplete;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (HasFile) UploadedComplete?.Invoke(this, new AsyncFileUploadEventArgs());
+        }
+    }
+
+    /// <summary>Client-only pop-up: renders nothing here, the pop-up's panel shows in place.</summary>
+    public partial class ModalPopupExtender : Control
+    {
+        public string TargetControlID { get; set; }
+        public string PopupControlID { get; set; }
+        protected override void Render(HtmlTextWriter w) { }
+    }
+
+    /// <summary>Client-only watermark: renders nothing here.</summary>
+    public partial class TextBoxWatermarkExtender : Control
+    {
+        public string TargetControlID { get; set; }
+        public string WatermarkText { get; set; }
+        protected override void Render(HtmlTextWriter w) { }
+    }
+}

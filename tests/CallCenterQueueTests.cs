@@ -1,0 +1,115 @@
+using System.Collections.Generic;
+using System.Linq;
+using AngleSharp.Dom;
+using Xunit;
+using static Tests.CallCenterGroupTests;
+
+namespace Tests
+{
+    /// <summary>The queue editor, opened from the call-center group dialog.</summary>
+    [Collection("site")]
+    public class CallCenterQueueTests
+    {
+        private const string WaitingDe = "00000005-0000-0000-0000-000000000000";
+        private readonly SiteFixture m_site;
+        public CallCenterQueueTests(SiteFixture a_site) { m_site = a_site; }
+
+        private static string Name(Browser a_browser, string a_suffix) => a_browser.Page.QuerySelector("[name$='" + a_suffix + "']").GetAttribute("name");
+
+        private static string Value(Browser a_browser, string a_suffix) => a_browser.Page.QuerySelector("input[name$='" + a_suffix + "']").GetAttribute("value");
+
+        /// <summary>A new active group whose two users are agents, with its queue editor open for a new queue.</summary>
+        private Browser AddQueue(string a_group)
+        {
+            Browser browser = NewGroup(m_site, a_group, string.Empty, Anna, Ben);
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = browser.Field("CheckBoxIsActive"), [browser.Field("CheckBoxIsActive")] = "on" });
+            foreach (string item in new[] { "i0", "i1" })
+            {
+                string agent = Name(browser, item + "$CheckBoxCanBeAssignedAgentRole");
+                browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = agent, [agent] = "on" });
+            }
+            browser.Follow(Link(browser, "LinkButtonAdd"));
+            return browser;
+        }
+
+        /// <summary>Saves the group and opens its queue again.</summary>
+        private static void SaveAndReopen(Browser a_browser, string a_group)
+        {
+            a_browser.Click("PushButtonBarButtonSave");
+            a_browser.RunAction("Properties", a_group);
+            a_browser.Page.QuerySelector("[id$=_CtrlDataGridMultiselectQueues] tbody input").SetAttribute("checked", "checked");
+            a_browser.Follow(Link(a_browser, "LinkButtonModify"));
+        }
+
+        private static string[] Items(Browser a_browser, string a_listBox) =>
+            a_browser.Page.QuerySelectorAll("ul[id$=_" + a_listBox + "] input[type=checkbox]").Select(i => i.GetAttribute("value")).ToArray();
+
+        [Fact]
+        public void AddedQueueIsListedStoredWithTheGroupAndShownAgain()
+        {
+            Browser browser = AddQueue("Queue team");
+            browser.Click("DraggableListExlusions$AddRow", new Dictionary<string, string>
+            {
+                [Name(browser, "$TextBoxName")] = "Support",
+                [Name(browser, "ctl02$TextBoxTimesEndTime")] = "18:00",
+            });
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [Name(browser, "$TextBoxDescription")] = "First level",
+                [Name(browser, "$DropDownListSoundWaiting")] = WaitingDe,
+                [Name(browser, "$TextBoxKPIQueueCaller")] = "7",
+                [Name(browser, "$TextBoxExclusionsName")] = "Christmas",
+                [Name(browser, "$RadDatePickerExclusionsStartDate")] = "2027-12-24",
+                [Name(browser, "$RadDatePickerExclusionsEndDate")] = "2027-12-26",
+            });
+            Assert.Equal(new[] { "Support", "First level" }, browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td").Select(c => c.TextContent).Where(t => t == "Support" || t == "First level").ToArray());
+            SaveAndReopen(browser, "Queue team");
+            Assert.Equal("Support", Value(browser, "$TextBoxName"));
+            Assert.Equal("7", Value(browser, "$TextBoxKPIQueueCaller"));
+            Assert.Equal("18:00", Value(browser, "ctl02$TextBoxTimesEndTime"));
+            Assert.Equal("Christmas", Value(browser, "$TextBoxExclusionsName"));
+            Assert.Equal("2027-12-26", Value(browser, "$RadDatePickerExclusionsEndDate"));
+            Assert.Equal(WaitingDe, browser.Page.QuerySelector("select[name$='$DropDownListSoundWaiting'] option[selected]").GetAttribute("value"));
+            Assert.Equal("AudioRecordingEnabled", browser.Page.QuerySelector(".extendedSettings td").TextContent);
+        }
+
+        [Fact]
+        public void ModifiedQueueKeepsItsOrderedAgentsAndCancelLeavesTheGroupAsItWas()
+        {
+            Browser browser = AddQueue("Agent team");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [Name(browser, "$TextBoxName")] = "Sales",
+                [Name(browser, "$TextBoxDescription")] = "Orders",
+                [Name(browser, "$DropDownListDistributionStrategy")] = "Sequential",
+            });
+            SaveAndReopen(browser, "Agent team");
+            Assert.Equal(new[] { Anna, Ben }, Items(browser, "RadListBoxAgents"));
+            foreach (IElement item in browser.Page.QuerySelectorAll("ul[id$=_RadListBoxAgents] input[type=checkbox]")) item.SetAttribute("checked", "checked");
+            browser.Follow(browser.Page.QuerySelector("a[data-command=transfer]"));
+            Assert.Equal(new[] { Anna, Ben }, Items(browser, "RadListBoxAgentsSelected"));
+            browser.Page.QuerySelector("ul[id$=_RadListBoxAgentsSelected] input[value='" + Ben + "']").SetAttribute("checked", "checked");
+            browser.Follow(browser.Page.QuerySelector("a[data-command=up]"));
+            Assert.Equal(new[] { Ben, Anna }, Items(browser, "RadListBoxAgentsSelected"));
+            browser.Click("PushButtonBarButtonSave");
+            SaveAndReopen(browser, "Agent team");
+            Assert.Equal(new[] { Ben, Anna }, Items(browser, "RadListBoxAgentsSelected"));
+            browser.Click("PushButtonBarButtonCancel", new Dictionary<string, string> { [Name(browser, "$TextBoxDescription")] = "Changed" });
+            Assert.Contains(browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td"), c => c.TextContent == "Orders");
+            Assert.DoesNotContain(browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td"), c => c.TextContent == "Changed");
+        }
+
+        [Fact]
+        public void BusinessHoursEndingBeforeTheyStartAreRefused()
+        {
+            Browser browser = AddQueue("Hours team");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [Name(browser, "$TextBoxName")] = "Night",
+                [Name(browser, "ctl03$TextBoxTimesEndTime")] = "07:00",
+            });
+            Assert.Equal("Business hours, row 2: The end time must be later than the start time.", browser.Message);
+            Assert.Equal("07:00", Value(browser, "ctl03$TextBoxTimesEndTime"));
+        }
+    }
+}

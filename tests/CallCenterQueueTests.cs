@@ -11,6 +11,7 @@ namespace Tests
     public class CallCenterQueueTests
     {
         private const string WaitingDe = "00000005-0000-0000-0000-000000000000";
+        private const string Gateway = "5d0c3e0e-0000-4000-8000-000000000010";
         private readonly SiteFixture m_site;
         public CallCenterQueueTests(SiteFixture a_site) { m_site = a_site; }
 
@@ -48,11 +49,13 @@ namespace Tests
         public void AddedQueueIsListedStoredWithTheGroupAndShownAgain()
         {
             Browser browser = AddQueue("Queue team");
+            Assert.Equal("00000001-0001-0000-0000-000000000000", browser.Page.QuerySelector("select[name$='$DropDownListSoundExit'] option[selected]").GetAttribute("value"));
             browser.Click("DraggableListExlusions$AddRow", new Dictionary<string, string>
             {
                 [Name(browser, "$TextBoxName")] = "Support",
                 [Name(browser, "ctl02$TextBoxTimesEndTime")] = "18:00",
             });
+            browser.Click("DraggableListForwardingForOutsideBusinessTime$AddRow", new Dictionary<string, string> { [Name(browser, "$CheckBoxUseForwardingForOutsideBusinessTime")] = "on" });
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
             {
                 [Name(browser, "$TextBoxDescription")] = "First level",
@@ -61,6 +64,8 @@ namespace Tests
                 [Name(browser, "$TextBoxExclusionsName")] = "Christmas",
                 [Name(browser, "$RadDatePickerExclusionsStartDate")] = "2027-12-24",
                 [Name(browser, "$RadDatePickerExclusionsEndDate")] = "2027-12-26",
+                [Name(browser, "$TextBoxForwardingOutsideBusinessTimeTarget")] = "0891234",
+                [Name(browser, "$DropDownListForwardingForOutsideBusinessTimeGateway")] = Gateway,
             });
             Assert.Equal(new[] { "Support", "First level" }, browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td").Select(c => c.TextContent).Where(t => t == "Support" || t == "First level").ToArray());
             SaveAndReopen(browser, "Queue team");
@@ -71,6 +76,9 @@ namespace Tests
             Assert.Equal("2027-12-26", Value(browser, "$RadDatePickerExclusionsEndDate"));
             Assert.Equal(WaitingDe, browser.Page.QuerySelector("select[name$='$DropDownListSoundWaiting'] option[selected]").GetAttribute("value"));
             Assert.Equal("AudioRecordingEnabled", browser.Page.QuerySelector(".extendedSettings td").TextContent);
+            Assert.Equal("checked", browser.Page.QuerySelector("input[name$='$CheckBoxUseForwardingForOutsideBusinessTime']").GetAttribute("checked"));
+            Assert.Equal("0891234", Value(browser, "$TextBoxForwardingOutsideBusinessTimeTarget"));
+            Assert.Equal(Gateway, browser.Page.QuerySelector("select[name$='$DropDownListForwardingForOutsideBusinessTimeGateway'] option[selected]").GetAttribute("value"));
         }
 
         [Fact]

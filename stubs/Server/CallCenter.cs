@@ -257,6 +257,8 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public string Name { get; }
         public bool Enabled { get; }
         public List<ValueTuple<Guid, Guid>> CallCenterDialInEntries { get; }
+
+        public override string ToString() => Name;
     }
 
     /// <summary>A server-wide absence (holiday) of the call center.</summary>
@@ -371,8 +373,8 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         /// <summary>The queues of all groups as the server has them: queue id and name.</summary>
         [JsonIgnore] public Dictionary<string, string> AllQueues => ATServer.Instance.AllQueues();
 
-        /// <summary>The FreeSWITCH gateways that can dial out for the queues (the server has none configured).</summary>
-        [JsonIgnore] public List<CFGCallCenterGroup_FMCGateway> Gateways => new List<CFGCallCenterGroup_FMCGateway>();
+        /// <summary>The FreeSWITCH gateways that can dial out for the queues.</summary>
+        [JsonIgnore] public List<CFGCallCenterGroup_FMCGateway> Gateways => ATServer.Instance.FreeSwitchGateways();
 
         /// <summary>The server-wide absences (holidays) a queue can refer to (none configured).</summary>
         [JsonIgnore] public List<CFGCallCenterExclusion> AllExclusions => new List<CFGCallCenterExclusion>();
@@ -483,6 +485,16 @@ namespace CALBEREL.Atlas.Server
                 Value = "No statistics licence is installed: the licence service grants none, so analytics data of the call center groups is not recorded.",
             });
             m_moduleActions["ActionManager.CallCenter.Music/CallCenter.Music.ActionIdGet"] = GetMusic;
+        }
+
+        /// <summary>The PBX objects that are FreeSWITCH gateways (without call-center dial-in entries).</summary>
+        public List<CFGCallCenterGroup_FMCGateway> FreeSwitchGateways()
+        {
+            lock (s_lock)
+            {
+                return m_objects.Where(o => (o.Data as CFGPBXData)?.Type.IsFreeSwitchGateway == true)
+                    .Select(o => new CFGCallCenterGroup_FMCGateway(o.ID, o.Name, true, new List<ValueTuple<Guid, Guid>>())).ToList();
+            }
         }
 
         /// <summary>The queues of all stored groups: queue id and name.</summary>

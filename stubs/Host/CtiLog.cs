@@ -1,5 +1,5 @@
 // Stand-in for the host web GUI: what the CTI-log dialogs use of it. Script references of a
-// control (the host's client scripts are files in the site's Scripts folder), a client-side push
+// control (the host's client scripts stand in the Stubs assembly, stubs/Host/Scripts), a client-side push
 // button, a list control mapping, the server's directory separator, and the file explorer that
 // lists the server's folders through ServerFileSystemContentProvider; plain Telerik
 // (RadFileExplorer) and AjaxControlToolkit (ModalPopupExtender) controls.
@@ -20,13 +20,14 @@ namespace CALBEREL.GUI.Framework.Web
     {
         public string ScriptManagerId { get; set; }
 
-        /// <summary>Includes the host's client script of that name, which the site keeps in ~/Scripts.</summary>
-        protected void AddScriptReference(string a_name, string a_assembly)
+        /// <summary>Adds the host's client script of that name to the page (the host's scripts stand in the Stubs assembly); an unknown one adds nothing.</summary>
+        protected void AddScriptReference(string a_resource, string a_assembly)
         {
-            string path = "~/Scripts/" + a_name;
-            if (File.Exists(HttpContext.Current.Server.MapPath(path)))
+            Stream stream = typeof(FRWScriptManagerControl).Assembly.GetManifestResourceStream(a_resource);
+            if (stream == null) return;
+            using (var reader = new StreamReader(stream))
             {
-                Page.ClientScript.RegisterClientScriptInclude(typeof(FRWScriptManagerControl), a_name, ResolveUrl(path));
+                Page.ClientScript.RegisterClientScriptBlock(typeof(FRWScriptManagerControl), a_resource, reader.ReadToEnd(), true);
             }
         }
 
@@ -52,7 +53,6 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    /// <summary>Fills a list control with the items of a list and maps the selected value.</summary>
 }
 
 namespace CALBEREL.GUI.Web.ConfigurationBase
@@ -152,7 +152,7 @@ namespace AjaxControlToolkit
         public string PopupControlID { get; set; }
         public string CancelControlID { get; set; }
 
-        private string ClientIdOf(string a_id) => NamingContainer.FindControl(a_id)?.ClientID;
+        private string ClientIdOf(string a_id) => a_id == null ? null : NamingContainer.FindControl(a_id)?.ClientID;
 
         protected override void Render(HtmlTextWriter w)
         {

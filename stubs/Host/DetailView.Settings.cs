@@ -39,13 +39,14 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>Opens the dialog over the open one; without an action id it works on the open dialog's action and param.</summary>
         public void ShowSubDialog(string a_path, string a_actionId, object a_objectInfo, bool a_modal)
         {
+            KeepDialogInput();
             string actionId = (FindControl("Dialog") as CtrlPerformAction)?.ActionAdapter.ActionId ?? DialogActionId;
-            SubDialogs.Push(new[] { DialogPath, actionId, DialogObjectId, Page.Session[ActionAdapter.ParamKey] });
+            SubDialogs.Push(new[] { DialogPath, actionId, DialogObjectId, Page.Session[FRWActionAdapter.ParamKey] });
             Page.Session["DetailView.Dialog"] = a_path;
             Page.Session["DetailView.ActionId"] = a_actionId ?? actionId;
             if (a_actionId != null)
             {
-                Page.Session.Remove(ActionAdapter.ParamKey);
+                Page.Session.Remove(FRWActionAdapter.ParamKey);
             }
             m_rebuild = true;
         }
@@ -62,7 +63,7 @@ namespace CALBEREL.GUI.Framework.Web
             Page.Session["DetailView.Dialog"] = dialog[0];
             Page.Session["DetailView.ActionId"] = dialog[1];
             Page.Session["DetailView.Object"] = dialog[2];
-            Page.Session[ActionAdapter.ParamKey] = dialog[3];
+            Page.Session[FRWActionAdapter.ParamKey] = dialog[3];
             m_rebuild = true;
         }
     }

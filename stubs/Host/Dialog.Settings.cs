@@ -14,12 +14,6 @@ namespace CALBEREL.GUI.Framework.Web
 {
     public abstract partial class CtrlPerformAction
     {
-        /// <summary>The ID of the page's ScriptManager (the start page has one of that ID).</summary>
-        public string ScriptManagerId { get; set; }
-
-        /// <summary>Called after InitializeCtrl, when the dialog's controls show the param.</summary>
-        protected virtual void AfterAutoDataBind() { }
-
         /// <summary>On success goes back to the list or the dialog under this one; otherwise shows the server's message and stays.</summary>
         protected void EvalActionResultAndReturn(IATVisualActionResult a_result)
         {
@@ -32,27 +26,9 @@ namespace CALBEREL.GUI.Framework.Web
             new FRWActionUtilServiceWeb(Page).EvalActionResult(a_result, a_message, a_onSuccess);
         }
 
-        protected void ShowError(string a_text)
-        {
-            DetailView.ShowMessage(a_text, Message.MessageTypes.Error);
-        }
-
-        /// <summary>Adds the host's client script of that name to the page (the host's scripts stand in the Stubs assembly); an unknown one adds nothing.</summary>
-        protected void AddScriptReference(string a_resource, string a_assembly)
-        {
-            Stream stream = typeof(CtrlPerformAction).Assembly.GetManifestResourceStream(a_resource);
-            if (stream == null) return;
-            using (var reader = new StreamReader(stream))
-            {
-                Page.ClientScript.RegisterClientScriptBlock(typeof(CtrlPerformAction), a_resource, reader.ReadToEnd(), true);
-            }
-        }
-
-        /// <summary>The host's web services are not part of the stand-in: the pages work without them.</summary>
-        protected void AddWebserviceReference(string a_url) { }
     }
 
-    public partial class ActionAdapter
+    public partial class FRWActionAdapter
     {
         public object Param => GetParam();
 
@@ -65,11 +41,6 @@ namespace CALBEREL.GUI.Framework.Web
             if (a_reload) m_owner.Page.Session.Remove(ParamKey);
             return GetParam();
         }
-    }
-
-    public partial class FRWParamMapping
-    {
-        public FRWParamMapping(string a_field, FRWMapping a_control) : this(a_field, a_control, null) { }
     }
 
     public partial class FRWMappingCheckBox
@@ -151,21 +122,6 @@ namespace CALBEREL.GUI.Framework.Web
         public string ComponentID => ClientID;
     }
 
-    /// <summary>The connection to the server for actions outside the tree's objects.</summary>
-    public partial class FRWClientConnector
-    {
-        public static FRWClientConnector Instance { get; } = new FRWClientConnector();
-        public FRWActionManager ActionManager { get; } = new FRWActionManager();
-    }
-
-    public partial class FRWActionManager
-    {
-        /// <summary>Runs the action of the server's action manager on the object (or, for system objects, the object type).</summary>
-        public IATVisualActionResult ExecuteAction(string a_module, string a_actionManager, string a_parentId, string a_objectId, string a_objectType, string a_actionId, object a_param)
-        {
-            return ATServer.Instance.ExecuteAction(a_objectType, a_objectId, a_actionId, a_param);
-        }
-    }
 }
 
 namespace CALBEREL.GUI.Framework.Web.ExtensionMethods

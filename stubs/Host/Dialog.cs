@@ -17,7 +17,7 @@ namespace CALBEREL.GUI.Framework.Web
 
     public abstract partial class CtrlPerformAction : FRWScriptManagerControl
     {
-        public ActionAdapter ActionAdapter { get; private set; }
+        public FRWActionAdapter ActionAdapter { get; private set; }
         public DetailView DetailView => DetailView.Current;
 
         /// <summary>The action the dialog performs when the handler that opened it named none.</summary>
@@ -28,9 +28,9 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            ActionAdapter = new ActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
+            ActionAdapter = new FRWActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
             InitializeCtrl();
-            AfterAutoDataBind();
+            if (!ActionAdapter.AutoBound) AfterAutoDataBind();
         }
 
         /// <summary>On success shows the text and goes back to the list; otherwise shows the server's message and stays.</summary>
@@ -54,7 +54,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public partial class ActionAdapter
+    public partial class FRWActionAdapter
     {
         internal const string ParamKey = "ActionAdapter.Param";
         private readonly Control m_owner;
@@ -62,7 +62,7 @@ namespace CALBEREL.GUI.Framework.Web
         private readonly string m_objectId;
         private readonly System.Collections.Generic.List<FRWParamMapping> m_mappings = new System.Collections.Generic.List<FRWParamMapping>();
 
-        public ActionAdapter(Control a_owner, string a_actionId, string a_objectId)
+        public FRWActionAdapter(Control a_owner, string a_actionId, string a_objectId)
         {
             m_owner = a_owner;
             m_actionId = a_actionId;
@@ -94,6 +94,7 @@ namespace CALBEREL.GUI.Framework.Web
                 mapping.Control.SetValue(field.GetValue(param));
                 mapping.Label?.SetText(Caption(field));
             }
+            AutoDataBind();
         }
 
         /// <summary>The field's name as the server describes it.</summary>
@@ -126,6 +127,8 @@ namespace CALBEREL.GUI.Framework.Web
 
     public partial class FRWParamMapping
     {
+        public FRWParamMapping(string a_field, FRWMapping a_control) : this(a_field, a_control, null) { }
+
         public FRWParamMapping(string a_field, FRWMapping a_control, FRWMappingLabel a_label)
         {
             Field = a_field;

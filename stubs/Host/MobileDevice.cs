@@ -34,5 +34,6 @@ namespace CALBEREL.GUI.Framework.Web
     public interface IApplicationMainFormConfiguration
     {
         void SelectByObjectTypes(string[] a_objectTypes, string a_objectId);
+        void SelectByObjectTypesAndExecuteDefaultAction(string[] a_objectTypes, string a_id, string a_objectId);
     }
 }

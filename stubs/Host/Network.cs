@@ -1,43 +1,26 @@
 // Stand-in for the host web GUI: what the network settings page and its dialogs call besides the
-// dialog machinery: the header's navigation path, help links, the draggable-list types that the
-// dialogs name, the Telerik tab strip and multi-page, and the base module's navigation text.
+// dialog machinery: the user's language, the Telerik tab strip and multi-page, and the base module's navigation text.
 using System;
 using System.Collections;
-using System.Threading;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 
 namespace CALBEREL.GUI.Framework.Web
 {
-    public partial class CtrlDetailHeader
-    {
-        /// <summary>The titles of the pages above this dialog (its navigation path).</summary>
-        public ArrayList HeaderHistoryDatas { get; set; }
-    }
-
     /// <summary>Tells which action control the detail view loaded.</summary>
     public partial class DetailView_EventArgsActionControl : EventArgs { }
 
-    /// <summary>A list whose rows the user orders by dragging.</summary>
-    public partial class DraggableList : Control { }
-
-    /// <summary>A control with a draggable list names the data access layer that the list uses.</summary>
-    public interface IDraggableListResolveDataAccessLayer
-    {
-        string DraggableListResolveDataAccessLayer(DraggableList a_draggableList);
-    }
-
-    /// <summary>The data access layer of a draggable list bound to a DataSet or DataTable.</summary>
-    public partial class DraggableListDALDataSetOrDataTable { }
 }
 
 namespace CALBEREL.GUI.Framework.Web.Services
 {
     public static partial class UserLanguage
     {
-        public static string UserTwoLetterISOLanguageName => Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
+        /// <summary>The language the browser asks for first, English if none.</summary>
+        public static string UserTwoLetterISOLanguageName =>
+            (HttpContext.Current?.Request.UserLanguages?.FirstOrDefault() ?? "en").Substring(0, 2).ToLowerInvariant();
     }
-
 }
 
 namespace CALBEREL.GUI.Web.ConfigurationBase

@@ -23,9 +23,7 @@ namespace CALBEREL.Atlas.Server
             RegisterCtiLogActions();
             RegisterSatelliteActions();
             RegisterMobileDeviceActions();
-            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdNew", "New call center group");
-            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdDeleteMultiple", "Delete selected groups");
-            AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings");
+            RegisterCallCenterActions();
             RegisterSettingsActions();
             RegisterNetworkActions();
         }
@@ -61,6 +59,8 @@ namespace CALBEREL.Atlas.Server
                     };
                 case CFGPBXData d when a_object.ObjectType == CTI.Log.LogPBX.Type:
                     return Instance.CtiLogData(a_object);
+                case CFGCallCenterGroup g:
+                    return GroupObjectData(g);
                 default:
                     return a_object.Data;
             }

@@ -124,15 +124,6 @@ namespace CALBEREL.Atlas.Server
     }
 }
 
-namespace CALBEREL.Atlas.Visualization
-{
-    /// <summary>What the server tells about one field of a param: its caption.</summary>
-    public partial class ATVisualParamInfo
-    {
-        public string Label { get; set; }
-    }
-}
-
 namespace CALBEREL.Atlas.Visualization.Config.Server
 {
     /// <summary>A group of servers (the module only names the type).</summary>

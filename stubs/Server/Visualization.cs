@@ -40,8 +40,8 @@ namespace CALBEREL.Atlas.Visualization
 
     public static partial class ATVisualServices
     {
-        /// <summary>ActionExecuted and Succeeded are names of the success that some callers use.</summary>
-        public enum EnActionResult { EnActionResultOk, EnActionResultFailed, ActionExecuted = EnActionResultOk, Succeeded = EnActionResultOk }
+        /// <summary>ActionExecuted and Succeeded are names of the success, Error of the failure, that some callers use.</summary>
+        public enum EnActionResult { EnActionResultOk, EnActionResultFailed, ActionExecuted = EnActionResultOk, Succeeded = EnActionResultOk, Error = EnActionResultFailed }
     }
 
     public interface IATVisualActionResult

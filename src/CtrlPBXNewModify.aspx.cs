@@ -22,7 +22,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
   using CALBEREL.Atlas.Visualization.Config.Telephony;
   using Telerik.Web.UI;
   using AjaxControlToolkit;
-  using CALBEREL.Atlas.Visualization.ATVisualServices;
+  using static CALBEREL.Atlas.Visualization.ATVisualServices;
   using Newtonsoft.Json;
 
   public partial class CtrlPBXNewModify : CtrlPerformAction, IPerformActionModal
@@ -312,11 +312,11 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         if (isFSPBX)
         {
           this.CtrlPBX_Default_Satellite.InitializeCtrl(
-            hasSatellite: !PBXParam.SatelliteGuid.IsEmptyGuid,
-            existingSatellites: PBXParam.SatelliteInfos, 
-            lockdownAcls: PBXParam.FreeSwitchLocalAcls, 
-            wanAcls: PBXParam.FreeSwitchWanAcls ,
-            networkInterfaces: PBXParam.FreeSwitchNetworkTraceAdapters);
+            a_isSatellite: !PBXParam.SatelliteGuid.IsEmptyGuid,
+            a_existingSatellites: PBXParam.SatelliteInfos, 
+            a_localAcls: PBXParam.FreeSwitchLocalAcls, 
+            a_wanAcls: PBXParam.FreeSwitchWanAcls ,
+            a_selectedNetworkTracingAdapters: PBXParam.FreeSwitchNetworkTraceAdapters);
         }
 
         // Automatic binding is turned off so that binding happens here, once, after every data

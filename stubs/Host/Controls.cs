@@ -58,12 +58,14 @@ namespace CALBEREL.GUI.Framework.Web
 
     public partial class SearchBoxSearchEventArgs : EventArgs { }
 
+    public delegate void SearchBoxSearchEventHandler(object sender, SearchBoxSearchEventArgs e);
+
     /// <summary>A full-text box with a search and a reset button.</summary>
     public partial class SearchBox : CompositeControl
     {
         private readonly TextBox m_textBox = new TextBox { ID = "Text" };
         public event EventHandler Reset;
-        public event EventHandler<SearchBoxSearchEventArgs> Search;
+        public event SearchBoxSearchEventHandler Search;
 
         public string Text
         {

@@ -148,7 +148,7 @@ namespace CALBEREL.GUI.Framework.Web
 
         private void CloseDialog()
         {
-            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", ActionAdapter.ParamKey })
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", FRWActionAdapter.ParamKey })
             {
                 Page.Session.Remove(key);
             }

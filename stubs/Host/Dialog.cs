@@ -4,6 +4,7 @@
 // it back to the server on save.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -17,7 +18,7 @@ namespace CALBEREL.GUI.Framework.Web
 
     public abstract partial class CtrlPerformAction : UserControl
     {
-        public ActionAdapter ActionAdapter { get; private set; }
+        public FRWActionAdapter ActionAdapter { get; private set; }
         public DetailView DetailView => DetailView.Current;
 
         /// <summary>The action the dialog performs when the handler that opened it named none.</summary>
@@ -28,7 +29,7 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            ActionAdapter = new ActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
+            ActionAdapter = new FRWActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
             InitializeCtrl();
         }
 
@@ -53,7 +54,7 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public partial class ActionAdapter
+    public partial class FRWActionAdapter
     {
         internal const string ParamKey = "ActionAdapter.Param";
         private readonly Control m_owner;
@@ -61,8 +62,9 @@ namespace CALBEREL.GUI.Framework.Web
         private readonly string m_objectId;
         private readonly System.Collections.Generic.List<FRWParamMapping> m_mappings = new System.Collections.Generic.List<FRWParamMapping>();
 
-        public ActionAdapter(Control a_owner, string a_actionId, string a_objectId)
+        public FRWActionAdapter(Control a_owner, string a_actionId, string a_objectId)
         {
+            System.Web.HttpContext.Current.Items[typeof(FRWActionAdapter)] = this;
             m_owner = a_owner;
             m_actionId = a_actionId;
             m_objectId = a_objectId;
@@ -87,7 +89,7 @@ namespace CALBEREL.GUI.Framework.Web
         public void BindData()
         {
             object param = GetParam();
-            foreach (FRWParamMapping mapping in m_mappings)
+            foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromInputControlToParam))
             {
                 FieldInfo field = param.GetType().GetField(mapping.Field);
                 mapping.Control.SetValue(field.GetValue(param));
@@ -106,7 +108,7 @@ namespace CALBEREL.GUI.Framework.Web
             object param = GetParam();
             if (a_updateParam)
             {
-                foreach (FRWParamMapping mapping in m_mappings)
+                foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromParamToInputControl))
                 {
                     FieldInfo field = param.GetType().GetField(mapping.Field);
                     try

@@ -14,9 +14,7 @@ namespace CALBEREL.Atlas.Server
                 o => Copy((CFGDialParam)o.Data), SaveDialParam);
             AddAction(PBX.DialParam.ObjecttypeDialParam, ActionID.ActionIDRemoveDialParam, "Remove", null, (o, p) => Remove(o));
 
-            AddAction(CTI.Cfgs.SpecificCollections.PBXFixnet.Type, "PBX.ActionIdNew", "New PBX");
-            AddAction(CTI.Cfgs.SpecificCollections.PBXMobile.Type, "PBX.ActionIdNew", "New PBX");
-            AddAction(CTI.Cfgs.SpecificCollections.PBXFreeSwitch.Type, "PBX.ActionIdNew", "New PBX");
+            RegisterPbxActions();
             AddAction(Config.LineContainer.Type, ActionID.ActionIdLineNew, "New line");
             AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteResources, "Delete selected lines");
             AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteAll, "Delete all lines");
@@ -59,6 +57,8 @@ namespace CALBEREL.Atlas.Server
                         InternalCnoLength = p.m_lenInternalNumber,
                         StripTrkAccessCodeIncAndOut = p.m_incomingEleminateOfficePreDialNumber && p.m_outcomingEleminateOfficePreDialNumber,
                     };
+                case CFGPBXParam p:
+                    return Instance.ToPbxData(p);
                 default:
                     return a_object.Data;
             }

@@ -10,7 +10,7 @@ namespace CALBEREL.Atlas.Visualization
 {
     public static partial class ATVisualFilterService
     {
-        public enum Operators { Contains_Icase, LIKE_FULLTEXT }
+        public enum Operators { Contains_Icase, LIKE_FULLTEXT, VFCO_CONTAINS }
     }
 
     public interface IATVisualFilterElement

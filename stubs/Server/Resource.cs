@@ -58,7 +58,7 @@ namespace CALBEREL.Atlas.Resource
 
 namespace CALBEREL.Atlas.Resource
 {
-    public enum ATProductCALBEREL { Connect, Enterprise }
+    public enum ATProductCALBEREL { Connect, Enterprise, Garretec }
 
     public partial class ATProductInfo
     {

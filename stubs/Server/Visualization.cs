@@ -40,7 +40,7 @@ namespace CALBEREL.Atlas.Visualization
 
     public static partial class ATVisualServices
     {
-        public enum EnActionResult { EnActionResultOk, EnActionResultFailed }
+        public enum EnActionResult { EnActionResultOk, EnActionResultFailed, Ok = EnActionResultOk }
     }
 
     public interface IATVisualActionResult

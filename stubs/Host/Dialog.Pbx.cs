@@ -131,6 +131,7 @@ namespace CALBEREL.GUI.Framework.Web
     public partial class FRWMappingListControl : FRWMapping
     {
         private readonly ListControl m_list;
+        private readonly bool m_bound;
 
         public FRWMappingListControl(ListControl a_list) { m_list = a_list; }
 
@@ -146,13 +147,19 @@ namespace CALBEREL.GUI.Framework.Web
                 m_list.DataValueField = a_valueField;
                 m_list.DataSource = a_source;
                 m_list.DataBind();
+                m_bound = true;
             }
         }
 
+        /// <summary>Selects the item with the value; a list not bound yet selects it when it is bound.</summary>
         public override void SetValue(object a_value)
         {
             ListItem item = m_list.Items.FindByValue(Convert.ToString(a_value));
-            if (item != null)
+            if (m_list.Items.Count == 0 && !m_bound)
+            {
+                m_list.SelectedValue = Convert.ToString(a_value);
+            }
+            else if (item != null)
             {
                 m_list.ClearSelection();
                 item.Selected = true;
@@ -507,7 +514,8 @@ namespace Telerik.Web.UI
         public string CssClass { get => Item.Attributes["class"]; set => Item.Attributes["class"] = value; }
     }
 
-    /// <summary>A drop-down list whose items are DropDownListItems.</summary>
+    /// <summary>A drop-down list whose items are DropDownListItems (filled by data binding only).</summary>
+    [ParseChildren(false)]
     public partial class RadDropDownList : DropDownList
     {
         public new IEnumerable<DropDownListItem> Items => base.Items.Cast<ListItem>().Select(i => new DropDownListItem(i));
@@ -522,5 +530,17 @@ namespace AjaxControlToolkit
         public string TargetControlID { get; set; }
         public string WatermarkText { get; set; }
         protected override void Render(HtmlTextWriter w) { }
+    }
+}
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    public partial class StartPage : IApplicationMainFormConfiguration
+    {
+        /// <summary>Selects the tree node with the id (the object types only name the kind of node).</summary>
+        public void SelectByObjectTypes(string[] a_objectTypes, string a_objectId)
+        {
+            m_detailView.SelectNode(a_objectId);
+        }
     }
 }

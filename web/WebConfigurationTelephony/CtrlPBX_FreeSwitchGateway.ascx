@@ -1,0 +1,59 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="CALBEREL.GUI.Web.ConfigurationTelephony.CtrlPBX_FreeSwitchGateway, WebConfigurationTelephony" %>
+<%@ Register TagPrefix="frw" Namespace="CALBEREL.GUI.Framework.Web" Assembly="Stubs" %>
+<%@ Register TagPrefix="telerik" Namespace="Telerik.Web.UI" Assembly="Stubs" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="Stubs" %>
+<fieldset><legend id="LegendFreeSwitchGateway" runat="server"></legend>
+<fieldset><legend id="LegendFreeSwitchGatewayHost" runat="server"></legend>
+<table>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayLocalHost" runat="server" /></td><td><frw:Binding ID="BindingFreeSwitchGatewayLocalHost" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayGatewayHost" runat="server" /></td><td><frw:Binding ID="BindingFreeSwitchGatewayGatewayHost" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewaySipProtocol" runat="server" AssociatedControlID="DropDownListFreeSwitchGatewaySipProtocol" /></td><td><asp:DropDownList ID="DropDownListFreeSwitchGatewaySipProtocol" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayCallerIdType" runat="server" AssociatedControlID="DropDownListFreeSwitchGatewayCallerIdType" /></td><td><asp:DropDownList ID="DropDownListFreeSwitchGatewayCallerIdType" runat="server" /><asp:Image ID="ImageFreeSwitchGatewayCallerIdType" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayBypassMedia" runat="server" AssociatedControlID="CheckBoxFreeSwitchBypassMedia" /></td><td><asp:CheckBox ID="CheckBoxFreeSwitchBypassMedia" runat="server" /><asp:Image ID="ImageFreeSwitchBypassMedia" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+  <tr><td><asp:Label ID="LabelCodecConfiguration" runat="server" /></td><td><asp:UpdatePanel ID="UpdatePanelCodecConfiguration" runat="server"><ContentTemplate><asp:GridView ID="GridViewCodec" runat="server" AutoGenerateColumns="false" OnRowDataBound="GridViewCodecControl_RowDataBound"><Columns><asp:TemplateField HeaderText=""><ItemTemplate><asp:DropDownList ID="DropDownListCodec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListCodec_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText=""><ItemTemplate><asp:LinkButton ID="btnAdd" runat="server" Text="+" CommandArgument="<%# Container.DataItemIndex %>" OnClick="btnAdd_Click" /></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText=""><ItemTemplate><asp:LinkButton ID="btnRemove" runat="server" Text="-" CommandArgument="<%# Container.DataItemIndex %>" OnClick="btnRemove_Click" /></ItemTemplate></asp:TemplateField><asp:BoundField DataField="Key" /></Columns></asp:GridView></ContentTemplate></asp:UpdatePanel></td></tr>
+  <tr id="TableRowListStandardAdapters" runat="server"><td><asp:Label ID="LabelGwTraceWinDump" runat="server" AssociatedControlID="DropDownListStandardAdapters" /></td><td><asp:DropDownList ID="DropDownListStandardAdapters" runat="server" /><asp:Image ID="ImageStandardAdapters" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+  <tr id="TableRowListLoopBacksAdapters" runat="server"><td><asp:Label ID="LabelGwTraceWinDumpLoopBack" runat="server" AssociatedControlID="DropDownListLoopBacksAdapters" /></td><td><asp:DropDownList ID="DropDownListLoopBacksAdapters" runat="server" /><asp:Image ID="ImageLoopBackAdapters" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+</table>
+</fieldset>
+<fieldset><legend id="LegendJitter" runat="server"></legend>
+<table>
+  <tr><td><asp:CheckBox ID="CheckBoxEnableJitterBuffer" runat="server" /><asp:Label ID="LabelCheckBoxEnableJitterBuffer" runat="server" AssociatedControlID="CheckBoxEnableJitterBuffer" /></td><td><asp:HyperLink ID="LinkButtonJitterBufferDoku" runat="server" /><asp:Image ID="TooltipJitterBuffer" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+  <tr><td><asp:CheckBox ID="CheckBoxEnableConferenceJitterBuffer" runat="server" /><asp:Label ID="LabelCheckBoxEnableConferenceJitterBuffer" runat="server" AssociatedControlID="CheckBoxEnableConferenceJitterBuffer" /></td></tr>
+  <tr><td><asp:Label ID="LabelJitterBufferInitialSize" runat="server" AssociatedControlID="TextBoxJitterBufferInitialSize" /></td><td><asp:TextBox ID="TextBoxJitterBufferInitialSize" runat="server" /><asp:Label ID="LabelMilliSeconds1" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="LabelJitterBufferMaxSize" runat="server" AssociatedControlID="TextBoxJitterBufferMaxSize" /></td><td><asp:TextBox ID="TextBoxJitterBufferMaxSize" runat="server" /><asp:Label ID="LabelMilliSeconds2" runat="server" /></td></tr>
+</table>
+</fieldset>
+<fieldset id="FieldsetFreeSwitchGatewayB2Bua" runat="server"><legend id="LegendFreeSwitchGatewayB2Bua" runat="server"></legend>
+<table>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayB2BuaEnabled" runat="server" AssociatedControlID="CheckBoxFreeSwitchGatewayB2BuaEnabled" /></td><td><asp:CheckBox ID="CheckBoxFreeSwitchGatewayB2BuaEnabled" runat="server" /><asp:Image ID="ImageFreeSwitchGatewayB2BuaEnabled" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+  <tr id="TrB2BuaRemoteBinding" runat="server"><td><asp:Label ID="LabelFreeSwitchGatewayB2BuaRemoteBinding" runat="server" /></td><td><frw:Binding ID="BindingFreeSwitchGatewayB2BuaRemoteBinding" runat="server" /></td></tr>
+  <tr id="TrB2BuaLocalBinding" runat="server"><td><asp:Label ID="LabelFreeSwitchGatewayB2BuaLocalBinding" runat="server" /></td><td><frw:Binding ID="BindingFreeSwitchGatewayB2BuaLocalBinding" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="LabelFreeswitchGatewayB2BBuaStunServerEnabled" runat="server" AssociatedControlID="CheckBoxFreeswitchGatewayB2BuaStunServerEnabled" /></td><td><asp:CheckBox ID="CheckBoxFreeswitchGatewayB2BuaStunServerEnabled" runat="server" /><asp:Image ID="TooltipImageUseStunServer" runat="server" ImageUrl="~/graphics/info.gif" /></td></tr>
+</table>
+</fieldset>
+<fieldset><legend id="LegendFreeSwitchGatewayGateway" runat="server"></legend>
+<table>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayDialInPrefix" runat="server" AssociatedControlID="TextBoxFreeSwitchGatewayDialInPrefix" /></td><td><asp:TextBox ID="TextBoxFreeSwitchGatewayDialInPrefix" runat="server" /></td></tr>
+</table>
+</fieldset>
+<fieldset><legend id="LegendFreeSwitchGatewayAnyDevice" runat="server"></legend>
+<p><asp:CheckBox ID="CheckBoxFreeSwitchGatewayUseRedirectingId" runat="server" /><asp:Literal ID="LiteralFreeSwitchGatewayUseRedirectingId" runat="server" /></p>
+<table>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayGlobalFmcExt" runat="server" AssociatedControlID="TextBoxFreeSwitchGatewayGlobalFmcExt" /></td><td><asp:TextBox ID="TextBoxFreeSwitchGatewayGlobalFmcExt" runat="server" /></td></tr>
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayDiversionPattern" runat="server" AssociatedControlID="TextBoxFreeSwitchGatewayDiversionPattern" /></td><td><asp:TextBox ID="TextBoxFreeSwitchGatewayDiversionPattern" runat="server" /></td></tr>
+</table>
+</fieldset>
+<fieldset><legend id="LegendFreeSwitchGatewayConferencing" runat="server"></legend>
+<p><asp:CheckBox ID="CheckBoxFreeSwitchGatewayIsConferencePermitted" runat="server" AutoPostBack="true" /> <asp:CheckBox ID="CheckBoxFreeSwitchGatewayConferenceUseInBandDtmf" runat="server" /><asp:Image ID="ImageFreeSwitchGatewayConferenceUseInBandDtmf" runat="server" ImageUrl="~/graphics/info.gif" /></p>
+<asp:Label ID="LabelFreeSwitchGatewayConferenceDialInEntries" runat="server" />
+<frw:DraggableList ID="DraggableListFreeSwitchGatewayConferenceDialInEntries" runat="server"><Columns><asp:TemplateField HeaderText=""><ItemTemplate><asp:DropDownList ID="DropDownListConferenceDialInEntriesLanguage" runat="server" AutoPostBack="true" OnDataBinding="ConferenceDialInEntries_DataBinding" OnLoad="ConferenceDialInEntries_Load" OnDataBound="ConferenceDialInEntries_DataBound" OnSelectedIndexChanged="ConferenceDialInEntries_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText=""><ItemTemplate><asp:TextBox ID="TextBoxConferenceDialInEntriesIntern" runat="server" AutoPostBack="true" OnDataBinding="ConferenceDialInEntries_DataBinding" OnTextChanged="ConferenceDialInEntries_TextChanged" /></ItemTemplate></asp:TemplateField></Columns></frw:DraggableList>
+</fieldset>
+<fieldset><legend id="LegendFreeSwitchGatewayCallCenter" runat="server"></legend>
+<p id="PFreeSwitchGatewayCallCenterDialInEntriesInfo" runat="server"><asp:Literal ID="LiteralFreeSwitchGatewayCallCenterDialInEntriesInfo1" runat="server" /><asp:LinkButton ID="LinkButtonFreeSwitchGatewayCallCenterDialInEntriesInfo" runat="server" /><asp:Literal ID="LiteralFreeSwitchGatewayCallCenterDialInEntriesInfo2" runat="server" /></p>
+<table id="TableFreeSwitchGatewayCallCenterDialInEntries" runat="server">
+  <tr><td><asp:Label ID="LabelFreeSwitchGatewayCallCenterDialInEntries" runat="server" /></td></tr>
+  <tr><td><frw:DraggableList ID="DraggableListFreeSwitchGatewayCallCenterDialInEntries" runat="server" OnInitRow="CallCenterDialInEntries_InitRow"><Columns><asp:TemplateField HeaderText=""><ItemTemplate><telerik:RadDropDownList ID="RadDropDownListCallCenterDialInEntriesQueue" runat="server" AutoPostBack="true" OnDataBinding="CallCenterDialInEntries_DataBinding" OnLoad="CallCenterDialInEntries_Load" OnDataBound="CallCenterDialInEntries_DataBound" OnSelectedIndexChanged="CallCenterDialInEntries_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText=""><ItemTemplate><asp:Image ID="ImageFreeSwitchCallCenterDialInEntryCallingNumber" runat="server" ImageUrl="~/graphics/info.gif" /><asp:TextBox ID="TextBoxCallCenterDialInEntriesCallingNumber" runat="server" AutoPostBack="true" OnDataBinding="CallCenterDialInEntries_DataBinding" OnTextChanged="CallCenterDialInEntries_TextChanged" /><ajax:FilteredTextBoxExtender ID="FilteredTextBoxExtenderCallCenterDialInEntriesCallingNumber" runat="server" TargetControlID="TextBoxCallCenterDialInEntriesCallingNumber" ValidChars="0123456789+" /></ItemTemplate></asp:TemplateField><asp:TemplateField HeaderText=""><ItemTemplate><asp:TextBox ID="TextBoxCallCenterDialInEntriesComment" runat="server" AutoPostBack="true" OnDataBinding="CallCenterDialInEntries_DataBinding" OnTextChanged="CallCenterDialInEntries_TextChanged" /></ItemTemplate></asp:TemplateField></Columns></frw:DraggableList></td></tr>
+</table>
+</fieldset>
+<asp:UpdatePanel ID="UpdatePanelToolTips" runat="server"><ContentTemplate><telerik:RadToolTip ID="RadToolTipFreeSwitchB2BuaEnabled" runat="server" TargetControlID="ImageFreeSwitchGatewayB2BuaEnabled" /><telerik:RadToolTip ID="RadToolTipFreeSwitchB2BuaUseStunServer" runat="server" TargetControlID="TooltipImageUseStunServer" /><telerik:RadToolTip ID="RadToolTipFreeSwitchBypassMedia" runat="server" TargetControlID="ImageFreeSwitchBypassMedia" /><telerik:RadToolTip ID="RadToolTipFreeSwitchGatewayCallerIdType" runat="server" TargetControlID="ImageFreeSwitchGatewayCallerIdType" /><telerik:RadToolTip ID="RadToolTipFreeSwitchGatewayConferenceUseInBandDtmf" runat="server" TargetControlID="ImageFreeSwitchGatewayConferenceUseInBandDtmf" /><telerik:RadToolTip ID="RadToolTipStandardAdapter" runat="server" TargetControlID="ImageStandardAdapters" /><telerik:RadToolTip ID="RadToolTipLoopBackAdapter" runat="server" TargetControlID="ImageLoopBackAdapters" /><telerik:RadToolTip ID="RadToolTipJitterBuffer" runat="server" TargetControlID="TooltipJitterBuffer" /><telerik:RadToolTip ID="RadToolTipFreeSwitchCallCenterDialInEntryCallingNumber" runat="server" TargetControlID="ImageFreeSwitchCallCenterDialInEntryCallingNumber" /><telerik:RadToolTip ID="RadToolTipFreeSwitchCodec" runat="server" TargetControlID="LabelCodecConfiguration" /></ContentTemplate></asp:UpdatePanel>
+</fieldset>

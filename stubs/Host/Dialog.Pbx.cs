@@ -544,3 +544,21 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 }
+
+namespace CALBEREL.GUI.Framework.Web
+{
+    public partial class StartPage
+    {
+        /// <summary>The host's client scripts (resources "CALBEREL.GUI.Web.Configuration.Script.X.js" of its assembly WebConfiguration) are served from ~/Scripts/X.js.</summary>
+        private static void ResolveHostScript(object a_sender, ScriptReferenceEventArgs a_e)
+        {
+            const string prefix = "CALBEREL.GUI.Web.Configuration.Script.";
+            if (a_e.Script.Assembly == "WebConfiguration" && a_e.Script.Name.StartsWith(prefix))
+            {
+                a_e.Script.Path = "~/Scripts/" + a_e.Script.Name.Substring(prefix.Length);
+                a_e.Script.Name = string.Empty;
+                a_e.Script.Assembly = string.Empty;
+            }
+        }
+    }
+}

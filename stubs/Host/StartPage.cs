@@ -24,7 +24,9 @@ namespace CALBEREL.GUI.Framework.Web
             Controls.Add(form);
             Controls.Add(new LiteralControl("</body></html>"));
             m_detailView = new DetailView();
-            form.Controls.Add(new ScriptManager { ID = "ScriptManager" });
+            var scriptManager = new ScriptManager { ID = "ScriptManager" };
+            scriptManager.ResolveScriptReference += ResolveHostScript;
+            form.Controls.Add(scriptManager);
             form.Controls.Add(new Tree { DetailView = m_detailView });
             form.Controls.Add(m_detailView);
             base.OnInit(e);

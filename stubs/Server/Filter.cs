@@ -56,7 +56,11 @@ namespace CALBEREL.Atlas.Visualization
             object data = ATServer.ToObjectData(a_object);
             foreach (PropertyInfo property in data.GetType().GetProperties())
             {
-                yield return Convert.ToString(property.GetValue(data));
+                object value = property.GetValue(data);
+                foreach (object item in value is System.Collections.IEnumerable items && !(value is string) ? items.Cast<object>() : new[] { value })
+                {
+                    yield return Convert.ToString(item);
+                }
             }
         }
 

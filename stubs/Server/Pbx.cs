@@ -98,6 +98,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
     public partial class CFGPBXType
     {
         public bool IsMXP { get; set; }
+        public override string ToString() => Name;
     }
 
     /// <summary>The CTI-log entry of a PBX: its log settings and the PBX it belongs to.</summary>

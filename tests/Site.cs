@@ -90,8 +90,13 @@ namespace Tests
             foreach (IElement input in Page.QuerySelectorAll("form input[name]"))
             {
                 string type = input.GetAttribute("type") ?? "text";
-                if (type == "submit" || (type == "checkbox" && !input.HasAttribute("checked"))) continue;
+                if (type == "submit" || ((type == "checkbox" || type == "radio") && !input.HasAttribute("checked"))) continue;
                 fields.Add(new(input.GetAttribute("name"), input.GetAttribute("value") ?? string.Empty));
+            }
+            foreach (IElement select in Page.QuerySelectorAll("form select[name]"))
+            {
+                IElement option = select.QuerySelector("option[selected]") ?? select.QuerySelector("option");
+                if (option != null) fields.Add(new(select.GetAttribute("name"), option.GetAttribute("value")));
             }
             fields.RemoveAll(f => a_values.ContainsKey(f.Key));
             fields.AddRange(a_values.Where(v => v.Value != null));

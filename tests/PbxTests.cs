@@ -17,6 +17,14 @@ namespace Tests
         private Browser OpenNewDialog(string a_node, string a_dialParam)
         {
             var browser = new Browser(m_site);
+            NewDialParam(browser, a_dialParam);
+            browser.SelectNode(a_node);
+            browser.RunAction("New PBX");
+            return browser;
+        }
+
+        private static void NewDialParam(Browser browser, string a_dialParam)
+        {
             browser.SelectNode("Dial parameters");
             browser.RunAction("New dial parameter");
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
@@ -25,9 +33,6 @@ namespace Tests
                 [browser.Field("TextBoxCountryPreDailNumber")] = "49",
                 [browser.Field("TextBoxLenInternalCallNumber")] = "3",
             });
-            browser.SelectNode(a_node);
-            browser.RunAction("New PBX");
-            return browser;
         }
 
         private static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
@@ -88,14 +93,21 @@ namespace Tests
         [Fact]
         public void PropertiesShowTheStoredValuesAndSaveChanges()
         {
-            Browser browser = OpenNewDialog("PBX Fixnet", "Modify dialing");
-            browser.Click("PushButtonBarButtonSave", TcpValues(browser, "Fixnet Beta", "Modify dialing", "10.2.2.2", "7001"));
+            Browser browser = OpenNewDialog("PBX Fixnet", "Zz modify dialing");
+            browser.Click("PushButtonBarButtonSave", TcpValues(browser, "Fixnet Beta", "Zz modify dialing", "10.2.2.2", "7001"));
+            NewDialParam(browser, "Aa modify dialing");
+            browser.SelectNode("PBX Fixnet");
             browser.RunAction("Properties", "Fixnet Beta");
             Assert.Equal("Fixnet Beta", Value(browser, "TextBoxName"));
             Assert.Equal("10.2.2.2", Value(browser, "BindingDefaultHost_IPAddress"));
-            browser.Click("PushButtonBarButtonSave", TcpValues(browser, "Fixnet Gamma", "Modify dialing", "10.3.3.3", "7009"));
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [browser.Field("TextBoxName")] = "Fixnet Gamma",
+                [browser.Field("BindingDefaultHost_IPAddress")] = "10.3.3.3",
+                [browser.Field("BindingDefaultHost_Port")] = "7009",
+            });
             Assert.Equal("The PBX 'Fixnet Gamma' has been saved.", browser.Message);
-            Assert.Equal(new[] { "Fixnet Gamma", "TCP CTI link", "10.3.3.3", "7009", "Modify dialing" }, Cells(browser, "Fixnet Gamma"));
+            Assert.Equal(new[] { "Fixnet Gamma", "TCP CTI link", "10.3.3.3", "7009", "Zz modify dialing" }, Cells(browser, "Fixnet Gamma"));
             Assert.DoesNotContain(Rows(browser), r => r.Contains("Fixnet Beta"));
             browser.SelectNode("CTI logs");
             Assert.Contains(Rows(browser), r => r.Contains("Fixnet Gamma"));

@@ -346,11 +346,11 @@ namespace CALBEREL.Atlas.Server
             return OfferLists(param);
         }
 
-        /// <summary>Fills the lists the server offers with the param: dial parameters, the PBX types of its kind.</summary>
+        /// <summary>Fills the lists the server offers with the param: dial parameters (the PBX's own one first), the PBX types of its kind.</summary>
         private CFGPBXParam OfferLists(CFGPBXParam a_param)
         {
             ATServerObject dialParams = m_objects.First(o => o.ObjectType == PBX.DialParam.ObjecttypeDialParamMain);
-            a_param.DialParams = GetChildren(dialParams.ID).ToDictionary(o => o.ID, o => o.Name);
+            a_param.DialParams = GetChildren(dialParams.ID).OrderBy(o => o.ID != a_param.DialParam?.Value).ToDictionary(o => o.ID, o => o.Name);
             a_param.DefaultDialParamGuid = new ATGuid(a_param.DialParams.Keys.FirstOrDefault() ?? string.Empty);
             bool special = a_param.PbxType == 4 || a_param.PbxType == 8 || a_param.PbxType == 26;
             var types = PbxTypes.Where(t => special ? t.Key == a_param.PbxType : t.Key != 4 && t.Key != 8 && t.Key != 26);

@@ -42,10 +42,9 @@ namespace CALBEREL.GUI.Framework.Web
 
         public IATVisualResourceExplorerContract GetResourceExplorerService() => new ResourceExplorerService();
 
-        /// <summary>Opens a sub-dialog in place of the dialog; it shares the dialog's action adapter and param when a_shareAdapter is set.</summary>
+        /// <summary>Opens a sub-dialog in place of the dialog; it shares the dialog's action adapter and param when a_shareAdapter is set. (Returning to the dialog comes with the line-settings issue.)</summary>
         public void ShowSubDialog(string a_path, string a_actionId, object a_objectInfo, bool a_shareAdapter)
         {
-            Page.Session["DetailView.Parent"] = new[] { DialogPath, DialogActionId, DialogObjectId };
             Page.Session["DetailView.Dialog"] = a_path;
             if (!a_shareAdapter)
             {

@@ -24,7 +24,7 @@ namespace CALBEREL.GUI.Framework.Web
             Controls.Add(form);
             Controls.Add(new LiteralControl("</body></html>"));
             m_detailView = new DetailView();
-            var scriptManager = new ScriptManager { ID = "ScriptManager" };
+            var scriptManager = new ScriptManager { ID = "ScriptManager", EnablePartialRendering = false };
             scriptManager.ResolveScriptReference += ResolveHostScript;
             form.Controls.Add(scriptManager);
             form.Controls.Add(new Tree { DetailView = m_detailView });

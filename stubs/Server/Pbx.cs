@@ -281,6 +281,12 @@ namespace CALBEREL.Atlas.Server
 {
     using CALBEREL.Atlas.Visualization;
 
+    public partial class ATServerAction
+    {
+        /// <summary>The action is reached through a link in a list cell only, not offered among the object's actions.</summary>
+        public bool LinkOnly;
+    }
+
     public partial class ATServer
     {
         private const string CtiLogContainerId = "00000000-0000-0000-0001-000000000240";
@@ -323,6 +329,8 @@ namespace CALBEREL.Atlas.Server
             AddAction(CTI.Cfgs.SpecificCollections.PBXFreeSwitch.Type, "PBX.ActionIdNew", "New PBX", o => NewPbxParam(8), SavePbx);
             AddAction(CTI.PBX.PBX.Type, "PBX.ActionIdProperty", "Properties", o => OfferLists(Copy((CFGPBXParam)o.Data)), SavePbx);
             AddAction(CTI.PBX.PBX.Type, "PBX.ActionIdRemoveEntry", "Remove", null, (o, p) => RemovePbx(o));
+            AddAction(CTI.PBX.PBX.Type, "PBX.ActionIdDialParamProperty", "Dial parameter", o => Copy((CFGDialParam)DialParamOf(o).Data), (o, p) => SaveDialParam(DialParamOf(o), p));
+            m_actions.Last().LinkOnly = true;
             AddAction(TelConfigManager, "PBX.ActionConnectivity", "Check connectivity", null, (o, p) => CheckConnectivity((CFGPBXParam)p));
         }
 
@@ -359,6 +367,9 @@ namespace CALBEREL.Atlas.Server
             a_param.WebProxyOverrideEnabled = WebProxyOverrideEnabled;
             return a_param;
         }
+
+        /// <summary>The dial parameter object the PBX uses.</summary>
+        private ATServerObject DialParamOf(ATServerObject a_pbx) => Find(((CFGPBXParam)a_pbx.Data).DialParam.Value);
 
         /// <summary>Whether the server reaches the web through a proxy of its own settings.</summary>
         public bool WebProxyOverrideEnabled => false;
@@ -487,6 +498,7 @@ namespace CALBEREL.Atlas.Server
             for (int i = 0; i < endpoints.Length; i++)
             {
                 SplitEndpoint(endpoints[i], out string host, out int port);
+                if (host.Length == 0 && port == 0) continue;
                 (i == 0 ? data.XccEndpointHosts : data.RemoteEndpointHosts).Add(host);
                 (i == 0 ? data.XccEndpointPorts : data.RemoteEndpointPorts).Add(port);
             }

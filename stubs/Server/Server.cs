@@ -191,7 +191,7 @@ namespace CALBEREL.Atlas.Server
 
         public List<IATVisualActionInfo> GetActions(string a_objectType)
         {
-            return m_actions.Where(a => a.ObjectType == a_objectType).Select(a => (IATVisualActionInfo)a.Info).ToList();
+            return m_actions.Where(a => a.ObjectType == a_objectType && !a.LinkOnly).Select(a => (IATVisualActionInfo)a.Info).ToList();
         }
 
         private ATServerAction FindAction(IATVisualObject a_object, string a_actionId)

@@ -89,10 +89,10 @@ namespace CALBEREL.GUI.Framework.Web
         public void BindData()
         {
             object param = GetParam();
-            foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromInputControlToParam))
+            foreach (FRWParamMapping mapping in m_mappings)
             {
                 FieldInfo field = param.GetType().GetField(mapping.Field);
-                mapping.Control.SetValue(field.GetValue(param));
+                if (mapping.Direction != FRWParamMapping.DataDirection.OnlyFromInputControlToParam) mapping.Control.SetValue(field.GetValue(param));
                 mapping.Label?.SetText(Caption(field));
             }
         }

@@ -124,7 +124,7 @@ namespace CALBEREL.GUI.Framework.Web
         protected void ScrollDown(Control a_control) { }
 
         /// <summary>Shows the HTML text as an error above the dialog.</summary>
-        protected void ShowError(string a_html)
+        public void ShowError(string a_html)
         {
             DetailView.ShowMessage(a_html, Message.MessageTypes.Error);
             DetailView.Message.IsHtml = true;
@@ -391,7 +391,7 @@ namespace CALBEREL.GUI.Framework.Web
 
         protected override void Render(HtmlTextWriter w)
         {
-            w.Write("<table class=\"grid\" id=\"" + ClientID + "\"><thead><tr><th></th>");
+            w.Write("<table class=\"multiselect\" id=\"" + ClientID + "\"><thead><tr><th></th>");
             for (int i = FirstColumn; Table != null && i < Table.Columns.Count; i++) w.Write("<th>" + HttpUtility.HtmlEncode(Table.Columns[i].ColumnName) + "</th>");
             w.Write("</tr></thead><tbody>");
             foreach (DataRowView row in Table?.DefaultView.Cast<DataRowView>() ?? Enumerable.Empty<DataRowView>())
@@ -452,6 +452,9 @@ namespace CALBEREL.GUI.Framework.Web
         private readonly RadioButtonList m_list;
         private readonly IEnumerable m_source;
 
+        /// <summary>Without a source the list keeps the choices it has.</summary>
+        public FRWMappingRadioButtonList(RadioButtonList a_list) : this(a_list, null) { }
+
         public FRWMappingRadioButtonList(RadioButtonList a_list, object a_source)
         {
             m_list = a_list;
@@ -460,8 +463,8 @@ namespace CALBEREL.GUI.Framework.Web
 
         public override void SetValue(object a_value)
         {
-            m_list.Items.Clear();
-            foreach (object item in m_source)
+            if (m_source != null) m_list.Items.Clear();
+            foreach (object item in m_source ?? new object[0])
             {
                 m_list.Items.Add(new ListItem(Convert.ToString(DataBinder.Eval(item, "Value")), Convert.ToString(DataBinder.Eval(item, "Key"))));
             }

@@ -17,17 +17,6 @@ using CALBEREL.Atlas.Visualization;
 using CALBEREL.GUI.Framework.Web;
 using Telerik.Web.UI;
 
-namespace CALBEREL.Atlas.Visualization
-{
-    /// <summary>The result of an action that succeeded without the server.</summary>
-    public partial class ATVisualActionResultOk : IATVisualActionResult
-    {
-        public ATVisualServices.EnActionResult Result => ATVisualServices.EnActionResult.EnActionResultOk;
-        public string Message => null;
-        public object Param => null;
-    }
-}
-
 namespace CALBEREL.GUI.Web.ConfigurationBase
 {
     public static partial class HelpTopic

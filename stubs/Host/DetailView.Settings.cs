@@ -10,6 +10,7 @@ namespace CALBEREL.GUI.Framework.Web
     public partial class DetailView
     {
         private const string SubDialogsKey = "DetailView.SubDialogs";
+        private const string ReturnedKey = "DetailView.ReturnedFromSubDialog";
 
         /// <summary>The page that each settings node opens.</summary>
         private static readonly Dictionary<string, string> s_settingsPages = new Dictionary<string, string>
@@ -64,6 +65,7 @@ namespace CALBEREL.GUI.Framework.Web
             Page.Session["DetailView.ActionId"] = dialog[1];
             Page.Session["DetailView.Object"] = dialog[2];
             Page.Session[FRWActionAdapter.ParamKey] = dialog[3];
+            Page.Session[ReturnedKey] = true;
             m_rebuild = true;
         }
     }

@@ -152,7 +152,7 @@ namespace CALBEREL.GUI.Framework.Web
 
         private void CloseDialog()
         {
-            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", FRWActionAdapter.ParamKey, SubDialogsKey, SelectionKey })
+            foreach (string key in new[] { "DetailView.Dialog", "DetailView.ActionId", "DetailView.Object", FRWActionAdapter.ParamKey, SubDialogsKey, SelectionKey, ReturnedKey })
             {
                 Page.Session.Remove(key);
             }

@@ -30,6 +30,7 @@ namespace CALBEREL.GUI.Framework.Web
 
     public partial class FRWActionAdapter
     {
+        /// <summary>The action's param (as GetParam).</summary>
         public object Param => GetParam();
 
         /// <summary>The action the dialog performs.</summary>
@@ -65,33 +66,6 @@ namespace CALBEREL.GUI.Framework.Web
         public FRWMappingPasswordTextBox(PasswordTextBox a_textBox) { m_textBox = a_textBox; }
         public override void SetValue(object a_value) => m_textBox.Text = Convert.ToString(a_value);
         public override object GetValue(Type a_type) => m_textBox.Text;
-    }
-
-    /// <summary>A list control whose items come from a dictionary (value to text), list items or plain values; the field holds the selected value.</summary>
-    public partial class FRWMappingListControl : FRWMapping
-    {
-        private readonly ListControl m_listControl;
-
-        public FRWMappingListControl(ListControl a_listControl, IEnumerable a_items, bool a_addEmptyItem)
-        {
-            m_listControl = a_listControl;
-            m_listControl.Items.Clear();
-            if (a_addEmptyItem) m_listControl.Items.Add(string.Empty);
-            foreach (object item in a_items)
-            {
-                m_listControl.Items.Add(item is DictionaryEntry entry ? new ListItem(Convert.ToString(entry.Value), Convert.ToString(entry.Key))
-                    : item as ListItem ?? new ListItem(Convert.ToString(item)));
-            }
-        }
-
-        public override void SetValue(object a_value)
-        {
-            m_listControl.ClearSelection();
-            ListItem item = m_listControl.Items.FindByValue(Convert.ToString(a_value));
-            if (item != null) item.Selected = true;
-        }
-
-        public override object GetValue(Type a_type) => Convert.ChangeType(m_listControl.SelectedValue, a_type);
     }
 
     /// <summary>A password box; with DisplayExistingPassword a stored password shows as a mask, and the mask posted back leaves it unchanged.</summary>

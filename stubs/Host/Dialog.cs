@@ -4,6 +4,7 @@
 // it back to the server on save.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -64,6 +65,7 @@ namespace CALBEREL.GUI.Framework.Web
 
         public FRWActionAdapter(Control a_owner, string a_actionId, string a_objectId)
         {
+            System.Web.HttpContext.Current.Items[typeof(FRWActionAdapter)] = this;
             m_owner = a_owner;
             m_actionId = a_actionId;
             m_objectId = a_objectId;
@@ -91,7 +93,7 @@ namespace CALBEREL.GUI.Framework.Web
             foreach (FRWParamMapping mapping in m_mappings)
             {
                 FieldInfo field = param.GetType().GetField(mapping.Field);
-                mapping.Control.SetValue(field.GetValue(param));
+                if (mapping.Direction != FRWParamMapping.DataDirection.OnlyFromInputControlToParam) mapping.Control.SetValue(field.GetValue(param));
                 mapping.Label?.SetText(Caption(field));
             }
             AutoDataBind();
@@ -108,7 +110,7 @@ namespace CALBEREL.GUI.Framework.Web
             object param = GetParam();
             if (a_updateParam)
             {
-                foreach (FRWParamMapping mapping in m_mappings)
+                foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromParamToInputControl))
                 {
                     FieldInfo field = param.GetType().GetField(mapping.Field);
                     try

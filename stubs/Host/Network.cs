@@ -1,5 +1,5 @@
 // Stand-in for the host web GUI: what the network settings page and its dialogs call besides the
-// dialog machinery: the user's language, the Telerik tab strip and multi-page, and the base module's navigation text.
+// dialog machinery: the user's language and the base module's navigation text.
 using System;
 using System.Collections;
 using System.Linq;
@@ -35,26 +35,3 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
 namespace CALBEREL.GUI.Web.Configuration { public static partial class NamespaceMarker { } }
 namespace CALBEREL.Atlas.Data { public static partial class NamespaceMarker { } }
 namespace CALBEREL.Telephony.Media { public static partial class NamespaceMarker { } }
-
-namespace Telerik.Web.UI
-{
-    /// <summary>The tabs' titles above the multi-page.</summary>
-    [ParseChildren(false)]
-    public partial class RadTabStrip : Control { }
-
-    public partial class RadTab : Control
-    {
-        public string Text { get; set; }
-
-        protected override void Render(HtmlTextWriter w)
-        {
-            w.Write("<span class=\"tab\">" + HttpUtility.HtmlEncode(Text) + "</span>");
-        }
-    }
-
-    [ParseChildren(false)]
-    public partial class RadMultiPage : Control { }
-
-    [ParseChildren(false)]
-    public partial class RadPageView : Control { }
-}

@@ -25,7 +25,9 @@ namespace CALBEREL.GUI.Framework.Web
             Controls.Add(new LiteralControl("</body></html>"));
             m_detailView = new DetailView();
             // The module's UpdatePanels need a ScriptManager; without partial rendering they post the whole page.
-            form.Controls.Add(new ScriptManager { ID = "ScriptManager", EnablePartialRendering = false });
+            var scriptManager = new ScriptManager { ID = "ScriptManager", EnablePartialRendering = false };
+            scriptManager.ResolveScriptReference += ResolveHostScript;
+            form.Controls.Add(scriptManager);
             form.Controls.Add(new Tree { DetailView = m_detailView });
             form.Controls.Add(m_detailView);
             base.OnInit(e);

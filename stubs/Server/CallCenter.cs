@@ -38,7 +38,7 @@ namespace CALBEREL.Atlas.ScheduleCollection.Public
 
 namespace CALBEREL.Atlas.ExtensionMethods.Data
 {
-    public static partial class DataExtensions
+    public static partial class ExtensionMethodsDataRowCollection
     {
         public static bool Undeleted(this DataRow a_row) => a_row.RowState != DataRowState.Deleted && a_row.RowState != DataRowState.Detached;
 
@@ -507,14 +507,18 @@ namespace CALBEREL.Atlas.Server
             }
         }
 
-        /// <summary>Runs an action of a module's action manager that works on no object of the tree.</summary>
+        /// <summary>Runs an action of a module's action manager that works on no object of the tree; null if the manager has none of that id.</summary>
         public IATVisualActionResult ExecuteModuleAction(string a_actionManager, string a_actionId, object a_param)
         {
             lock (s_lock)
             {
-                return m_moduleActions.TryGetValue(a_actionManager + "/" + a_actionId, out Func<object, ATActionResult> action)
-                    ? action(a_param)
-                    : null;
+                if (m_moduleActions.TryGetValue(a_actionManager + "/" + a_actionId, out Func<object, ATActionResult> action))
+                {
+                    return action(a_param);
+                }
+                // An action manager's actions that change no data are kept as actions of the manager's name.
+                ATServerAction managerAction = m_actions.FirstOrDefault(a => a.ObjectType == a_actionManager && a.Info.ActionID == a_actionId);
+                return managerAction?.Execute(null, a_param);
             }
         }
 

@@ -140,10 +140,10 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 
         if (isFSPBX)
         {
-          // These two mappings only copy from the parameter to the controls. Host and satellite
-          // choices flow back through ModifySatelliteListDependingOnSelectedHost during Save.
-          ActionAdapter.AddParamMapping(new FRWParamMapping("FreeSwitchHostLocalOrLinux", new FRWMappingRadioButtonList(this.CtrlPBX_Default_Satellite.CtrlRadioButtonListXccHost), null, FRWParamMapping.DataDirection.OnlyFromParamToInputControl));
-          ActionAdapter.AddParamMapping(new FRWParamMapping("SatelliteGuid", new FRWMappingListControl(this.CtrlPBX_Default_Satellite.CtrlDropDownSatellites, PBXParam.SatelliteInfos, false), null, FRWParamMapping.DataDirection.OnlyFromParamToInputControl));
+          // Host and satellite choices flow back through ModifySatelliteListDependingOnSelectedHost
+          // during Save, which leaves only the no-satellite entry when the host is local.
+          ActionAdapter.AddParamMapping(new FRWParamMapping("FreeSwitchHostLocalOrLinux", new FRWMappingRadioButtonList(this.CtrlPBX_Default_Satellite.CtrlRadioButtonListXccHost), null));
+          ActionAdapter.AddParamMapping(new FRWParamMapping("SatelliteGuid", new FRWMappingListControl(this.CtrlPBX_Default_Satellite.CtrlDropDownSatellites, PBXParam.SatelliteInfos, false), null));
           ActionAdapter.AddParamMapping(new FRWParamMapping("FreeSwitchRtpStartPort", new FRWMappingTextBox(this.CtrlPBX_Default_Satellite.CtrlTextBoxRtpPortStart), null));
           ActionAdapter.AddParamMapping(new FRWParamMapping("FreeSwitchRtpEndPort", new FRWMappingTextBox(this.CtrlPBX_Default_Satellite.CtrlTextBoxRtpPortEnd), null));
           ActionAdapter.AddParamMapping(new FRWParamMapping("FreeSwitchEnableHolePunching", new FRWMappingCheckBox(this.CtrlPBX_Default_Satellite.CtrlCheckBoxEnableHolePunching, false), null));

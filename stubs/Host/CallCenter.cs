@@ -353,7 +353,9 @@ namespace CALBEREL.GUI.Framework.Web
 
         public DataSet DataSet { get; private set; }
         public int CurrentSelectedPage { get; set; }
-        private DataTable Table => DataSet?.Tables[0];
+        private int m_tableIndex;
+        private string[] m_posted;
+        private DataTable Table => DataSet?.Tables[m_tableIndex];
 
         public void ShowPager(bool a_show) { }
 
@@ -387,7 +389,11 @@ namespace CALBEREL.GUI.Framework.Web
             foreach (DataRow row in Table?.Rows.Cast<DataRow>().ToList() ?? new List<DataRow>()) row["Selected"] = a_selected(row);
         }
 
-        protected override void SetChecked(string[] a_values, NameValueCollection a_postCollection) => SetSelected(r => a_values.Contains((string)r["ObjectID"]));
+        protected override void SetChecked(string[] a_values, NameValueCollection a_postCollection)
+        {
+            m_posted = a_values;
+            SetSelected(r => a_values.Contains((string)r["ObjectID"]));
+        }
 
         protected override void Render(HtmlTextWriter w)
         {

@@ -112,6 +112,7 @@ namespace CALBEREL.GUI.Framework.Web
             Control control = Page.LoadControl(a_path);
             control.ID = a_id;
             Controls.Add(control);
+            if (a_id == "Dialog") ActionControlLoaded?.Invoke(this, new DetailView_EventArgsActionControl(control));
             return control;
         }
 

@@ -34,10 +34,21 @@ namespace CALBEREL.GUI.Framework.Web
 
         public IATVisualResourceExplorerContract GetResourceExplorerService() => new ResourceExplorerService();
 
+        /// <summary>Raised when the view has loaded a dialog (also the one a sub-dialog returns to).</summary>
+        public event EventHandler<DetailView_EventArgsActionControl> ActionControlLoaded;
+
         private class ResourceExplorerService : IATVisualResourceExplorerContract
         {
             public IATVisualObject GetResource(string a_contextId, string a_objectId, string a_objectType) => ATServer.Instance.GetObject(a_objectId);
         }
+    }
+
+    public partial class DetailView_EventArgsActionControl
+    {
+        public DetailView_EventArgsActionControl(Control a_control) { Control = a_control; }
+
+        /// <summary>The dialog control the view loaded.</summary>
+        public Control Control { get; }
     }
 
     public partial class CtrlDetailHeader
@@ -198,10 +209,12 @@ namespace CALBEREL.GUI.Framework.Web
     {
         public bool ShowSymbol { get; set; }
 
-        /// <summary>Shows the rows of the data set's table (the grid shows its first table).</summary>
+        /// <summary>Shows the rows of the data set's table with the index, ticked as posted back when the grid is filled after the post.</summary>
         public void Fill(DataSet a_dataSet, int a_tableIndex)
         {
             DataSet = a_dataSet;
+            m_tableIndex = a_tableIndex;
+            if (m_posted != null) SetSelected(r => m_posted.Contains((string)r["ObjectID"]));
         }
 
         public void SetColumnBuilder(FRWMultiSelectColumnBuilder a_builder) { }

@@ -263,6 +263,8 @@ namespace CALBEREL.Atlas.Server
     {
         private const string CtiLogContainerId = "00000000-0000-0000-0001-000000000240";
         private const string TelConfigManager = "ActionManager.TelConfig";
+        private const string TelConfigId = "00000000-0000-0000-0000-000000000701";
+        private const string TelConfigType = "TelConfig.ObjectType";
 
         /// <summary>A PBX type the server knows: its name and how it talks to the PBX.</summary>
         public class PbxTypeInfo
@@ -298,21 +300,55 @@ namespace CALBEREL.Atlas.Server
         {
             AddAction(CTI.Cfgs.SpecificCollections.PBXFixnet.Type, "PBX.ActionIdNew", "New PBX", o => NewPbxParam(1), SavePbx);
             AddAction(CTI.Cfgs.SpecificCollections.PBXMobile.Type, "PBX.ActionIdNew", "New PBX", o => NewPbxParam(4), SavePbx);
-            AddAction(CTI.Cfgs.SpecificCollections.PBXFreeSwitch.Type, "PBX.ActionIdNew", "New PBX", o => NewPbxParam(8), SavePbx);
+            AddAction(CTI.Cfgs.SpecificCollections.PBXFreeSwitch.Type, "PBX.ActionIdNew", "New PBX", NewFreeSwitchParam, SavePbx);
             AddAction(CTI.PBX.PBX.Type, "PBX.ActionIdProperty", "Properties", o => OfferLists(Copy((CFGPBXParam)o.Data)), SavePbx);
             AddAction(CTI.PBX.PBX.Type, "PBX.ActionIdRemoveEntry", "Remove", null, (o, p) => RemovePbx(o));
             AddAction(CTI.PBX.PBX.Type, "PBX.ActionIdDialParamProperty", "Dial parameter", o => Copy((CFGDialParam)DialParamOf(o).Data), (o, p) => SaveDialParam(DialParamOf(o), p));
             m_actions.Last().LinkOnly = true;
             AddAction(TelConfigManager, "PBX.ActionConnectivity", "Check connectivity", null, (o, p) => CheckConnectivity((CFGPBXParam)p));
+            m_objects.RemoveAll(o => o.ID == TelConfigId);
+            m_objects.Add(new ATServerObject { ID = TelConfigId, ObjectType = TelConfigType, Name = "Telephony configuration", Data = LineExtendedSettingsInfo() });
+            AddAction(TelConfigType, "Generic.ActionIdGetExtendedSettingsInfo", null, null,
+                (o, p) => ATActionResult.Ok(new Visualization.Config.CFGResourceListResultParm { ResourceList = ((DataSet)o.Data).Copy() }));
+        }
+
+        /// <summary>The extended settings a line setting can hold (the table "ExtendedSettingsInfo").</summary>
+        private static DataSet LineExtendedSettingsInfo()
+        {
+            DataSet info = NewLineParameters();
+            info.Tables.Remove("LineSettings");
+            info.Tables.Remove("ExtendedSettings");
+            info.Tables[0].Rows.Add("Line", "Seconds an unanswered call rings", "RingTimeout", "30");
+            info.Tables[0].Rows.Add("Line", "Send the caller's number", "SendCallerId", true.ToString());
+            return info;
+        }
+
+        /// <summary>The line settings of a PBX: each setting (the empty id is the standard one), the extended settings of each (ParentID: the setting's id), and what extended settings there are.</summary>
+        private static DataSet NewLineParameters()
+        {
+            var lineParameters = new DataSet();
+            DataTable lineSettings = lineParameters.Tables.Add("LineSettings");
+            lineSettings.Columns.Add("Selected", typeof(bool));
+            foreach (string column in new[] { "ObjectID", "ParentID", "ObjectType", "Name", "Description" }) lineSettings.Columns.Add(column);
+            lineParameters.Tables.Add(NewExtendedSettings().Tables[0].Copy());
+            DataTable info = lineParameters.Tables.Add("ExtendedSettingsInfo");
+            foreach (string column in new[] { "Section", "Description", "Name", "DefaultValue" }) info.Columns.Add(column);
+            return lineParameters;
+        }
+
+        /// <summary>The new PBX of the FreeSwitch container: its FreeSwitch node while it has none, then gateways, which run where the node runs.</summary>
+        private CFGPBXParam NewFreeSwitchParam(ATServerObject a_container)
+        {
+            var node = GetChildren(a_container.ID).Select(o => o.Data as CFGPBXParam).FirstOrDefault(p => p?.PbxType == 8);
+            CFGPBXParam param = NewPbxParam(node == null ? 8u : 26u);
+            param.SatelliteGuid = node?.SatelliteGuid ?? param.SatelliteGuid;
+            return param;
         }
 
         private CFGPBXParam NewPbxParam(uint a_pbxType)
         {
-            var param = new CFGPBXParam { PbxType = a_pbxType };
-            DataTable lineSettings = param.LineParameters.Tables.Add("LineSettings");
-            lineSettings.Columns.Add("ObjectID");
-            lineSettings.Columns.Add("Name");
-            param.LineParameters.Tables.Add(NewExtendedSettings().Tables[0].Copy());
+            var param = new CFGPBXParam { PbxType = a_pbxType, LineParameters = NewLineParameters() };
+            param.LineParameters.Tables["LineSettings"].Rows.Add(false, ATGuid.EmptyGuid().ToString(), ATGuid.EmptyGuid().ToString(), "LineParameter", "Standard", "Settings of every line that names no other");
             param.ExtendedSettings = NewExtendedSettings();
             return OfferLists(param);
         }
@@ -328,6 +364,10 @@ namespace CALBEREL.Atlas.Server
             a_param.PBXTypes = types.ToDictionary(t => t.Key.ToString(), t => t.Value.Name);
             a_param.PBXTypeMapping = PbxTypes.ToDictionary(t => t.Key, t => t.Value.Config);
             a_param.WebProxyOverrideEnabled = WebProxyOverrideEnabled;
+            a_param.SatelliteInfos = m_objects.Where(o => o.ObjectType == CTI.Satellite.Satellite.Type).ToDictionary(o => new ATGuid(o.ID), o => o.Name);
+            a_param.FreeSwitchGatewayTypeList = new Dictionary<string, string> { ["provider"] = "SIP provider", ["pbx"] = "PBX" };
+            // The stored tables come back without the columns of an empty table.
+            a_param.LineParameters.Merge(NewLineParameters(), false, MissingSchemaAction.Add);
             return a_param;
         }
 

@@ -58,7 +58,7 @@
 </ContentTemplate></asp:UpdatePanel>
 </telerik:RadPageView>
 <telerik:RadPageView ID="RadPageViewExtendedSettings" runat="server"><cfg:CtrlExtendedSettings ID="CtrlExtendedSettings" runat="server" /></telerik:RadPageView>
-<telerik:RadPageView ID="RadPageViewLineSettings" runat="server"><pbx:CtrlLineSettings ID="CtrlLineSettings" runat="server" /></telerik:RadPageView>
+<telerik:RadPageView ID="RadPageViewLineSettings" runat="server"><pbx:CtrlLineSettings ID="CtrlLineSettings" runat="server" EnableViewState="false" /></telerik:RadPageView>
 </telerik:RadMultiPage>
 <frw:PushButtonBar ID="PushButtonBar" runat="server">
   <frw:PushButtonBarButton ID="PushButtonBarButtonSave" runat="server" />

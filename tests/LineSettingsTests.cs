@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Linq;
+using AngleSharp.Dom;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("site")]
+    public class LineSettingsTests
+    {
+        private readonly SiteFixture m_site;
+        public LineSettingsTests(SiteFixture a_site) { m_site = a_site; }
+
+        private static IElement[] Rows(Browser a_browser) => a_browser.Page.QuerySelectorAll("table.multiselect[id$=_DataGridSelectParameters] tbody tr").ToArray();
+
+        private static string[][] Settings(Browser a_browser) => Rows(a_browser).Select(r => r.QuerySelectorAll("td").Skip(1).Select(c => c.TextContent).ToArray()).ToArray();
+
+        private static void Link(Browser a_browser, string a_id, Dictionary<string, string> a_values = null) => a_browser.Follow(a_browser.Page.QuerySelector("a[id$=_" + a_id + "]"), a_values);
+
+        /// <summary>Ticks the line setting with the name and follows the link.</summary>
+        private static void LinkFor(Browser a_browser, string a_id, string a_name)
+        {
+            IElement box = Rows(a_browser).Single(r => r.QuerySelectorAll("td")[1].TextContent == a_name).QuerySelector("input");
+            Link(a_browser, a_id, new Dictionary<string, string> { [box.GetAttribute("name")] = box.GetAttribute("value") });
+        }
+
+        private static void Apply(Browser a_browser, string a_name, string a_description) => a_browser.Click("PushButtonBarButtonApply", new Dictionary<string, string>
+        {
+            [a_browser.Field("TextBoxName")] = a_name,
+            [a_browser.Field("TextBoxDescription")] = a_description,
+        });
+
+        /// <summary>Line settings added, changed and removed in the PBX dialog's tab (not the standard one) are saved with the PBX and shown when it is opened again.</summary>
+        [Fact]
+        public void LineSettingsAreSavedWithThePbx()
+        {
+            var browser = new Browser(m_site);
+            browser.SelectNode("PBX Fixnet");
+            browser.RunAction("New PBX");
+            Assert.Equal("Standard", Assert.Single(Settings(browser))[0]);
+            Link(browser, "LinkButtonAddParm", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Lines Alpha" });
+            Apply(browser, "Office", "Office phones");
+            Link(browser, "LinkButtonAddParm");
+            Apply(browser, "Lab", "Test phones");
+            Assert.Equal("Lines Alpha", browser.Page.QuerySelector("input[id$=_TextBoxName]").GetAttribute("value"));
+            LinkFor(browser, "LinkButtonModifyParm", "Office");
+            Assert.Equal("Office phones", browser.Page.QuerySelector("input[id$=_TextBoxDescription]").GetAttribute("value"));
+            Apply(browser, "Office", "Front desk");
+            LinkFor(browser, "LinkButtonRemoveParm", "Standard");
+            Assert.Equal("Standard settings cannot be deleted.", browser.Message);
+            LinkFor(browser, "LinkButtonRemoveParm", "Lab");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [browser.Field("BindingDefaultHost_IPAddress")] = "10.7.7.7",
+            });
+            Assert.Equal("The PBX 'Lines Alpha' has been created.", browser.Message);
+            browser.RunAction("Properties", "Lines Alpha");
+            Assert.Equal(new[] { new[] { "Standard", "Settings of every line that names no other" }, new[] { "Office", "Front desk" } }, Settings(browser));
+        }
+    }
+}

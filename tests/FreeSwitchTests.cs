@@ -98,6 +98,19 @@ namespace Tests
             Assert.DoesNotContain(browser.Page.QuerySelectorAll("#detail .grid tbody tr"), r => r.TextContent.Contains("Switch Acl"));
         }
 
+        /// <summary>A valid WAN ACL is saved with the node and shown again.</summary>
+        [Fact]
+        public void WanAclIsSaved()
+        {
+            Browser browser = OpenNewNodeDialog(m_site);
+            string add = browser.Page.QuerySelectorAll("input[type=submit]").Select(b => b.GetAttribute("name")).Single(n => n.EndsWith("DraggableListWanAcls$AddRow"));
+            browser.Post(new Dictionary<string, string> { [add] = "+" });
+            add = browser.Page.QuerySelectorAll("input[type=submit]").Select(b => b.GetAttribute("name")).Single(n => n.EndsWith("DraggableListWanAcls$Grid$ctl02$AddRow"));
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Switch Wan", [add.Replace("AddRow", "TextBoxWanAclsIP")] = "10.1.0.0", [add.Replace("AddRow", "TextBoxWanAclsBit")] = "16" });
+            browser.RunAction("Properties", "Switch Wan");
+            Assert.Equal("10.1.0.0", browser.Page.QuerySelector("input[name$='TextBoxWanAclsIP']")?.GetAttribute("value"));
+        }
+
         /// <summary>Once the container holds its node, "New PBX" makes a gateway; its fields are saved and shown again.</summary>
         [Fact]
         public void NewGatewayIsSavedWithItsFields()

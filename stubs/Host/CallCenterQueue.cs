@@ -126,10 +126,18 @@ namespace CALBEREL.GUI.Framework.Web
             m_bind = true;
         }
 
+        /// <summary>The rows come back as they were sent; a table the dialog named before takes them, so that its changes reach the dialog's data.</summary>
         protected override void LoadViewState(object a_state)
         {
             base.LoadViewState(a_state);
-            if (ViewState["Table"] is DataTable table) m_table = table;
+            if (!(ViewState["Table"] is DataTable table)) return;
+            if (m_table == null || m_table == table)
+            {
+                m_table = table;
+                return;
+            }
+            m_table.Clear();
+            foreach (DataRow row in table.Rows) m_table.ImportRow(row);
         }
 
         protected override object SaveViewState()

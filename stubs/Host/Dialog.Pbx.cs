@@ -51,6 +51,12 @@ namespace CALBEREL.GUI.Framework.Web
         public Control Control { get; }
     }
 
+    public partial class FRWHeaderHistoryEntry
+    {
+        /// <summary>The header's path shows the entry's title.</summary>
+        public override string ToString() => Title;
+    }
+
     public partial class CtrlDetailHeader
     {
         /// <summary>Whether the header shows its save button.</summary>

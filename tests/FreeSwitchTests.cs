@@ -59,6 +59,36 @@ namespace Tests
             Assert.Equal("20000", Value(browser, "TextBoxRtpPortStart"));
         }
 
+        /// <summary>A node whose satellite has been removed is not saved until another host is chosen.</summary>
+        [Fact]
+        public void NodeOnARemovedSatelliteIsNotSaved()
+        {
+            var browser = new Browser(m_site);
+            browser.SelectNode("Satellites");
+            browser.RunAction("New satellite");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [browser.Field("TextBoxName")] = "Sat Gone",
+                [browser.Field("TextBoxHost")] = "sat-gone.local",
+                [browser.Field("TextBoxRootPassword")] = "secret",
+                [browser.Field("TextBoxRootPasswordRepeated")] = "secret",
+            });
+            Browser node = OpenNewNodeDialog(m_site);
+            string host = node.Field("RadioButtonsDefaultXccHosts_1");
+            node.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = host, [host] = "satellite" });
+            node.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [node.Field("TextBoxName")] = "Switch Gone",
+                [Select(node, "DropDownDefaultSatellites")] = Option(node, "DropDownDefaultSatellites", "Sat Gone"),
+            });
+            browser.RunAction("Remove", "Sat Gone");
+            node.SelectNode("FreeSwitch");
+            node.RunAction("Properties", "Switch Gone");
+            Assert.Equal("Unknown satellite", node.Page.QuerySelector("select[id$=_DropDownDefaultSatellites] option[selected]").TextContent);
+            node.Click("PushButtonBarButtonSave");
+            Assert.Equal("The satellite configuration is invalid. The settings cannot be saved.", node.Message);
+        }
+
         /// <summary>Ports that are no numbers, an end below the start and a range outside 5000-49000 are refused; nothing is saved.</summary>
         [Fact]
         public void WrongRtpPortsAreRefused()

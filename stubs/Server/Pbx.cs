@@ -365,6 +365,12 @@ namespace CALBEREL.Atlas.Server
             a_param.PBXTypeMapping = PbxTypes.ToDictionary(t => t.Key, t => t.Value.Config);
             a_param.WebProxyOverrideEnabled = WebProxyOverrideEnabled;
             a_param.SatelliteInfos = m_objects.Where(o => o.ObjectType == CTI.Satellite.Satellite.Type).ToDictionary(o => new ATGuid(o.ID), o => o.Name);
+            if (!a_param.SatelliteGuid.IsEmptyGuid && !a_param.SatelliteInfos.ContainsKey(a_param.SatelliteGuid))
+            {
+                // The satellite the PBX ran on has gone: the dialog shows that and saves nothing until another host is chosen.
+                a_param.SatelliteInfos[CFGPBXParam.UnknownSatelliteGuid] = "Unknown satellite";
+                a_param.SatelliteGuid = CFGPBXParam.UnknownSatelliteGuid;
+            }
             a_param.FreeSwitchGatewayTypeList = new Dictionary<string, string> { ["provider"] = "SIP provider", ["pbx"] = "PBX" };
             // The stored tables come back without the columns of an empty table.
             a_param.LineParameters.Merge(NewLineParameters(), false, MissingSchemaAction.Add);

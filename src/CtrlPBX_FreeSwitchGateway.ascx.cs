@@ -388,13 +388,12 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 		}
 
 		/// <summary>
-		/// The grid is rebound only when CtrlPBXNewModify is not in a postback. Callers from the
-		/// codec event handlers therefore change VoipCodecList without redrawing unless that flag
-		/// is false.
+		/// The grid is rebound on postbacks, as the module binds its dialogs (they open by a
+		/// postback), so the codec event handlers redraw the changed VoipCodecList.
 		/// </summary>
 		private void UpdateCodecSection()
 		{
-			if (!CtrlPBXNewModify.IsPostBack)
+			if (CtrlPBXNewModify.IsPostBack)
 			{
 				GridViewCodecControl.DataSource = VoipCodecList;
 				GridViewCodecControl.DataBind();

@@ -155,6 +155,7 @@ namespace Tests
             browser.RunAction("New PBX");
             Assert.Equal("New SIP gateway", browser.Page.QuerySelector("#detail h1").TextContent);
             browser.Follow(browser.Page.QuerySelector("a[id*=_btnAdd]"));
+            Assert.Equal(new[] { "PCMA", "G722", "PCMU" }, browser.Page.QuerySelectorAll("select[id*=_DropDownListCodec] option[selected]").Select(o => o.TextContent));
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
             {
                 [browser.Field("TextBoxName")] = "Gateway West",

@@ -492,7 +492,7 @@ namespace CALBEREL.Atlas.Server
         {
             lock (s_lock)
             {
-                return m_objects.Where(o => (o.Data as CFGPBXData)?.Type.IsFreeSwitchGateway == true)
+                return m_objects.Where(o => (ToObjectData(o) as CFGPBXData)?.Type?.IsFreeSwitchGateway == true)
                     .Select(o => new CFGCallCenterGroup_FMCGateway(o.ID, o.Name, true, new List<ValueTuple<Guid, Guid>>())).ToList();
             }
         }

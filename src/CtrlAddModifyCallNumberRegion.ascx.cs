@@ -60,9 +60,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
             }
             else
             {
-                // A new region gets a fresh ID here, but the success callback below draws a second
-                // fresh ID, so the ID sent with the action and the one in the display rows are
-                // never the same.
+                // A new region gets a fresh ID here; the success callback below keys the display
+                // rows with the same ID.
                 parameters.AddModifyCallNumberRegionObjectID = Atlas.ATGuid.NewGuid().ToString();
             }
 
@@ -74,11 +73,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                     System.Data.DataRow newRowDisplay = null;
                     System.Data.DataRow newRowData = null;
 
-                    // For an edit this is the existing ID; for a new region a new GUID is drawn
-                    // independently of the one set on the parameters above.
-                    string objectID = Session["selectedCallNumberRegionGuid"].ToString() != "*"
-                        ? Session["selectedCallNumberRegionGuid"].ToString()
-                        : Atlas.ATGuid.NewGuid().ToString();
+                    // For an edit this is the existing ID; for a new region the one sent above.
+                    string objectID = parameters.AddModifyCallNumberRegionObjectID;
 
                     //Wenn schon vorhanden, dann Value setzen
                     if (Session["selectedCallNumberRegionGuid"].ToString() != "*")

@@ -151,7 +151,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
             }
         }
 
-        protected void Page_PreRender(EventArgs e)
+        protected void Page_PreRender(object sender, EventArgs e)
         {
             // The web service reference and the script control registration must both happen
             // before rendering, so that the client script and its service proxy are emitted.

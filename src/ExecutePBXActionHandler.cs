@@ -48,9 +48,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                     }
                 case "PBX.ActionIdPBXLineCreation":
                     {
-                        // The line creation dialog is opened with the property action ID, not with
-                        // its own ID.
-                        this.DetailView.ShowDialog ("~/WebConfigurationTelephony/CtrlPBXLineCreation.ascx", "PBX.ActionIdProperty");
+                        this.DetailView.ShowDialog ("~/WebConfigurationTelephony/CtrlPBXLineCreation.ascx", "PBX.ActionIdPBXLineCreation");
                         break;
                     }
                 case "PBX.ActionIdRemoveEntry":

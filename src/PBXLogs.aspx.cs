@@ -8,7 +8,6 @@ using CALBEREL.GUI.Web.ConfigurationBase;
 
 using Newtonsoft.Json;
 
-using ResX = CALBEREL.GUI.Web.ConfigurationTelephony.Resources.GUIStrings;
 
 
 namespace CALBEREL.GUI.Web.ConfigurationTelephony
@@ -24,7 +23,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
     /// <param name="e"></param>
     protected void Page_Load(object sender, EventArgs e)
     {
-      Services.UserLanguage.ApplyUserLanguageToCurrentThread();
+      Framework.Web.Services.UserLanguage.ApplyUserLanguageToCurrentThread();
       SetTextsOfControls();
       SetCss();
 

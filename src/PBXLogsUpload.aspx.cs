@@ -10,7 +10,6 @@ using CALBEREL.GUI.Web.ConfigurationBase;
 
 using Microsoft.Practices.Unity;
 
-using ResX = CALBEREL.GUI.Web.ConfigurationTelephony.Resources.GUIStrings;
 
 
 namespace CALBEREL.GUI.Web.ConfigurationTelephony

@@ -66,7 +66,7 @@ namespace CALBEREL.GUI.Framework
     {
         public IATVisualActionResult ExecuteAction(string a_module, string a_actionManager, string a_id, string a_parentId, string a_objectType, string a_actionId, object a_param)
         {
-            return ATServer.Instance.ExecuteModuleAction(a_actionManager, a_actionId, a_param)
+            return ATServer.Instance.ExecuteModuleAction(a_actionManager, a_actionId, a_param, a_parentId)
                 ?? ATServer.Instance.ExecuteAction(a_objectType, a_id, a_actionId, a_param);
         }
 
@@ -321,6 +321,7 @@ namespace CALBEREL.GUI.Framework.Web
             response.ContentType = RemoteFileExtension == "mp3" ? "audio/mpeg" : RemoteFileExtension == "wav" ? "audio/wav" : "application/octet-stream";
             response.AddHeader("Content-Disposition", "attachment; filename=\"" + RemoteFileName + (string.IsNullOrEmpty(RemoteFileExtension) ? string.Empty : "." + RemoteFileExtension) + "\"");
             response.BinaryWrite(UploadData);
+            UploadFinished?.Invoke(this, EventArgs.Empty);
             response.End();
         }
     }

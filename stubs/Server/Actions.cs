@@ -15,6 +15,7 @@ namespace CALBEREL.Atlas.Server
             AddAction(PBX.DialParam.ObjecttypeDialParam, ActionID.ActionIDRemoveDialParam, "Remove", null, (o, p) => Remove(o));
 
             RegisterPbxActions();
+            RegisterPbxDiagnosticActions();
             AddAction(Config.LineContainer.Type, ActionID.ActionIdLineNew, "New line");
             AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteResources, "Delete selected lines");
             AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteAll, "Delete all lines");

@@ -83,7 +83,7 @@ namespace CALBEREL.Atlas.Connection.DataTransfer
         public System.Threading.Tasks.Task<byte[]> DownloadBytesAsync(Uri a_uri)
         {
             CFGCallCenterSound sound = ATServer.Instance.Sounds.FirstOrDefault(s => s.ContentDataUri == a_uri);
-            if (sound == null) throw new FileNotFoundException("No content under " + a_uri);
+            if (sound == null) return System.Threading.Tasks.Task.FromResult(ATServer.Instance.PublishedData(a_uri));
             return System.Threading.Tasks.Task.FromResult(sound.Content);
         }
     }
@@ -507,8 +507,8 @@ namespace CALBEREL.Atlas.Server
             }
         }
 
-        /// <summary>Runs an action of a module's action manager that works on no object of the tree; null if the manager has none of that id.</summary>
-        public IATVisualActionResult ExecuteModuleAction(string a_actionManager, string a_actionId, object a_param)
+        /// <summary>Runs an action of a module's action manager that works on no object of the tree (a manager's own action gets the object of a_objectId, if any); null if the manager has none of that id.</summary>
+        public IATVisualActionResult ExecuteModuleAction(string a_actionManager, string a_actionId, object a_param, string a_objectId = null)
         {
             lock (s_lock)
             {
@@ -518,7 +518,7 @@ namespace CALBEREL.Atlas.Server
                 }
                 // An action manager's actions that change no data are kept as actions of the manager's name.
                 ATServerAction managerAction = m_actions.FirstOrDefault(a => a.ObjectType == a_actionManager && a.Info.ActionID == a_actionId);
-                return managerAction?.Execute(null, a_param);
+                return managerAction?.Execute(a_objectId == null ? null : Find(a_objectId), a_param);
             }
         }
 

@@ -41,7 +41,7 @@ namespace CALBEREL.Atlas.Visualization
     public static partial class ATVisualServices
     {
         /// <summary>ActionExecuted, Succeeded and Ok are names of the success, Error of the failure, that some callers use.</summary>
-        public enum EnActionResult { EnActionResultOk, EnActionResultFailed, ActionExecuted = EnActionResultOk, Succeeded = EnActionResultOk, Ok = EnActionResultOk, Error = EnActionResultFailed }
+        public enum EnActionResult { EnActionResultOk, EnActionResultFailed, ActionExecuted = EnActionResultOk, Succeeded = EnActionResultOk, Ok = EnActionResultOk, Error = EnActionResultFailed, EnActionResultError = EnActionResultFailed }
     }
 
     public interface IATVisualActionResult

@@ -127,7 +127,7 @@ namespace Tests
             using var client = new HttpClient();
             string page = client.GetStringAsync(m_site.BaseUrl + "WebConfigurationTelephony/PBXLogs.aspx?manager=pbx&guid=" + id).Result;
             Assert.Equal("Logs of 'Logs Alpha'", new HtmlParser().ParseDocument(page).Title.Trim());
-            JsonElement logs = JsonDocument.Parse(Regex.Match(page, "\"" + id + "\",(\\[.*\\])\\);pbxLogsGuiController").Groups[1].Value).RootElement;
+            JsonElement logs = JsonDocument.Parse(Regex.Match(page, "\"DropDownListLogTimes\",\"" + id + "\",(\\[.*\\])\\);pbxLogsGuiController").Groups[1].Value).RootElement;
             Assert.Equal(new[] { "tsp", "xcc" }, logs.EnumerateArray().Select(l => l.GetProperty("Name").GetString()));
             Assert.Equal(new[] { "xcc.1.log", "xcc.2.log" }, logs[1].GetProperty("Paths").EnumerateArray().Select(p => p.GetString()));
             byte[] zip = client.GetByteArrayAsync(m_site.BaseUrl + "WebConfigurationTelephony/PBXLogsUpload.aspx?guid=" + id + "&isAnyLog=false&date=").Result;

@@ -455,13 +455,26 @@ namespace CALBEREL.Atlas.Server
 
         private ATServerObject PbxByGuid(ATGuid a_guid) => a_guid == null ? null : m_objects.FirstOrDefault(o => o.ID == a_guid.Value && o.ObjectType == CTI.PBX.PBX.Type);
 
+        /// <summary>Null if the PBX of the id exists and its logs can be reached (it runs on no satellite, or on a running one); otherwise the error.</summary>
+        private ATActionResult LogDeviceError(ATGuid a_guid, out ATServerObject a_pbx)
+        {
+            a_pbx = PbxByGuid(a_guid);
+            if (a_pbx == null)
+            {
+                return LogError("The PBX does not exist.");
+            }
+            ATActionResult running = SatelliteRunning(a_pbx);
+            return running.Result == ATVisualServices.EnActionResult.EnActionResultOk ? null : running;
+        }
+
         /// <summary>The log files of the PBX, or of all PBXs when none is given.</summary>
         private ATActionResult LogFiles(CFGPBXLogsLogfiles a_param)
         {
-            ATServerObject pbx = PbxByGuid(a_param.GuidPBX);
-            if (a_param.GuidPBX != null && pbx == null)
+            ATServerObject pbx = null;
+            ATActionResult error = a_param.GuidPBX == null ? null : LogDeviceError(a_param.GuidPBX, out pbx);
+            if (error != null)
             {
-                return LogError("The PBX does not exist.");
+                return error;
             }
             var pbxs = pbx != null ? new List<ATServerObject> { pbx } : m_objects.Where(o => o.ObjectType == CTI.PBX.PBX.Type).ToList();
             a_param.NamePBX = pbx?.Name;
@@ -472,8 +485,12 @@ namespace CALBEREL.Atlas.Server
         /// <summary>The end of a log file, at most MaxLength characters.</summary>
         private ATActionResult LogFile(CFGPBXLogsLogfile a_param)
         {
-            ATServerObject pbx = PbxByGuid(a_param.GuidPBX);
-            string file = pbx == null ? null : LogFilesOf(pbx).FirstOrDefault(f => f.Item3 == a_param.Path)?.Item3;
+            ATActionResult error = LogDeviceError(a_param.GuidPBX, out ATServerObject pbx);
+            if (error != null)
+            {
+                return error;
+            }
+            string file = LogFilesOf(pbx).FirstOrDefault(f => f.Item3 == a_param.Path)?.Item3;
             if (file == null)
             {
                 return LogError("The log file " + a_param.Path + " does not exist.");
@@ -486,10 +503,10 @@ namespace CALBEREL.Atlas.Server
         /// <summary>Zips the PBX's log files (all, or those written on or, unless WholeDay, since the creation date) with its configuration and dial parameter, and publishes the ZIP for download.</summary>
         private ATActionResult DownloadLogFiles(CFGPBXLogsDownloadLogfiles a_param)
         {
-            ATServerObject pbx = PbxByGuid(a_param.GuidPBX);
-            if (pbx == null)
+            ATActionResult error = LogDeviceError(a_param.GuidPBX, out ATServerObject pbx);
+            if (error != null)
             {
-                return LogError("The PBX does not exist.");
+                return error;
             }
             var files = LogFilesOf(pbx).Where(f => a_param.CreationDate == null
                 || f.Item4.Date == a_param.CreationDate.Value.Date || !a_param.WholeDay && f.Item4.Date > a_param.CreationDate.Value.Date).ToList();
@@ -520,10 +537,10 @@ namespace CALBEREL.Atlas.Server
         /// <summary>Deletes the active log file (the newest of each log) and/or the recent ones (the older ones).</summary>
         private ATActionResult DeleteLogFiles(CFGPBXLogsDeleteLogfiles a_param)
         {
-            ATServerObject pbx = PbxByGuid(a_param.GuidPBX);
-            if (pbx == null)
+            ATActionResult error = LogDeviceError(a_param.GuidPBX, out ATServerObject pbx);
+            if (error != null)
             {
-                return LogError("The PBX does not exist.");
+                return error;
             }
             foreach (var log in LogFilesOf(pbx).GroupBy(f => f.Item2))
             {

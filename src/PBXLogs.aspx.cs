@@ -8,7 +8,6 @@ using CALBEREL.GUI.Web.ConfigurationBase;
 
 using Newtonsoft.Json;
 
-using ResX = CALBEREL.GUI.Web.ConfigurationTelephony.Resources.GUIStrings;
 
 
 namespace CALBEREL.GUI.Web.ConfigurationTelephony
@@ -24,7 +23,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
     /// <param name="e"></param>
     protected void Page_Load(object sender, EventArgs e)
     {
-      Services.UserLanguage.ApplyUserLanguageToCurrentThread();
+      Framework.Web.Services.UserLanguage.ApplyUserLanguageToCurrentThread();
       SetTextsOfControls();
       SetCss();
 
@@ -237,7 +236,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
     {
       // The GUID is JavaScript-encoded with quotes, or becomes a bare null; the logs JSON goes in
       // unquoted as the last argument, after the twelve quoted control ids.
-      this.Page.ClientScript.RegisterStartupScript(typeof(PBXLogs), StartUpJavaScriptKey, @"<script language=""javascript"" type=""text/javascript"">var pbxLogsGuiController = new PBXLogsGuiController(""" + this.ButtonDelete.ClientID + @""",""" + this.ButtonDownload.ClientID + @""",""" + this.ButtonDownloadDiag.ClientID + @""",""" + this.ButtonRefresh.ClientID + @""",""" + this.RadioButtonDeleteDeleteRecentOff.ClientID + @""",""" + this.RadioButtonDeleteDeleteRecentOn.ClientID + @""",""" + this.RadioButtonDownloadWholeDayOff.ClientID + @""",""" + this.RadioButtonDownloadWholeDayOn.ClientID + @""",""" + this.DivPBXLogs.ClientID + @""",""" + this.DivPBXLogsList.ClientID + @""",""" + this.DropDownListLogTypes.ClientID + @""",""" + this.DropDownListLogTimes.ClientID + @""",""" + (a_guidPBX == null ? "null" : HttpUtility.JavaScriptStringEncode(a_guidPBX, true)) + @"," + a_logsJSON + @");pbxLogsGuiController.Start();</script>");
+      this.Page.ClientScript.RegisterStartupScript(typeof(PBXLogs), StartUpJavaScriptKey, @"<script language=""javascript"" type=""text/javascript"">var pbxLogsGuiController = new PBXLogsGuiController(""" + this.ButtonDelete.ClientID + @""",""" + this.ButtonDownload.ClientID + @""",""" + this.ButtonDownloadDiag.ClientID + @""",""" + this.ButtonRefresh.ClientID + @""",""" + this.RadioButtonDeleteDeleteRecentOff.ClientID + @""",""" + this.RadioButtonDeleteDeleteRecentOn.ClientID + @""",""" + this.RadioButtonDownloadWholeDayOff.ClientID + @""",""" + this.RadioButtonDownloadWholeDayOn.ClientID + @""",""" + this.DivPBXLogs.ClientID + @""",""" + this.DivPBXLogsList.ClientID + @""",""" + this.DropDownListLogTypes.ClientID + @""",""" + this.DropDownListLogTimes.ClientID + @"""," + (a_guidPBX == null ? "null" : HttpUtility.JavaScriptStringEncode(a_guidPBX, true)) + @"," + a_logsJSON + @");pbxLogsGuiController.Start();</script>");
     }
 
     #endregion

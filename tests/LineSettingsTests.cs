@@ -38,11 +38,11 @@ namespace Tests
             browser.SelectNode("PBX Fixnet");
             browser.RunAction("New PBX");
             Assert.Equal("Standard", Assert.Single(Settings(browser))[0]);
-            Link(browser, "LinkButtonAddParm", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Lines Alpha" });
+            Link(browser, "LinkButtonAddParm", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Lines Omega" });
             Apply(browser, "Office", "Office phones");
             Link(browser, "LinkButtonAddParm");
             Apply(browser, "Lab", "Test phones");
-            Assert.Equal("Lines Alpha", browser.Page.QuerySelector("input[id$=_TextBoxName]").GetAttribute("value"));
+            Assert.Equal("Lines Omega", browser.Page.QuerySelector("input[id$=_TextBoxName]").GetAttribute("value"));
             LinkFor(browser, "LinkButtonModifyParm", "Office");
             Assert.Equal("Office phones", browser.Page.QuerySelector("input[id$=_TextBoxDescription]").GetAttribute("value"));
             Apply(browser, "Office", "Front desk");
@@ -53,8 +53,8 @@ namespace Tests
             {
                 [browser.Field("BindingDefaultHost_IPAddress")] = "10.7.7.7",
             });
-            Assert.Equal("The PBX 'Lines Alpha' has been created.", browser.Message);
-            browser.RunAction("Properties", "Lines Alpha");
+            Assert.Equal("The PBX 'Lines Omega' has been created.", browser.Message);
+            browser.RunAction("Properties", "Lines Omega");
             Assert.Equal(new[] { new[] { "Standard", "Settings of every line that names no other" }, new[] { "Office", "Front desk" } }, Settings(browser));
         }
     }

@@ -10,7 +10,7 @@ using CALBEREL.Atlas.Visualization.Config;
 using CALBEREL.Atlas.Visualization.Config.Telephony;
 using CALBEREL.Atlas.ExtensionMethods.System;
 using CALBEREL.Atlas.Telephony.Config;
-using CALBEREL.Atlas.Visualization.ATVisualServices;
+using static CALBEREL.Atlas.Visualization.ATVisualServices;
 using CALBEREL.GUI.Framework;
 using CALBEREL.GUI.Framework.Web;
 using CALBEREL.GUI.Web.ConfigurationBase;

@@ -26,12 +26,12 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         {
             ctrlHeader.HelpTopicId = 85;
 
-            // Row2Param mapping copies the call number from the data row into the param; it is not
-            // written back the other way.
+            // The call number is only shown: the mapping fills the box from the param and does not
+            // write it back.
             ActionAdapter.AddParamMapping(new FRWParamMapping(nameof(CFGLineUsageParam.CallNumberComplete),
                                                               new FRWMappingTextBox(TextCallNumber),
                                                               new FRWMappingLabel(LabelCallNumber),
-                                                              FRWParamMapping.DataDirection.Row2Param));
+                                                              FRWParamMapping.DataDirection.OnlyFromParamToInputControl));
 
             var param = (CFGLineUsageParam)ActionAdapter.GetParam();
 

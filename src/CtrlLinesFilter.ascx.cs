@@ -63,7 +63,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                             // adds no name criterion.
                             IATVisualFilterElement filterElementName = m_filter.AddFilterElement("Name");
                             filterElementName.FilterValue = this.SearchBox.Text;
-                            filterElementName.CompareOperator = ATVisualFilterService.Operators.Like;
+                            filterElementName.CompareOperator = ATVisualFilterService.Operators.LIKE;
                         }
 
                         if (DropDownListPBX.SelectedIndex != -1)

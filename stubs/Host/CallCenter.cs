@@ -41,8 +41,6 @@ namespace CALBEREL.Atlas.Visualization.Config.Administrator
 
 namespace CALBEREL.GUI.Framework
 {
-    public enum ButtonResult { OK, Cancel }
-
     /// <summary>The host's connection to the server: its module action managers and its service container.</summary>
     public partial class FRWClientConnector
     {
@@ -212,7 +210,7 @@ namespace CALBEREL.GUI.Framework.Web
                     if (a_ids == null || a_ids.Contains((string)row["ObjectID"])) selected[(string)row["ObjectID"]] = row;
                 }
                 m_configuration.ActionAdapter = new FRWActionAdapter(this, Current.DialogActionId, Current.DialogObjectId);
-                if (m_configuration.DialogAssign(Page, selected) == ButtonResult.OK) Current.Return();
+                if (m_configuration.DialogAssign(Page, selected) != FRWSelectionDialogConfiguration.ButtonResult.Cancel) Current.Return();
             }
 
             protected override void Render(HtmlTextWriter w)
@@ -239,9 +237,10 @@ namespace CALBEREL.GUI.Framework.Web
 
     public partial class FRWHeaderHistoryEntry
     {
-        public FRWHeaderHistoryEntry(string a_objectId, string a_objectType, string a_title)
+        /// <summary>An object above the dialog's one: "type: name", or the text for a new object when it has no name yet.</summary>
+        public FRWHeaderHistoryEntry(string a_type, string a_name, string a_textIfNew)
         {
-            Title = a_title;
+            Title = string.IsNullOrEmpty(a_name) ? a_textIfNew : string.IsNullOrEmpty(a_type) ? a_name : a_type + ": " + a_name;
         }
 
         public string Title { get; }
@@ -276,7 +275,10 @@ namespace CALBEREL.GUI.Framework.Web
     /// <summary>What a selection dialog lists and what it does with the items the user assigns.</summary>
     public abstract partial class FRWSelectionDialogConfiguration
     {
-        public enum Actions { Assign, AssignAll }
+        public enum Actions { Assign, AssignAll, Apply }
+
+        /// <summary>How the dialog ended: OK and Apply go back to the dialog that opened it.</summary>
+        public enum ButtonResult { OK, Cancel, Apply }
 
         private readonly Dictionary<Actions, FRWSelectionDialogActionDisplayInfo> m_actions = new Dictionary<Actions, FRWSelectionDialogActionDisplayInfo>();
 

@@ -100,7 +100,7 @@ namespace CALBEREL.GUI.Framework.Web
         internal void InitFilter(ATVisualFilter a_filter) => m_filter = a_filter;
 
         public abstract void ActivateFilter();
-        public abstract void ExecuteFilterEvent();
+        public virtual void ExecuteFilterEvent() { }
 
         protected void TriggerFilterEvent(ATVisualFilter a_filter) => DetailView.Current.ApplyFilter(a_filter);
     }

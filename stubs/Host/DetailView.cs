@@ -68,13 +68,19 @@ namespace CALBEREL.GUI.Framework.Web
 
         protected override void OnPreRender(EventArgs e)
         {
-            if (m_rebuild)
-            {
-                while (Controls.Count > 1) Controls.RemoveAt(1);
-                BuildView();
-            }
+            if (m_rebuild) Rebuild();
             base.OnPreRender(e);
         }
+
+        private void Rebuild()
+        {
+            m_rebuild = false;
+            while (Controls.Count > 1) Controls.RemoveAt(1);
+            BuildView();
+        }
+
+        /// <summary>The container of the list's filter: the module's filters find the list they filter by its ID.</summary>
+        private class ActionControl : Control, INamingContainer { }
 
         private dynamic DisplayInfo
         {
@@ -98,11 +104,13 @@ namespace CALBEREL.GUI.Framework.Web
             if (info.AddOnControl != null) AddControl(info.AddOnControl, "AddOn");
             if (info.FilterControl != null)
             {
-                (AddControl(info.FilterControl, "Filter") as FRWFilterControl)?.InitFilter(Filter);
+                var actionControl = new ActionControl { ID = "ActionControl" };
+                Controls.Add(actionControl);
+                (AddControl(info.FilterControl, "Filter", actionControl) as FRWFilterControl)?.InitFilter(Filter);
             }
         }
 
-        private Control AddControl(string a_path, string a_id)
+        private Control AddControl(string a_path, string a_id, Control a_parent = null)
         {
             if (!File.Exists(HttpContext.Current.Server.MapPath(a_path)))
             {
@@ -111,7 +119,7 @@ namespace CALBEREL.GUI.Framework.Web
             }
             Control control = Page.LoadControl(a_path);
             control.ID = a_id;
-            Controls.Add(control);
+            (a_parent ?? this).Controls.Add(control);
             return control;
         }
 
@@ -185,6 +193,8 @@ namespace CALBEREL.GUI.Framework.Web
             {
                 case "select":
                     SelectNode(parts[1]);
+                    // The node's controls are built before the page's load completes, as when the page is first requested.
+                    Rebuild();
                     break;
                 case "action":
                     RunAction(ATServer.Instance.GetObject(parts[1]), parts[2]);

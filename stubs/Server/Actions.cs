@@ -15,9 +15,7 @@ namespace CALBEREL.Atlas.Server
             AddAction(PBX.DialParam.ObjecttypeDialParam, ActionID.ActionIDRemoveDialParam, "Remove", null, (o, p) => Remove(o));
 
             RegisterPbxActions();
-            AddAction(Config.LineContainer.Type, ActionID.ActionIdLineNew, "New line");
-            AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteResources, "Delete selected lines");
-            AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteAll, "Delete all lines");
+            RegisterLineActions();
             RegisterCtiLogActions();
             RegisterSatelliteActions();
             RegisterMobileDeviceActions();
@@ -61,6 +59,8 @@ namespace CALBEREL.Atlas.Server
                     return GroupObjectData(g);
                 case CFGPBXParam p:
                     return Instance.ToPbxData(p);
+                case CFGLineParam l:
+                    return Instance.ToLineData(a_object);
                 default:
                     return a_object.Data;
             }

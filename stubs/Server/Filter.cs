@@ -10,12 +10,12 @@ namespace CALBEREL.Atlas.Visualization
 {
     public static partial class ATVisualFilterService
     {
-        public enum Operators { Contains_Icase, LIKE_FULLTEXT, LIKE, VFCO_CONTAINS }
+        public enum Operators { Contains_Icase, LIKE_FULLTEXT, LIKE, VFCO_CONTAINS, Equal }
     }
 
     public interface IATVisualFilterElement
     {
-        string FilterValue { get; set; }
+        object FilterValue { get; set; }
         ATVisualFilterService.Operators CompareOperator { get; set; }
     }
 
@@ -24,7 +24,7 @@ namespace CALBEREL.Atlas.Visualization
         private class Element : IATVisualFilterElement
         {
             public string Name;
-            public string FilterValue { get; set; }
+            public object FilterValue { get; set; }
             public ATVisualFilterService.Operators CompareOperator { get; set; }
         }
 
@@ -42,7 +42,7 @@ namespace CALBEREL.Atlas.Visualization
             m_elements.Clear();
         }
 
-        /// <summary>Containers always match; a leaf matches when every element matches it. A "*.Fulltext" element looks at the name and every value of the object's data.</summary>
+        /// <summary>Containers always match; a leaf matches when every element matches it. An element named as a value of the object's data looks at that value; a "*.Fulltext" element at the name and every value; others at the name. Equal compares whole texts, the others look for the text.</summary>
         public bool Matches(ATServerObject a_object)
         {
             if (a_object.Data == null) return true;
@@ -51,6 +51,12 @@ namespace CALBEREL.Atlas.Visualization
 
         private static IEnumerable<string> Texts(ATServerObject a_object, string a_elementName)
         {
+            PropertyInfo named = ATServer.ToObjectData(a_object)?.GetType().GetProperty(a_elementName);
+            if (named != null)
+            {
+                yield return Convert.ToString(named.GetValue(ATServer.ToObjectData(a_object)));
+                yield break;
+            }
             yield return a_object.Name;
             if (!a_elementName.EndsWith(".Fulltext")) yield break;
             object data = ATServer.ToObjectData(a_object);
@@ -66,7 +72,9 @@ namespace CALBEREL.Atlas.Visualization
 
         private static bool Matches(string a_text, Element a_element)
         {
-            return a_text.IndexOf(a_element.FilterValue ?? string.Empty, StringComparison.OrdinalIgnoreCase) >= 0;
+            string value = Convert.ToString(a_element.FilterValue) ?? string.Empty;
+            return a_element.CompareOperator == ATVisualFilterService.Operators.Equal ? string.Equals(a_text, value, StringComparison.OrdinalIgnoreCase)
+                : a_text.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
         }
     }
 }

@@ -69,7 +69,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                   "m_realLineName",
                   new FRWMappingTextBox(TextBoxRealLineName),
                   null,
-               FRWParamMapping.DataDirection.ApplicationToUser));
+               FRWParamMapping.DataDirection.OnlyFromParamToInputControl));
 
          m_vLineAdapter.AddParamMapping(
             new FRWParamMapping(
@@ -82,7 +82,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                   "m_lineInfo",
                   new FRWMappingTextBox(TextBoxLineInfo),
                   null,
-               FRWParamMapping.DataDirection.ApplicationToUser));
+               FRWParamMapping.DataDirection.OnlyFromParamToInputControl));
 
          m_vLineAdapter.AddParamMapping(
             new FRWParamMapping(
@@ -91,8 +91,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                   null));
 
          // These labels come from the parameter's own metadata, not from resources.
-         LabelRealLineName.Text = m_vLineAdapter.GetParam().GetParamInfo("m_realLineName").Label;
-         LabelLineInfo.Text = m_vLineAdapter.GetParam().GetParamInfo("m_lineInfo").Label;
+         LabelRealLineName.Text = ((Atlas.Visualization.Config.Telephony.CFGVirtualLineParm)m_vLineAdapter.GetParam()).GetParamInfo("m_realLineName").Label;
+         LabelLineInfo.Text = ((Atlas.Visualization.Config.Telephony.CFGVirtualLineParm)m_vLineAdapter.GetParam()).GetParamInfo("m_lineInfo").Label;
          PushButtonBarButtonApply.Text = ResX.Ids_ButtonApply;
          PushButtonBarButtonCancel.Text = ResX.Ids_ButtonCancel;
          RadPanelItemStd.Text = ResX.Ids_VLinePropertyRegionStd;

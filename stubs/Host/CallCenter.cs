@@ -177,29 +177,52 @@ namespace CALBEREL.GUI.Framework.Web
             return true;
         }
 
-        /// <summary>Lists the column builder's rows with a check box each; Assign hands the ticked ones to the configuration.</summary>
+        /// <summary>Lists the column builder's rows, or those its filter control finds, with a check box each; Assign hands the ticked ones to the configuration.</summary>
         private class SelectionDialog : CompositeControl
         {
             private readonly FRWSelectionDialogConfiguration m_configuration;
-            private readonly DataTable m_rows;
+            private readonly DataTable m_builderRows;
+            private FRWFilterControl m_filter;
+
+            private DataTable m_rows => m_filter?.FilteredRows?.Tables[0] ?? m_builderRows ?? new DataTable();
+
+            /// <summary>The container of the filter control: the module's filters know the selection dialog by its ID.</summary>
+            private class SelectResources : Control, INamingContainer { }
 
             public SelectionDialog(FRWSelectionDialogConfiguration a_configuration)
             {
                 m_configuration = a_configuration;
-                m_rows = a_configuration.ColumnBuilder.GetRows();
+                m_builderRows = a_configuration.ColumnBuilder.GetRows();
             }
 
             protected override void CreateChildControls()
             {
-                foreach (var action in new[] { FRWSelectionDialogConfiguration.Actions.Assign, FRWSelectionDialogConfiguration.Actions.AssignAll })
+                // A filter control of another module (not here) is left out; the column builder gives the rows then.
+                if (m_configuration.FilterControlName != null && System.IO.File.Exists(Page.Server.MapPath(m_configuration.FilterControlName)))
+                {
+                    var holder = new SelectResources { ID = "CtrlSelectResources" };
+                    Controls.Add(holder);
+                    m_filter = (FRWFilterControl)Page.LoadControl(m_configuration.FilterControlName);
+                    m_filter.ID = "Filter";
+                    holder.Controls.Add(m_filter);
+                }
+                foreach (var action in m_configuration.ConfiguredActions)
                 {
                     var button = new Button { ID = action.ToString(), Text = m_configuration.ActionDisplayInfo(action).Text, ToolTip = m_configuration.ActionDisplayInfo(action).Description };
-                    button.Click += (s, e) => Assign(action == FRWSelectionDialogConfiguration.Actions.AssignAll ? null : Page.Request.Form.GetValues(UniqueID + "$item"));
+                    button.Click += (s, e) => Assign(action == FRWSelectionDialogConfiguration.Actions.AssignAll ? null : Page.Request.Form.GetValues(UniqueID + "$item") ?? new string[0]);
                     Controls.Add(button);
                 }
                 var cancel = new Button { ID = "Cancel", Text = "Cancel" };
                 cancel.Click += (s, e) => Current.Return();
                 Controls.Add(cancel);
+            }
+
+            /// <summary>The filter finds the rows as the dialog shows.</summary>
+            protected override void OnLoad(EventArgs e)
+            {
+                EnsureChildControls();
+                m_filter?.ExecuteFilterEvent(1, string.Empty, true);
+                base.OnLoad(e);
             }
 
             private void Assign(string[] a_ids)
@@ -294,6 +317,9 @@ namespace CALBEREL.GUI.Framework.Web
         public int[] SortColumnIndexes { get; set; }
 
         public void SetActionDisplayInfo(Actions a_action, FRWSelectionDialogActionDisplayInfo a_info) => m_actions[a_action] = a_info;
+
+        /// <summary>The actions the dialog offers: those given a display info, or else assign and assign all.</summary>
+        internal IEnumerable<Actions> ConfiguredActions => m_actions.Count > 0 ? (IEnumerable<Actions>)m_actions.Keys : new[] { Actions.Assign, Actions.AssignAll };
 
         public FRWSelectionDialogActionDisplayInfo ActionDisplayInfo(Actions a_action) =>
             m_actions.TryGetValue(a_action, out FRWSelectionDialogActionDisplayInfo info) ? info : new FRWSelectionDialogActionDisplayInfo(a_action.ToString(), string.Empty);

@@ -53,7 +53,7 @@ namespace CALBEREL.GUI.Framework.Web
         private void AutoDataBind()
         {
             AutoBound = true;
-            m_owner.DataBind();
+            m_owner?.DataBind();
             (m_owner as CtrlPerformAction)?.AfterAutoDataBind();
         }
     }

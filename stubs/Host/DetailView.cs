@@ -61,6 +61,7 @@ namespace CALBEREL.GUI.Framework.Web
             HttpContext.Current.Items[ControlId] = this;
             Factory = Activator.CreateInstance(Type.GetType("CALBEREL.GUI.Web.ConfigurationTelephony.DisplayInfoFactory, WebConfigurationTelephony", true));
             Factory.RegisterActionHandler(Page, this);
+            RegisterExecutionHandler(new UserActionHandler(Page));
             Controls.Add(m_message);
             BuildView();
             base.OnInit(e);
@@ -87,7 +88,7 @@ namespace CALBEREL.GUI.Framework.Web
             get
             {
                 IATVisualObject node = NodeId == null ? null : ATServer.Instance.GetObject(NodeId);
-                return node == null ? null : Factory.GetDetailDisplayInformation(node.ObjectType);
+                return node == null ? null : Factory.GetDetailDisplayInformation(node.ObjectType) ?? HostDisplayInfo(node.ObjectType);
             }
         }
 

@@ -78,7 +78,7 @@ namespace CALBEREL.GUI.Framework.Web
 
         public object GetParam()
         {
-            return m_owner.Page.Session[ParamKey] ?? (m_owner.Page.Session[ParamKey] = ATServer.Instance.GetActionParameter(GetResource(), m_actionId));
+            return m_param ?? m_owner.Page.Session[ParamKey] ?? (m_owner.Page.Session[ParamKey] = ATServer.Instance.GetActionParameter(GetResource(), m_actionId));
         }
 
         public void AddParamMapping(FRWParamMapping a_mapping)

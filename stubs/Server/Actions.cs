@@ -22,6 +22,7 @@ namespace CALBEREL.Atlas.Server
             RegisterCallCenterActions();
             RegisterSettingsActions();
             RegisterNetworkActions();
+            RegisterUserLineActions();
         }
 
         private static DataSet NewExtendedSettings()

@@ -63,12 +63,12 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         }
 
         /// <summary>
-        /// Rewrites column 4 of every row in table 0 in place, then hands the whole set to the
-        /// grid. Calling this twice on the same DataSet would wrap the links again, so each call
-        /// needs fresh data.
+        /// Rewrites column 4 of every row in table 0 of a copy of the set, then hands the copy to
+        /// the grid; the param keeps the plain names, so each request wraps them once.
         /// </summary>
         private void FillDataGridLineUsers(DataSet a_dsUserOfLine)
         {
+            a_dsUserOfLine = a_dsUserOfLine.Copy();
             foreach (DataRow row in a_dsUserOfLine.Tables[0].Rows)
             {
                 // Builds a link that calls the client function __gotoUser with column 1 as its

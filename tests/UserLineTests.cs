@@ -69,6 +69,11 @@ namespace Tests
             Assert.Equal("The user 'Ben Kuhn' has been saved.", browser.Message);
             browser.SelectNode("Lines");
             browser.RunAction("Usage", "Desk U1");
+            AngleSharp.Dom.IElement user = browser.Page.QuerySelector("table[id$=_SelectLineUsers] tbody td a");
+            Assert.Equal("Ben Kuhn", user.TextContent);
+            browser.Click("PushButtonBarButtonGotoUser", new Dictionary<string, string> { [browser.Field("TextBoxSelectedUser")] = user.GetAttribute("href").Split('\'')[1] });
+            Assert.Equal("User Ben Kuhn", browser.Page.QuerySelector("#detail h1").TextContent);
+            browser.Click("ButtonCancel");
             Assert.Equal("Ben Kuhn", browser.Page.QuerySelector("table[id$=_SelectLineUsers] tbody td a").TextContent);
         }
 

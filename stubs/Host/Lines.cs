@@ -52,7 +52,11 @@ namespace CALBEREL.GUI.Framework.Web
     public partial class DetailView
     {
         /// <summary>Opens the dialog of another object over the open one.</summary>
-        public void ShowSubDialog(string a_path, string a_actionId, Atlas.Visualization.ATVisualObjectInfo a_objectInfo) => ShowSubDialog(a_path, a_actionId, a_objectInfo, true);
+        public void ShowSubDialog(string a_path, string a_actionId, Atlas.Visualization.ATVisualObjectInfo a_objectInfo)
+        {
+            ShowSubDialog(a_path, a_actionId, a_objectInfo, true);
+            Page.Session["DetailView.Object"] = a_objectInfo.ObjectID;
+        }
 
         /// <summary>Goes back as Return(bool) does; the list shows the object again.</summary>
         public void Return(bool a_refresh, string a_objectId) => Return(a_refresh);

@@ -26,12 +26,12 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         {
             ctrlHeader.HelpTopicId = 85;
 
-            // Row2Param mapping copies the call number from the data row into the param; it is not
-            // written back the other way.
+            // The call number is only shown: the mapping fills the box from the param and does not
+            // write it back.
             ActionAdapter.AddParamMapping(new FRWParamMapping(nameof(CFGLineUsageParam.CallNumberComplete),
                                                               new FRWMappingTextBox(TextCallNumber),
                                                               new FRWMappingLabel(LabelCallNumber),
-                                                              FRWParamMapping.DataDirection.Row2Param));
+                                                              FRWParamMapping.DataDirection.OnlyFromParamToInputControl));
 
             var param = (CFGLineUsageParam)ActionAdapter.GetParam();
 
@@ -63,12 +63,12 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         }
 
         /// <summary>
-        /// Rewrites column 4 of every row in table 0 in place, then hands the whole set to the
-        /// grid. Calling this twice on the same DataSet would wrap the links again, so each call
-        /// needs fresh data.
+        /// Rewrites column 4 of every row in table 0 of a copy of the set, then hands the copy to
+        /// the grid; the param keeps the plain names, so each request wraps them once.
         /// </summary>
         private void FillDataGridLineUsers(DataSet a_dsUserOfLine)
         {
+            a_dsUserOfLine = a_dsUserOfLine.Copy();
             foreach (DataRow row in a_dsUserOfLine.Tables[0].Rows)
             {
                 // Builds a link that calls the client function __gotoUser with column 1 as its

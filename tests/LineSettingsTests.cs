@@ -30,7 +30,7 @@ namespace Tests
             [a_browser.Field("TextBoxDescription")] = a_description,
         });
 
-        /// <summary>Line settings added, changed and removed in the PBX dialog's tab (not the standard one) are saved with the PBX and shown when it is opened again.</summary>
+        /// <summary>Line settings added, changed and removed in the PBX dialog's tab (not the standard one) are saved with the PBX, shown when it is opened again and offered for its new lines.</summary>
         [Fact]
         public void LineSettingsAreSavedWithThePbx()
         {
@@ -56,6 +56,12 @@ namespace Tests
             Assert.Equal("The PBX 'Lines Omega' has been created.", browser.Message);
             browser.RunAction("Properties", "Lines Omega");
             Assert.Equal(new[] { new[] { "Standard", "Settings of every line that names no other" }, new[] { "Office", "Front desk" } }, Settings(browser));
+            browser.SelectNode("Lines");
+            browser.RunAction("New line");
+            string pbx = browser.Page.QuerySelector("select[id$=_DropDownListPBX]").GetAttribute("name");
+            string value = browser.Page.QuerySelectorAll("select[id$=_DropDownListPBX] option").Single(o => o.TextContent == "Lines Omega").GetAttribute("value");
+            browser.Post(new Dictionary<string, string> { [pbx] = value, ["__EVENTTARGET"] = pbx, ["__EVENTARGUMENT"] = string.Empty });
+            Assert.Equal(new[] { "Standard", "Office" }, browser.Page.QuerySelectorAll("select[id$=_DropDownListLineSettings] option").Select(o => o.TextContent));
         }
     }
 }

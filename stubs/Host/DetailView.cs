@@ -61,6 +61,7 @@ namespace CALBEREL.GUI.Framework.Web
             HttpContext.Current.Items[ControlId] = this;
             Factory = Activator.CreateInstance(Type.GetType("CALBEREL.GUI.Web.ConfigurationTelephony.DisplayInfoFactory, WebConfigurationTelephony", true));
             Factory.RegisterActionHandler(Page, this);
+            RegisterExecutionHandler(new UserActionHandler(Page));
             Controls.Add(m_message);
             BuildView();
             base.OnInit(e);
@@ -68,20 +69,26 @@ namespace CALBEREL.GUI.Framework.Web
 
         protected override void OnPreRender(EventArgs e)
         {
-            if (m_rebuild)
-            {
-                while (Controls.Count > 1) Controls.RemoveAt(1);
-                BuildView();
-            }
+            if (m_rebuild) Rebuild();
             base.OnPreRender(e);
         }
+
+        private void Rebuild()
+        {
+            m_rebuild = false;
+            while (Controls.Count > 1) Controls.RemoveAt(1);
+            BuildView();
+        }
+
+        /// <summary>The container of the list's filter: the module's filters find the list they filter by its ID.</summary>
+        private class ActionControl : Control, INamingContainer { }
 
         private dynamic DisplayInfo
         {
             get
             {
                 IATVisualObject node = NodeId == null ? null : ATServer.Instance.GetObject(NodeId);
-                return node == null ? null : Factory.GetDetailDisplayInformation(node.ObjectType);
+                return node == null ? null : Factory.GetDetailDisplayInformation(node.ObjectType) ?? HostDisplayInfo(node.ObjectType);
             }
         }
 
@@ -98,11 +105,13 @@ namespace CALBEREL.GUI.Framework.Web
             if (info.AddOnControl != null) AddControl(info.AddOnControl, "AddOn");
             if (info.FilterControl != null)
             {
-                (AddControl(info.FilterControl, "Filter") as FRWFilterControl)?.InitFilter(Filter);
+                var actionControl = new ActionControl { ID = "ActionControl" };
+                Controls.Add(actionControl);
+                (AddControl(info.FilterControl, "Filter", actionControl) as FRWFilterControl)?.InitFilter(Filter);
             }
         }
 
-        private Control AddControl(string a_path, string a_id)
+        private Control AddControl(string a_path, string a_id, Control a_parent = null)
         {
             if (!File.Exists(HttpContext.Current.Server.MapPath(a_path)))
             {
@@ -111,7 +120,7 @@ namespace CALBEREL.GUI.Framework.Web
             }
             Control control = Page.LoadControl(a_path);
             control.ID = a_id;
-            Controls.Add(control);
+            (a_parent ?? this).Controls.Add(control);
             if (a_id == "Dialog") ActionControlLoaded?.Invoke(this, new DetailView_EventArgsActionControl(control));
             return control;
         }
@@ -186,6 +195,8 @@ namespace CALBEREL.GUI.Framework.Web
             {
                 case "select":
                     SelectNode(parts[1]);
+                    // The node's controls are built before the page's load completes, as when the page is first requested.
+                    Rebuild();
                     break;
                 case "action":
                     RunAction(ATServer.Instance.GetObject(parts[1]), parts[2]);

@@ -42,27 +42,12 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public partial class DetailView
-    {
-        /// <summary>Goes back to the dialog under this one, or to the list (the object's row is shown as the server has it now).</summary>
-        public void Return(bool a_refresh, string a_objectId) => Return(a_refresh);
-    }
-
     public partial class FileUpload
     {
         /// <summary>The browser cancelled the download (the plain host never learns of it).</summary>
         public event EventHandler UploadCancelled;
         /// <summary>The data has been sent to the browser.</summary>
         public event EventHandler UploadFinished;
-    }
-
-    public partial class CtrlDataGridMultiselect
-    {
-        /// <summary>Shows the first table's rows in their order.</summary>
-        public void Fill(DataSet a_dataSet)
-        {
-            DataSet = a_dataSet;
-        }
     }
 
     /// <summary>Links the page to its style sheet.</summary>

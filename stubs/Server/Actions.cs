@@ -16,15 +16,14 @@ namespace CALBEREL.Atlas.Server
 
             RegisterPbxActions();
             RegisterPbxDiagnosticActions();
-            AddAction(Config.LineContainer.Type, ActionID.ActionIdLineNew, "New line");
-            AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteResources, "Delete selected lines");
-            AddAction(Config.LineContainer.Type, ActionID.ActionIDLineDeleteAll, "Delete all lines");
+            RegisterLineActions();
             RegisterCtiLogActions();
             RegisterSatelliteActions();
             RegisterMobileDeviceActions();
             RegisterCallCenterActions();
             RegisterSettingsActions();
             RegisterNetworkActions();
+            RegisterUserLineActions();
         }
 
         private static DataSet NewExtendedSettings()
@@ -62,6 +61,8 @@ namespace CALBEREL.Atlas.Server
                     return GroupObjectData(g);
                 case CFGPBXParam p:
                     return Instance.ToPbxData(p);
+                case CFGLineParam l:
+                    return Instance.ToLineData(a_object);
                 default:
                     return a_object.Data;
             }

@@ -155,7 +155,6 @@ namespace CALBEREL.Atlas.Server
 {
     public partial class ATServer
     {
-        private const string LinesContainerId = "00000000-0000-0000-0001-000000000220";
         private const string LineCreationType = "PBX.LineCreation";
         private const int MaxNumbersPerRegion = 1000;
 
@@ -197,18 +196,17 @@ namespace CALBEREL.Atlas.Server
             AddAction("ActionManager.Satellite", "Satellite.ActionIdSatelliteIsRunning", null, null, (o, p) => SatelliteRunning(o));
         }
 
-        /// <summary>Creates a line of a PBX in the lines container, as the lines list shows it.</summary>
-        public ATServerObject CreateLine(ATServerObject a_pbx, string a_callNumber, string a_dialParamGuid, string a_lineSettingGuid)
+        /// <summary>Creates a line of a PBX in the lines container: the call number is its name and DID.</summary>
+        public ATActionResult CreateLine(ATServerObject a_pbx, string a_callNumber, string a_dialParamGuid, string a_lineSettingGuid)
         {
-            ATServerObject dialParam = Find(a_dialParamGuid ?? string.Empty) ?? DialParamOf(a_pbx);
-            var data = new CFGLineData
+            return AddLine(new CFGLineParam
             {
-                StateInfo = new CFGTelLineStateInfo { State = CFGTelLineStateInfo.PBXLineState.Unknown, StateDescription = "The line is not monitored yet." },
-                CallNumber = a_callNumber,
-                PBX = a_pbx.Name,
-                DialParam = dialParam?.Name ?? string.Empty,
-            };
-            return AddObject(Find(LinesContainerId), Usr.Line.Type, a_callNumber, data);
+                m_name = a_callNumber,
+                m_pbxGuid = new ATGuid(a_pbx.ID),
+                m_dialParamGuid = new ATGuid(a_dialParamGuid ?? Guid.Empty.ToString()),
+                m_lineSettingGuid = new ATGuid(a_lineSettingGuid ?? Guid.Empty.ToString()),
+                m_addressDID = a_callNumber,
+            });
         }
 
         /// <summary>The PBX an object stands for: the PBX itself, or the PBX of a CTI-log entry (null if it has none).</summary>
@@ -229,9 +227,9 @@ namespace CALBEREL.Atlas.Server
             return status + " Lines: " + LinesOf(a_pbx).Count() + ".";
         }
 
-        private IEnumerable<CFGLineData> LinesOf(ATServerObject a_pbx)
+        private IEnumerable<CFGLineParam> LinesOf(ATServerObject a_pbx)
         {
-            return GetChildren(LinesContainerId).Select(o => o.Data).OfType<CFGLineData>().Where(l => l.PBX == a_pbx.Name);
+            return GetChildren(LineContainerId).Select(o => o.Data).OfType<CFGLineParam>().Where(l => l.PbxGuid.Value == a_pbx.ID);
         }
 
         private CFGPBXDiagnosticParam DiagnosticParam(ATServerObject a_object)
@@ -384,7 +382,7 @@ namespace CALBEREL.Atlas.Server
         /// <summary>Creates a line for each number of the regions that the PBX has no line for yet, one after the other (as the PBX is asked for each), until done or stopped.</summary>
         private void StartLineCreation(ATServerObject a_pbx, CFGPBXLineCreationJob a_job)
         {
-            var existing = new HashSet<string>(LinesOf(a_pbx).Select(l => l.CallNumber));
+            var existing = new HashSet<string>(LinesOf(a_pbx).Select(l => l.m_addressDID));
             var numbers = a_job.Regions.SelectMany(r => Enumerable.Range(0, (int)(r.LastValue - r.FirstValue + 1)).Select(i => new { Number = (r.FirstValue + i).ToString(), Region = r }))
                 .Where(n => !existing.Contains(n.Number)).ToList();
             var run = new LineCreationRun { Total = numbers.Count };

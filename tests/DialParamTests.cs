@@ -88,6 +88,21 @@ namespace Tests
             Assert.Equal("Vienna", Assert.Single(browser.Page.QuerySelectorAll("#detail .grid tbody tr")).QuerySelectorAll("td")[2].TextContent);
         }
 
+        /// <summary>Extended settings are added, changed and removed in the dialog (the host's editor), and saved with the dial parameter.</summary>
+        [Fact]
+        public void ExtendedSettingsAreSavedWithTheDialParameter()
+        {
+            Browser browser = OpenNewDialog();
+            foreach (var (name, value) in new[] { ("TrunkPrefix", "0"), ("Locale", "de"), ("TrunkPrefix", "9"), ("Locale", "") })
+            {
+                browser.Click("Apply", new Dictionary<string, string>(Values(browser, "Leipzig")) { [browser.Field("Name")] = name, [browser.Field("Value")] = value });
+            }
+            Assert.Equal(new[] { "TrunkPrefix9" }, browser.Page.QuerySelectorAll(".extendedSettings tr").Select(r => r.TextContent).ToArray());
+            browser.Click("PushButtonBarButtonSave", Values(browser, "Leipzig"));
+            browser.RunAction("Properties", "Leipzig");
+            Assert.Equal(new[] { "TrunkPrefix9" }, browser.Page.QuerySelectorAll(".extendedSettings tr").Select(r => r.TextContent).ToArray());
+        }
+
         [Fact]
         public void FailedSaveKeepsTheDialogWithTheServersMessage()
         {

@@ -45,6 +45,7 @@ namespace Tests
             Assert.Equal("Lines Omega", browser.Page.QuerySelector("input[id$=_TextBoxName]").GetAttribute("value"));
             LinkFor(browser, "LinkButtonModifyParm", "Office");
             Assert.Equal("Office phones", browser.Page.QuerySelector("input[id$=_TextBoxDescription]").GetAttribute("value"));
+            browser.Click("Apply", new Dictionary<string, string> { [browser.Field("Name")] = "Codec", [browser.Field("Value")] = "G711" });
             Apply(browser, "Office", "Front desk");
             LinkFor(browser, "LinkButtonRemoveParm", "Standard");
             Assert.Equal("Standard settings cannot be deleted.", browser.Message);
@@ -56,6 +57,9 @@ namespace Tests
             Assert.Equal("The PBX 'Lines Omega' has been created.", browser.Message);
             browser.RunAction("Properties", "Lines Omega");
             Assert.Equal(new[] { new[] { "Standard", "Settings of every line that names no other" }, new[] { "Office", "Front desk" } }, Settings(browser));
+            LinkFor(browser, "LinkButtonModifyParm", "Office");
+            Assert.Equal("CodecG711", browser.Page.QuerySelector(".extendedSettings tr").TextContent);
+            browser.Click("PushButtonBarButtonCancel");
             browser.SelectNode("Lines");
             browser.RunAction("New line");
             string pbx = browser.Page.QuerySelector("select[id$=_DropDownListPBX]").GetAttribute("name");

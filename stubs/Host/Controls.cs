@@ -2,6 +2,7 @@
 // rendering plain HTML.
 using System;
 using System.Data;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -130,23 +131,68 @@ namespace CALBEREL.GUI.Web.ConfigurationBase
 namespace CALBEREL.GUI.Web.ConfigurationBase.Controls
 {
     /// <summary>Lists the extended settings (table "ExtendedSettings": Name, Value) of the dialog's object.</summary>
-    public partial class CtrlExtendedSettings : Control
+    /// <summary>
+    /// The extended settings (rows Name/Value of the table "ExtendedSettings", those of Filter) with
+    /// a Name and Value box: Apply adds the setting, or sets the value of the one of that name, or
+    /// removes it when the value is empty. Before that the dialog hears OnAddModify (it names the
+    /// parent of the settings in Session["ExtendedSettings_ParentID"]), after it OnAddModifyClosed.
+    /// </summary>
+    public partial class CtrlExtendedSettings : CompositeControl
     {
+        private readonly TextBox m_name = new TextBox { ID = "Name" };
+        private readonly TextBox m_value = new TextBox { ID = "Value" };
+        private readonly Button m_apply = new Button { ID = "Apply", Text = "Apply" };
+
         public event EventHandler OnAddModify;
         public DataSet ExtendedSettings { get; set; }
         public string Filter { get; set; }
 
+        private DataTable Table => ExtendedSettings != null && ExtendedSettings.Tables.Contains("ExtendedSettings") ? ExtendedSettings.Tables["ExtendedSettings"] : null;
+
+        protected override void CreateChildControls()
+        {
+            m_apply.Click += (s, e) => Apply();
+            Controls.Add(m_name);
+            Controls.Add(m_value);
+            Controls.Add(m_apply);
+        }
+
+        private void Apply()
+        {
+            string name = m_name.Text.Trim();
+            if (Table == null || name.Length == 0) return;
+            OnAddModify?.Invoke(this, EventArgs.Empty);
+            string parentId = Convert.ToString(Page.Session["ExtendedSettings_ParentID"]);
+            DataRow row = Table.Select(Filter).FirstOrDefault(r => string.Equals(Convert.ToString(r["Name"]), name, StringComparison.OrdinalIgnoreCase));
+            if (m_value.Text.Length == 0)
+            {
+                row?.Delete();
+            }
+            else if (row != null)
+            {
+                row["Value"] = m_value.Text;
+            }
+            else
+            {
+                row = Table.NewRow();
+                if (Table.Columns.Contains("ParentID")) row["ParentID"] = parentId;
+                row["Name"] = name;
+                row["Value"] = m_value.Text;
+                Table.Rows.Add(row);
+            }
+            m_name.Text = m_value.Text = string.Empty;
+            OnAddModifyClosed?.Invoke(this, EventArgs.Empty);
+        }
+
         protected override void Render(HtmlTextWriter w)
         {
             w.Write("<table class=\"extendedSettings\">");
-            if (ExtendedSettings != null && ExtendedSettings.Tables.Contains("ExtendedSettings"))
+            foreach (DataRow row in Table?.Select(Filter) ?? new DataRow[0])
             {
-                foreach (DataRow row in ExtendedSettings.Tables["ExtendedSettings"].Select(Filter))
-                {
-                    w.Write("<tr><td>" + HttpUtility.HtmlEncode(row["Name"]) + "</td><td>" + HttpUtility.HtmlEncode(row["Value"]) + "</td></tr>");
-                }
+                w.Write("<tr><td>" + HttpUtility.HtmlEncode(row["Name"]) + "</td><td>" + HttpUtility.HtmlEncode(row["Value"]) + "</td></tr>");
             }
             w.Write("</table>");
+            RenderChildren(w);
         }
     }
 }

@@ -251,6 +251,7 @@ namespace CALBEREL.GUI.Web.ConfigurationBase.Controls
 {
     public partial class CtrlExtendedSettings
     {
+        /// <summary>Raised when the settings have been added to or changed.</summary>
         public event EventHandler OnAddModifyClosed;
     }
 }

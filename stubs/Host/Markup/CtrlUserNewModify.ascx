@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="CALBEREL.GUI.Web.UserGroups.CtrlUserNewModify, Stubs" %>
+<%-- Stand-in markup of the host's user dialog (the user administration is not part of this module); the build copies it into the site. --%>
 <%@ Register TagPrefix="frw" Namespace="CALBEREL.GUI.Framework.Web" Assembly="Stubs" %>
 <frw:CtrlDetailHeader ID="CtrlDetailHeader" runat="server" />
 <fieldset><legend>Lines</legend>

@@ -1,5 +1,5 @@
 // Stand-in for the host web GUI: what the CTI-log dialogs use of it. Script references of a
-// control (the host's client scripts stand in the Stubs assembly, stubs/Host/Scripts), a client-side push
+// control (the host's client scripts stand in stubs/Host/Scripts, which the build copies to ~/Scripts), a client-side push
 // button, a list control mapping, the server's directory separator, and the file explorer that
 // lists the server's folders through ServerFileSystemContentProvider; plain Telerik
 // (RadFileExplorer) and AjaxControlToolkit (ModalPopupExtender) controls.
@@ -20,15 +20,18 @@ namespace CALBEREL.GUI.Framework.Web
     {
         public string ScriptManagerId { get; set; }
 
-        /// <summary>Adds the host's client script of that name to the page (the host's scripts stand in the Stubs assembly); an unknown one adds nothing.</summary>
+        /// <summary>Adds the host's client script of that resource name to the page; an unknown one adds nothing.</summary>
         protected void AddScriptReference(string a_resource, string a_assembly)
         {
-            Stream stream = typeof(FRWScriptManagerControl).Assembly.GetManifestResourceStream(a_resource);
-            if (stream == null) return;
-            using (var reader = new StreamReader(stream))
-            {
-                Page.ClientScript.RegisterClientScriptBlock(typeof(FRWScriptManagerControl), a_resource, reader.ReadToEnd(), true);
-            }
+            string path = HostScriptPath(a_resource);
+            if (path != null) Page.ClientScript.RegisterClientScriptInclude(typeof(FRWScriptManagerControl), a_resource, ResolveUrl(path));
+        }
+
+        /// <summary>Where the site serves the host's client script of a resource name ("….Script.X.js" is ~/Scripts/X.js), or null when it has none.</summary>
+        internal static string HostScriptPath(string a_resource)
+        {
+            string path = "~/Scripts/" + a_resource.Substring(a_resource.LastIndexOf('.', a_resource.Length - 4) + 1);
+            return File.Exists(HttpContext.Current.Server.MapPath(path)) ? path : null;
         }
 
         /// <summary>The site has no web services: there is nothing to reference.</summary>

@@ -95,11 +95,11 @@ namespace CALBEREL.GUI.Framework.Web.ExtensionMethods
 {
     public static partial class ScriptReferenceCollectionExtensions
     {
-        /// <summary>Adds the host's client script of that name (its scripts stand in ~/Scripts); an unknown one adds nothing.</summary>
+        /// <summary>Adds the host's client script of that name; an unknown one adds nothing.</summary>
         public static void Add(this ScriptReferenceCollection a_scripts, string a_name)
         {
-            string path = "~/Scripts/" + a_name.Substring(a_name.LastIndexOf('.', a_name.Length - 4) + 1);
-            if (File.Exists(HttpContext.Current.Server.MapPath(path))) a_scripts.Add(new ScriptReference(path));
+            string path = FRWScriptManagerControl.HostScriptPath(a_name);
+            if (path != null) a_scripts.Add(new ScriptReference(path));
         }
     }
 }

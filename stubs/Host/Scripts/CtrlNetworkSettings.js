@@ -1,5 +1,5 @@
-// Stand-in for the host's client script of the network settings page (embedded as
-// CALBEREL.GUI.Web.Configuration.Script.CtrlNetworkSettings.js). A click on a row of the STUN or
+// Stand-in for the host's client script of the network settings page (the resource
+// CALBEREL.GUI.Web.Configuration.Script.CtrlNetworkSettings.js, served from ~/Scripts). A click on a row of the STUN or
 // TURN grid puts the row's id (its hidden eighth cell) into the grid's hidden selection field
 // (and marks the row), so Edit and Remove know the row. The servers' status is not polled.
 document.addEventListener('click', function (a_event) {

@@ -1,5 +1,5 @@
-// Stand-in for the host's client script of the TSP settings page (embedded as
-// CALBEREL.GUI.Web.Configuration.Script.TSPSettingsGuiController.js): Save posts the page back.
+// Stand-in for the host's client script of the TSP settings page (the resource
+// CALBEREL.GUI.Web.Configuration.Script.TSPSettingsGuiController.js, served from ~/Scripts): Save posts the page back.
 function TSPSettingsGuiController(a_saveButtonId, a_passwordId, a_userNameId) {
     this.m_saveButtonId = a_saveButtonId;
 }

@@ -440,26 +440,6 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    public partial class FRWActionAdapter
-    {
-        /// <summary>Writes the mapped controls' valid values into the param.</summary>
-        public void UpdateParam()
-        {
-            object param = GetParam();
-            foreach (FRWParamMapping mapping in m_mappings)
-            {
-                System.Reflection.FieldInfo field = param.GetType().GetField(mapping.Field);
-                try
-                {
-                    field.SetValue(param, mapping.Control.GetValue(field.FieldType));
-                }
-                catch (FormatException)
-                {
-                }
-            }
-        }
-    }
-
     /// <summary>Binds a list field to a list box: shows the source's items, gives back the items the box holds.</summary>
     public partial class FRWMappingListBox : FRWMapping
     {

@@ -107,23 +107,32 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>Runs the action on the server; with a_updateParam the mapped controls' values are written into the param first.</summary>
         public IATVisualActionResult ExecuteAction(bool a_updateParam)
         {
-            object param = GetParam();
-            if (a_updateParam)
+            FieldInfo invalid = a_updateParam ? UpdateParam() : null;
+            if (invalid != null)
             {
-                foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromParamToInputControl))
+                return ATActionResult.Failed("'" + Caption(invalid) + "' has an invalid value.");
+            }
+            return ATServer.Instance.ExecuteAction(GetResource(), m_actionId, GetParam());
+        }
+
+        /// <summary>Writes the mapped controls' values into the param (not for mappings that only show it); a value of the wrong form is left out. Returns the first field left out, or null.</summary>
+        public FieldInfo UpdateParam()
+        {
+            object param = GetParam();
+            FieldInfo invalid = null;
+            foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromParamToInputControl))
+            {
+                FieldInfo field = param.GetType().GetField(mapping.Field);
+                try
                 {
-                    FieldInfo field = param.GetType().GetField(mapping.Field);
-                    try
-                    {
-                        field.SetValue(param, mapping.Control.GetValue(field.FieldType));
-                    }
-                    catch (FormatException)
-                    {
-                        return ATActionResult.Failed("'" + Caption(field) + "' has an invalid value.");
-                    }
+                    field.SetValue(param, mapping.Control.GetValue(field.FieldType));
+                }
+                catch (FormatException)
+                {
+                    invalid = invalid ?? field;
                 }
             }
-            return ATServer.Instance.ExecuteAction(GetResource(), m_actionId, param);
+            return invalid;
         }
     }
 

@@ -517,7 +517,7 @@ namespace CALBEREL.Atlas.Server
                     return action(a_param);
                 }
                 // An action manager's actions that change no data are kept as actions of the manager's name.
-                ATServerAction managerAction = m_actions.FirstOrDefault(a => a.ObjectType == a_actionManager && a.Info.ActionID == a_actionId);
+                ATServerAction managerAction = FindAction(a_actionManager, a_actionId);
                 return managerAction?.Execute(a_objectId == null ? null : Find(a_objectId), a_param);
             }
         }

@@ -196,7 +196,12 @@ namespace CALBEREL.Atlas.Server
 
         private ATServerAction FindAction(IATVisualObject a_object, string a_actionId)
         {
-            return m_actions.FirstOrDefault(a => a.ObjectType == a_object.ObjectType && a.Info.ActionID == a_actionId);
+            return FindAction(a_object.ObjectType, a_actionId);
+        }
+
+        private ATServerAction FindAction(string a_objectType, string a_actionId)
+        {
+            return m_actions.FirstOrDefault(a => a.ObjectType == a_objectType && a.Info.ActionID == a_actionId);
         }
 
         /// <summary>The param that the action edits, or null for an action that takes none.</summary>

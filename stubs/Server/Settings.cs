@@ -116,7 +116,7 @@ namespace CALBEREL.Atlas.Server
         {
             lock (s_lock)
             {
-                ATServerAction action = m_actions.FirstOrDefault(a => a.ObjectType == a_objectType && a.Info.ActionID == a_actionId);
+                ATServerAction action = FindAction(a_objectType, a_actionId);
                 return action?.Execute == null ? ATActionResult.Failed("The server does not support the action '" + a_actionId + "'.")
                     : action.Execute(Find(a_objectId), a_param);
             }

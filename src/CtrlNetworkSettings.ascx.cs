@@ -302,6 +302,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                SortServers( table, ( a_server, a_nextServer ) => a_server.Port.CompareTo( a_nextServer.Port ), 5 );
                break;
          }
+
+         InitializeCtrl();
       }
 
       void SortServers( GridView a_table, Func<CFGStunTurnServer, CFGStunTurnServer, int> a_compareFunc, int a_colIndex )

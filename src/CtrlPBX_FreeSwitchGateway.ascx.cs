@@ -745,14 +745,13 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 		#endregion Events
 
 		/// <summary>
-		/// The codec order is kept on the dialog's param, so every edit here goes straight into the
-		/// parameter object that is saved, not into control state. The param is taken from the
-		/// adapter, as the codec rows are bound before Page_Load sets CtrlPBXNewModify.
+		/// The codec order is kept on PBXParam, so every edit here goes straight into the parameter
+		/// object that is saved, not into control state.
 		/// </summary>
 		private SortedDictionary<int, ATTVoipCodec> VoipCodecList
 		{
-			get { return ((CFGPBXParam)DetailView.CurrentDialogActionAdapter.Param).FreeSwitchGatewayVoipCodecList; }
-			set { ((CFGPBXParam)DetailView.CurrentDialogActionAdapter.Param).FreeSwitchGatewayVoipCodecList = value; }
+			get { return CtrlPBXNewModify.PBXParam.FreeSwitchGatewayVoipCodecList; }
+			set { CtrlPBXNewModify.PBXParam.FreeSwitchGatewayVoipCodecList = value; }
 		}
 
 		private bool IsSatelliteXcc { get { return !CtrlPBXNewModify.PBXParam.SatelliteGuid.IsEmptyGuid; } }

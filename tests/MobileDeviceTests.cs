@@ -56,6 +56,7 @@ namespace Tests
             Assert.Equal("The device is active.", browser.Page.QuerySelector("[id$=MessageState]").TextContent);
             string text = browser.Page.QuerySelector("#detail").TextContent;
             Assert.Contains("89490200001234567890", text);
+            Assert.Equal("SIM card (EID)", browser.Page.QuerySelector("[id$=_LabelLastDeviceSIM]").TextContent);
             Assert.Contains("1 days, 2 hours, 3 minutes, 4 seconds", text);
             Assert.Contains("120 / 30 / 150", text);
             browser.Click("PushButtonBarButtonBack");

@@ -109,6 +109,26 @@ namespace Tests
             Assert.Null(Row(browser, "GridViewStunServers", "Alpha 2"));
         }
 
+        /// <summary>The STUN grid shows its headers from the first view, hides the id and row state, posts a clicked row and sorts by a column.</summary>
+        [Fact]
+        public void StunGridShowsItsHeadersAndSortsByName()
+        {
+            Browser browser = Open();
+            AddStun(browser, "Sort A", "stun.a.test", "3478");
+            AddStun(browser, "Sort B", "stun.b.test", "3478");
+            Assert.Equal(new[] { "Active", "Name", "Provider", "Address", "Port", "Remarks" }, browser.Page.QuerySelectorAll("[id$=_GridViewStunServers] th")
+                .Where(h => h.GetAttribute("style").Contains("display:none") == false).Select(h => h.TextContent.Trim()).Where(t => t.Length > 0));
+            IElement row = Rows(browser, "GridViewStunServers").Single(r => r.QuerySelectorAll("td")[2].TextContent == "Sort B");
+            Assert.Equal(new[] { "display:none;", "display:none;" }, row.QuerySelectorAll("td").Skip(7).Select(c => c.GetAttribute("style")));
+            Assert.Contains("Select$", row.GetAttribute("onclick"));
+            string[] Names() => Rows(browser, "GridViewStunServers").Select(r => r.QuerySelectorAll("td")[2].TextContent).Where(n => n.StartsWith("Sort ")).ToArray();
+            Assert.Equal(new[] { "Sort A", "Sort B" }, Names());
+            browser.Follow(browser.Page.QuerySelectorAll("[id$=_GridViewStunServers] th a").Single(a => a.TextContent == "Name"));
+            Assert.Equal(new[] { "Sort B", "Sort A" }, Names());
+            browser.Follow(browser.Page.QuerySelectorAll("[id$=_GridViewStunServers] th a").Single(a => a.TextContent == "Name"));
+            Assert.Equal(new[] { "Sort A", "Sort B" }, Names());
+        }
+
         [Fact]
         public void TurnServersAreAddedEditedAndRemoved()
         {

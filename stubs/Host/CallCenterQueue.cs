@@ -49,11 +49,11 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>Whether BindData has bound the dialog and called its AfterAutoDataBind.</summary>
         internal bool AutoBound { get; private set; }
 
-        /// <summary>Binds the dialog's controls to the data sources it set, then lets it finish.</summary>
-        private void AutoDataBind()
+        /// <summary>Binds the dialog's controls to the data sources it set (unless it binds them itself), then lets it finish.</summary>
+        internal void AutoDataBind()
         {
             AutoBound = true;
-            m_owner?.DataBind();
+            if ((m_owner as CtrlPerformAction)?.AutoDataBind != false) m_owner?.DataBind();
             (m_owner as CtrlPerformAction)?.AfterAutoDataBind();
         }
     }
@@ -97,6 +97,8 @@ namespace CALBEREL.GUI.Framework.Web
     {
         private readonly GridView m_columns = new GridView();
         private DataTable m_table;
+        /// <summary>The rows as they were sent, until a table the dialog names takes them.</summary>
+        private DataTable m_posted;
         private bool m_bind;
 
         public event EventHandler<DraggableList_EventArgsInitRow> InitRow;
@@ -109,7 +111,16 @@ namespace CALBEREL.GUI.Framework.Web
         public object DataSource
         {
             get => m_table;
-            set => m_table = value as DataTable ?? (value as DataSet)?.Tables[0];
+            set
+            {
+                m_table = value as DataTable ?? (value as DataSet)?.Tables[0];
+                if (m_posted != null && m_table != null && m_table != m_posted)
+                {
+                    m_table.Clear();
+                    foreach (DataRow row in m_posted.Rows) m_table.ImportRow(row);
+                }
+                m_posted = null;
+            }
         }
 
         public string RefreshCause { get; set; }
@@ -119,25 +130,18 @@ namespace CALBEREL.GUI.Framework.Web
 
         private PlaceHolder Rows => (PlaceHolder)Controls[0];
 
-        /// <summary>Raises DataBinding; the rows are bound when the list loads and again before rendering.</summary>
+        /// <summary>Raises DataBinding; the rows are bound once the dialog is initialized and again before rendering.</summary>
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
             m_bind = true;
         }
 
-        /// <summary>The rows come back as they were sent; a table the dialog named before takes them, so that its changes reach the dialog's data.</summary>
+        /// <summary>The rows come back as they were sent; a table the dialog names takes them, so that its changes reach the dialog's data.</summary>
         protected override void LoadViewState(object a_state)
         {
             base.LoadViewState(a_state);
-            if (!(ViewState["Table"] is DataTable table)) return;
-            if (m_table == null || m_table == table)
-            {
-                m_table = table;
-                return;
-            }
-            m_table.Clear();
-            foreach (DataRow row in table.Rows) m_table.ImportRow(row);
+            if (ViewState["Table"] is DataTable table) m_table = m_posted = table;
         }
 
         protected override object SaveViewState()
@@ -154,7 +158,6 @@ namespace CALBEREL.GUI.Framework.Web
             var add = new Button { ID = "AddRow", Text = "+" };
             add.Click += (s, a) => AddRow(m_table.Rows.Count);
             Controls.Add(add);
-            Controls.Add(new LoadedHook { ID = "Loaded" });
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -182,15 +185,8 @@ namespace CALBEREL.GUI.Framework.Web
             grid.DataBind();
         }
 
-        /// <summary>Shows the rows as they were sent once the rows' place has loaded, so that the posted values and commands find their controls.</summary>
-        private class LoadedHook : Control
-        {
-            protected override void OnLoad(EventArgs e)
-            {
-                base.OnLoad(e);
-                ((DraggableList)Parent).Bind();
-            }
-        }
+        /// <summary>Shows the rows as they were sent once the dialog is initialized, so that the posted values and commands find their controls.</summary>
+        internal void ShowRows() => Bind();
 
         private void AddRow(int a_index)
         {

@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using CALBEREL.Atlas.Server;
 using CALBEREL.Atlas.Visualization;
 
@@ -63,8 +64,14 @@ namespace CALBEREL.GUI.Framework.Web
             Factory.RegisterActionHandler(Page, this);
             RegisterExecutionHandler(new UserActionHandler(Page));
             Controls.Add(m_message);
-            BuildView();
             base.OnInit(e);
+        }
+
+        /// <summary>The view is built as the page loads, so that the page hands the posted values to its controls once they have been initialized.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            BuildView();
+            base.OnLoad(e);
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -121,8 +128,47 @@ namespace CALBEREL.GUI.Framework.Web
             Control control = Page.LoadControl(a_path);
             control.ID = a_id;
             (a_parent ?? this).Controls.Add(control);
-            if (a_id == "Dialog") ActionControlLoaded?.Invoke(this, new DetailView_EventArgsActionControl(control));
+            if (a_id == "Dialog")
+            {
+                if (control is CtrlPerformAction dialog) Controls.Add(new DialogLoaded(dialog));
+                ActionControlLoaded?.Invoke(this, new DetailView_EventArgsActionControl(control));
+            }
             return control;
+        }
+
+        /// <summary>
+        /// Added after the dialog, so it loads once the dialog and its children have: then the dialog is initialized and its
+        /// draggable lists show their rows. Before rendering, what the dialog shows goes into its param, so that the next
+        /// postback binds what the user saw, and only what the user changed raises a change.
+        /// </summary>
+        private class DialogLoaded : Control
+        {
+            private readonly CtrlPerformAction m_dialog;
+            public DialogLoaded(CtrlPerformAction a_dialog) { m_dialog = a_dialog; }
+
+            private static IEnumerable<Control> Descendants(Control a_root) => a_root.Controls.Cast<Control>().SelectMany(c => Descendants(c).Prepend(c));
+
+            private static string[] Chosen(ListControl a_list) => a_list.Items.Cast<ListItem>().Where(i => i.Selected).Select(i => i.Value).ToArray();
+
+            protected override void OnLoad(EventArgs e)
+            {
+                base.OnLoad(e);
+                Dictionary<ListControl, string[]> shown = Descendants(m_dialog).OfType<ListControl>().ToDictionary(l => l, Chosen);
+                m_dialog.Initialize();
+                foreach (DraggableList list in Descendants(m_dialog).OfType<DraggableList>().ToList()) list.ShowRows();
+                // A list the dialog bound anew keeps the choice it showed, so that the post is compared with what the user saw.
+                foreach (KeyValuePair<ListControl, string[]> list in shown.Where(l => l.Value.Length > 0 && l.Value.All(v => l.Key.Items.FindByValue(v) != null)))
+                {
+                    list.Key.ClearSelection();
+                    foreach (string value in list.Value) list.Key.Items.FindByValue(value).Selected = true;
+                }
+            }
+
+            protected override void OnPreRender(EventArgs e)
+            {
+                base.OnPreRender(e);
+                m_dialog.ActionAdapter.UpdateParam();
+            }
         }
 
         public void ShowMessage(string a_text, Message.MessageTypes a_type)

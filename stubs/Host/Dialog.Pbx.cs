@@ -119,11 +119,11 @@ namespace CALBEREL.GUI.Framework.Web
             }
         }
 
-        /// <summary>Selects the item with the value; a list with a data source not bound yet selects it when it is bound.</summary>
+        /// <summary>Selects the item with the value; a list with a data source selects it (again) when it is bound.</summary>
         public override void SetValue(object a_value)
         {
             ListItem item = m_list.Items.FindByValue(Convert.ToString(a_value));
-            if (m_list.Items.Count == 0 && !m_bound && m_list.DataSource != null)
+            if (!m_bound && m_list.DataSource != null)
             {
                 m_list.SelectedValue = Convert.ToString(a_value);
             }

@@ -30,8 +30,13 @@ namespace CALBEREL.GUI.Framework.Web
         {
             base.OnInit(e);
             ActionAdapter = new FRWActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
+        }
+
+        /// <summary>Run by the detail view once the dialog and its children have loaded, before the postback's events: a dialog that did not bind its data is bound now.</summary>
+        internal void Initialize()
+        {
             InitializeCtrl();
-            if (!ActionAdapter.AutoBound) AfterAutoDataBind();
+            if (!ActionAdapter.AutoBound) ActionAdapter.AutoDataBind();
         }
 
         /// <summary>On success shows the text and goes back to the list; otherwise shows the server's message and stays.</summary>

@@ -12,6 +12,7 @@ namespace Tests
     {
         internal const string Anna = "5d0c3e0e-0000-4000-8000-000000000001";
         internal const string Ben = "5d0c3e0e-0000-4000-8000-000000000002";
+        private const string Cleo = "5d0c3e0e-0000-4000-8000-000000000003";
         private readonly SiteFixture m_site;
         public CallCenterGroupTests(SiteFixture a_site) { m_site = a_site; }
 
@@ -58,8 +59,7 @@ namespace Tests
             browser.Click("PushButtonBarButtonSave");
             Assert.Equal("The call center group 'Hotline' has been created.", browser.Message);
             Assert.Equal(new[] { "Hotline", "Active", "Inactive", "First level" }, Cells(browser, "Hotline"));
-            Assert.Equal("A license is missing: 1 x Client. Your change cannot be completed because the selected user is logged in. Please wait until the user is offline.",
-                browser.Row("Hotline").QuerySelector("img").GetAttribute("title"));
+            Assert.Equal("A license is missing: 1 x Client. One member of the group is locked.", browser.Row("Hotline").QuerySelector("img").GetAttribute("title"));
             browser.RunAction("Properties", "Hotline");
             Assert.Equal("checked", Checked(browser, "i0$CheckBoxCanBeAssignedAgentRole"));
             Assert.Null(Checked(browser, "i1$CheckBoxCanBeAssignedAgentRole"));
@@ -114,10 +114,11 @@ namespace Tests
         public void ListShowsLicenceNoticeAndTheFilterNarrowsIt()
         {
             NewGroup("Sales desk", "Orders").Click("PushButtonBarButtonSave");
-            NewGroup("Service desk", "Repairs").Click("PushButtonBarButtonSave");
+            NewGroup("Service desk", "Repairs", Ben, Cleo).Click("PushButtonBarButtonSave");
             var browser = new Browser(m_site);
             browser.SelectNode("Call center groups");
             Assert.Equal(new[] { "Name", "Status", "Data protection", "Description" }, browser.Headers);
+            Assert.Equal("2 members of the group are locked.", browser.Row("Service desk").QuerySelector("img").GetAttribute("title"));
             Assert.StartsWith("No statistics licence is installed", browser.Page.QuerySelector("[id$=_MessageLicenseMissing]").TextContent);
             browser.Click("Search", new Dictionary<string, string> { [browser.Field("Text")] = "SERVICE" });
             string[] rows = browser.Page.QuerySelectorAll("#detail .grid tbody tr").Select(r => r.TextContent).ToArray();

@@ -147,6 +147,21 @@ namespace Tests
             Assert.Equal(new[] { "Sales E" }, Names(browser));
         }
 
+        /// <summary>A search keeps the chosen PBX and the search text, so the next search filters by both again.</summary>
+        [Fact]
+        public void FilterKeepsThePbxAndTheTextAfterASearch()
+        {
+            Browser browser = WithPbxs("Line dialing T", "5555", "Line PBX Tower", "Line PBX Hall");
+            NewLine(browser, "Line PBX Tower", "Desk T", "801");
+            NewLine(browser, "Line PBX Hall", "Desk H", "802");
+            Choose(browser, "DropDownListPBX", "Line PBX Tower");
+            browser.Click("Search", new Dictionary<string, string> { [browser.Field("SearchBox_Text")] = "Desk" });
+            Assert.Equal("Line PBX Tower", Selected(browser, "DropDownListPBX"));
+            Assert.Equal("Desk", browser.Page.QuerySelector("input[id$=_SearchBox_Text]").GetAttribute("value"));
+            browser.Click("Search");
+            Assert.Equal(new[] { "Desk T" }, Names(browser));
+        }
+
         [Fact]
         public void DiagnosticTestsReopensAndRefreshesTheLine()
         {

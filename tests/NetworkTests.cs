@@ -9,18 +9,27 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Answers STUN binding requests on 127.0.0.1 with the sender's address (XOR-MAPPED-ADDRESS).</summary>
+    /// <summary>Answers STUN binding requests on 127.0.0.1 with the sender's address (XOR-MAPPED-ADDRESS); as a server of RFC 5389 alone it answers a request with an attribute it must understand (a CHANGE-REQUEST) with error 420.</summary>
     public sealed class StunResponder : IDisposable
     {
         private readonly UdpClient m_socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
 
-        public StunResponder()
+        public StunResponder(bool a_rfc5389Only = false)
         {
             Task.Run(async () =>
             {
                 while (true)
                 {
                     UdpReceiveResult request = await m_socket.ReceiveAsync();
+                    if (a_rfc5389Only && request.Buffer.Length > 20 && request.Buffer[20] < 0x80)
+                    {
+                        byte[] error = new byte[28];
+                        error[0] = 0x01; error[1] = 0x11; error[3] = 8;
+                        Array.Copy(request.Buffer, 4, error, 4, 16);
+                        error[21] = 0x09; error[23] = 4; error[26] = 4; error[27] = 20;
+                        await m_socket.SendAsync(error, error.Length, request.RemoteEndPoint);
+                        continue;
+                    }
                     byte[] answer = new byte[32];
                     answer[0] = 0x01; answer[1] = 0x01; answer[3] = 12;
                     Array.Copy(request.Buffer, 4, answer, 4, 16);
@@ -201,7 +210,7 @@ namespace Tests
         [Fact]
         public void ExternalAddressIsTheOneTheStunServerSees()
         {
-            using var responder = new StunResponder();
+            using var responder = new StunResponder(true);
             Browser browser = Open();
             Link(browser, "LinkButtonGetExternalXccIp", OtherServer(browser, responder.Port));
             Assert.Contains("the IP address is now '127.0.0.1'. The '127.0.0.1:" + responder.Port + "' panel", Text(browser, "TextBoxGetExternalXccIpResult"));

@@ -10,7 +10,7 @@ using CALBEREL.Atlas.Visualization;
 
 namespace CALBEREL.GUI.Framework.Web
 {
-    /// <summary>The dialog's title bar: title, description, object info and the save, close and (for a dialog that refreshes) refresh buttons.</summary>
+    /// <summary>The dialog's title bar: title, description, object info and the save (for a dialog that saves), close and (for a dialog that refreshes) refresh buttons.</summary>
     public partial class CtrlDetailHeader : CompositeControl
     {
         public event EventHandler SaveDialog;
@@ -40,6 +40,7 @@ namespace CALBEREL.GUI.Framework.Web
             w.Write("<div class=\"header\"><h1>" + HttpUtility.HtmlEncode(Title) + "</h1><p class=\"description\">" + HttpUtility.HtmlEncode(Description) + "</p>");
             if (!string.IsNullOrEmpty(Info)) w.Write("<p class=\"info\">" + HttpUtility.HtmlEncode(Info) + "</p>");
             RefreshButton.Visible = RefreshDialog != null;
+            if (SaveDialog == null) SaveButton.Visible = false;
             RenderChildren(w);
             w.Write("</div>");
         }

@@ -226,11 +226,10 @@ namespace CALBEREL.GUI.Framework.Web
             return (Page.Request.Form.GetValues("selected") ?? new string[0]).Select(id => ATServer.Instance.GetObject(id)).Where(o => o != null).ToList();
         }
 
-        /// <summary>Applies the filter that the filter control set and shows the list again.</summary>
+        /// <summary>Applies the filter that the filter control set; the list shows it, and the filter control stays as the user left it.</summary>
         public void ApplyFilter(ATVisualFilter a_filter)
         {
             Page.Session["DetailView.Filter"] = a_filter;
-            m_rebuild = true;
         }
 
         /// <summary>"select|id" selects a tree node; "action|objectId|actionId" runs an action; "link|actionId|objectId|..." runs a link of a list cell.</summary>

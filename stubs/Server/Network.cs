@@ -149,18 +149,22 @@ namespace CALBEREL.Atlas.Server
             return result == 0 ? NatTypeTestResult.ConnectionOpen : result | NatTypeTestResult.ActionRequired;
         }
 
-        /// <summary>Sends a binding request (asking for an answer from the other address and/or port), twice at most; null without an answer.</summary>
+        /// <summary>Sends a binding request (asking for an answer from the other address and/or port, with a CHANGE-REQUEST only then), twice at most; null without an answer.</summary>
         public StunAnswer Binding(IPEndPoint a_server, bool a_changeAddress, bool a_changePort)
         {
-            var request = new byte[28];
+            bool change = a_changeAddress || a_changePort;
+            var request = new byte[change ? 28 : 20];
             request[1] = 0x01;
-            request[3] = 8;
             WriteUInt32(request, 4, MagicCookie);
             byte[] transaction = Guid.NewGuid().ToByteArray().Take(12).ToArray();
             transaction.CopyTo(request, 8);
-            request[21] = 0x03;
-            request[23] = 4;
-            request[27] = (byte)((a_changeAddress ? 4 : 0) | (a_changePort ? 2 : 0));
+            if (change)
+            {
+                request[3] = 8;
+                request[21] = 0x03;
+                request[23] = 4;
+                request[27] = (byte)((a_changeAddress ? 4 : 0) | (a_changePort ? 2 : 0));
+            }
             var buffer = new byte[1500];
             for (int attempt = 0; attempt < 2; attempt++)
             {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Text;
 using System.Text.Json;
 using AngleSharp.Html.Parser;
 using Xunit;
@@ -114,27 +115,64 @@ namespace Tests
             Assert.NotNull(browser.Page.QuerySelector("input[id$=_TextFirstValue]"));
         }
 
-        [Fact]
-        public void PbxLogsAreListedByLogAndDownloadedAsOneZip()
+        /// <summary>Makes a PBX with the log files xcc.1.log (a day old), xcc.2.log and tsp.log; returns its id and its logs page's address (the row's Logs link).</summary>
+        private (string id, string address) PbxWithLogs(string a_name)
         {
-            Browser browser = NewPbx("Logs Alpha");
-            string id = browser.Row("Logs Alpha").GetAttribute("data-id");
-            string folder = Path.Combine(m_site.DataDir, "PBXLogs", "Logs Alpha");
+            Browser browser = NewPbx(a_name);
+            string folder = Path.Combine(m_site.DataDir, "PBXLogs", a_name);
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "xcc.1.log"), "first xcc");
+            File.SetLastWriteTime(Path.Combine(folder, "xcc.1.log"), DateTime.Now.AddDays(-1));
             File.WriteAllText(Path.Combine(folder, "xcc.2.log"), "second xcc");
             File.WriteAllText(Path.Combine(folder, "tsp.log"), "tsp");
+            return (browser.Row(a_name).GetAttribute("data-id"), new Uri(new Uri(m_site.BaseUrl), browser.Row(a_name).QuerySelector("a.logs").GetAttribute("href")).ToString());
+        }
+
+        /// <summary>The logs the page hands its script (null when it has none).</summary>
+        private static JsonElement PageLogs(string a_page, string a_id) =>
+            JsonDocument.Parse(Regex.Match(a_page, "\"DropDownListLogTimes\",\"" + a_id + "\",(\\[.*\\]|null)\\);pbxLogsGuiController").Groups[1].Value).RootElement;
+
+        /// <summary>Calls the host's log web service as the page's script does (JSON over POST); returns the answer's value.</summary>
+        private JsonElement CallLogService(HttpClient a_client, string a_method, object a_args)
+        {
+            var content = new StringContent(JsonSerializer.Serialize(a_args), Encoding.UTF8, "application/json");
+            HttpResponseMessage response = a_client.PostAsync(m_site.BaseUrl + "WebServices/WSPBXLogs.asmx/" + a_method, content).Result;
+            string text = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.IsSuccessStatusCode, text);
+            return JsonDocument.Parse(text).RootElement.GetProperty("d");
+        }
+
+        [Fact]
+        public void PbxLogsAreListedByLogShownAndDownloadedAsOneZip()
+        {
+            (string id, string address) = PbxWithLogs("Logs Alpha");
             using var client = new HttpClient();
-            string page = client.GetStringAsync(m_site.BaseUrl + "WebConfigurationTelephony/PBXLogs.aspx?manager=pbx&guid=" + id).Result;
+            string page = client.GetStringAsync(address).Result;
             Assert.Equal("Logs of 'Logs Alpha'", new HtmlParser().ParseDocument(page).Title.Trim());
-            JsonElement logs = JsonDocument.Parse(Regex.Match(page, "\"DropDownListLogTimes\",\"" + id + "\",(\\[.*\\])\\);pbxLogsGuiController").Groups[1].Value).RootElement;
+            JsonElement logs = PageLogs(page, id);
             Assert.Equal(new[] { "tsp", "xcc" }, logs.EnumerateArray().Select(l => l.GetProperty("Name").GetString()));
             Assert.Equal(new[] { "xcc.1.log", "xcc.2.log" }, logs[1].GetProperty("Paths").EnumerateArray().Select(p => p.GetString()));
+            Assert.Equal("second xcc", CallLogService(client, "GetPBXLog", new { a_guidPBX = id, a_path = "xcc.2.log" }).GetString());
             byte[] zip = client.GetByteArrayAsync(m_site.BaseUrl + "WebConfigurationTelephony/PBXLogsUpload.aspx?guid=" + id + "&isAnyLog=false&date=").Result;
             using var archive = new ZipArchive(new MemoryStream(zip));
             Assert.Equal(new[] { "configuration.json", "dialparameter.json", "tsp.log", "xcc.1.log", "xcc.2.log" }, archive.Entries.Select(e => e.FullName).OrderBy(n => n));
             using var reader = new StreamReader(archive.GetEntry("xcc.2.log").Open());
             Assert.Equal("second xcc", reader.ReadToEnd());
+        }
+
+        /// <summary>Delete with "Keep the current log" deletes the older files only; with "Delete the current log as well", all.</summary>
+        [Fact]
+        public void DeleteKeepsTheCurrentLogUnlessAskedToDeleteItToo()
+        {
+            (string id, string address) = PbxWithLogs("Logs Beta");
+            using var client = new HttpClient();
+            CallLogService(client, "DeletePBXLogs", new { a_guidPBX = id, a_deleteActive = false, a_deleteRecent = true });
+            JsonElement logs = PageLogs(client.GetStringAsync(address).Result, id);
+            Assert.Equal(new[] { "tsp.log", "xcc.2.log" }, logs.EnumerateArray().SelectMany(l => l.GetProperty("Paths").EnumerateArray()).Select(p => p.GetString()));
+            CallLogService(client, "DeletePBXLogs", new { a_guidPBX = id, a_deleteActive = true, a_deleteRecent = true });
+            string page = client.GetStringAsync(address).Result;
+            Assert.Equal(JsonValueKind.Null, PageLogs(page, id).ValueKind);
+            Assert.Equal("No logs are available for this PBX.", new HtmlParser().ParseDocument(page).QuerySelector("h1").TextContent);
         }
     }
 }

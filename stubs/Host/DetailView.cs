@@ -1,7 +1,8 @@
 // Stand-in for the host web GUI's detail view: the right-hand side of the start page. It shows
 // the selected node's list (DisplayInfoFactory's columns, filter, add-on and collector), the
-// node's and each row's actions, a message area, or in place of the list the dialog that an
-// action handler opened. Its state (node, filter, open dialog, action param) lives in Session.
+// node's and each row's actions (a PBX row also links to the page of its logs), a message area,
+// or in place of the list the dialog that an action handler opened. Its state (node, filter, open
+// dialog, action param) lives in Session.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -277,6 +278,13 @@ namespace CALBEREL.GUI.Framework.Web
                 "<a class=\"action\" href=\"" + PostBack("action|" + a_id + "|" + a.ActionID) + "\">" + HttpUtility.HtmlEncode(a.DisplayName) + "</a>"));
         }
 
+        /// <summary>A PBX's link to the page of its logs (in the host, its menu links there).</summary>
+        private string LogsLink(string a_id, string a_objectType)
+        {
+            if (a_objectType != CALBEREL.CTI.PBX.PBX.Type) return string.Empty;
+            return " <a class=\"logs\" target=\"_blank\" href=\"" + HttpUtility.HtmlAttributeEncode(ResolveUrl("~/WebConfigurationTelephony/PBXLogs.aspx") + "?manager=pbx&guid=" + HttpUtility.UrlEncode(a_id)) + "\">Logs</a>";
+        }
+
         protected override void Render(HtmlTextWriter w)
         {
             w.Write("<div id=\"detail\">");
@@ -330,7 +338,7 @@ namespace CALBEREL.GUI.Framework.Web
                 {
                     w.Write("<td>" + Convert.ToString(row[FRWListView.FixedColumns.Length + i]) + "</td>");
                 }
-                w.Write("<td>" + ActionLinks(id, Convert.ToString(row["ObjectType"])) + "</td></tr>");
+                w.Write("<td>" + ActionLinks(id, Convert.ToString(row["ObjectType"])) + LogsLink(id, Convert.ToString(row["ObjectType"])) + "</td></tr>");
             }
             w.Write("</tbody></table>");
         }

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="CALBEREL.GUI.Framework.Web.Services.WSPBXLogs" %>

@@ -81,6 +81,44 @@ namespace Tests
             Assert.Equal(Gateway, browser.Page.QuerySelector("select[name$='$DropDownListForwardingForOutsideBusinessTimeGateway'] option[selected]").GetAttribute("value"));
         }
 
+        private static string Selected(Browser a_browser, string a_suffix) => a_browser.Page.QuerySelector("select[name$='" + a_suffix + "'] option[selected]").TextContent;
+
+        /// <summary>A gateway's dial-in entry for a queue: the group's queue list names the gateway, and another group's queue forwards to that queue through it.</summary>
+        [Fact]
+        public void QueueWithADialInEntryOnAGatewayIsAForwardingTarget()
+        {
+            Browser browser = AddQueue("Dial team");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Dial A" });
+            browser.Click("PushButtonBarButtonSave");
+            Browser gateway = FreeSwitchTests.OpenNewGatewayDialog(m_site);
+            gateway.Click("DraggableListFreeSwitchGatewayCallCenterDialInEntries$AddRow");
+            string queue = Name(gateway, "$RadDropDownListCallCenterDialInEntriesQueue");
+            gateway.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [gateway.Field("TextBoxName")] = "Dial GW",
+                [queue] = gateway.Page.QuerySelectorAll("select[name='" + queue + "'] option").Single(o => o.TextContent == "Dial team / Dial A").GetAttribute("value"),
+                [Name(gateway, "$TextBoxCallCenterDialInEntriesCallingNumber")] = "0891000",
+            });
+            browser.RunAction("Properties", "Dial team");
+            Assert.Equal(new[] { "Dial A", "Dial GW", "0891000" }, browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td").Skip(2).Take(3).Select(c => c.TextContent));
+
+            Browser forward = AddQueue("Forward team");
+            forward.Click("DraggableListForwardingForOutsideBusinessTime$AddRow", new Dictionary<string, string>
+            {
+                [Name(forward, "$CheckBoxUseForwardingForOutsideBusinessTime")] = "on",
+                [Name(forward, "$TextBoxName")] = "Forward B",
+            });
+            string type = Name(forward, "$DropDownListForwardingForOutsideBusinessTimeTargetType");
+            forward.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = type, [type] = "DirectNumber" });
+            string target = Name(forward, "$DropDownListHotlinesForOutsideBusinessTime");
+            forward.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [target] = forward.Page.QuerySelectorAll("select[name='" + target + "'] option").Single(o => o.TextContent == "Dial A").GetAttribute("value") });
+            string gateways = Name(forward, "$DropDownListForwardingForOutsideBusinessTimeGateway");
+            Assert.Equal(new[] { string.Empty, "Dial GW" }, forward.Page.QuerySelectorAll("select[name='" + gateways + "'] option").Select(o => o.TextContent));
+            forward.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [gateways] = forward.Page.QuerySelectorAll("select[name='" + gateways + "'] option")[1].GetAttribute("value") });
+            SaveAndReopen(forward, "Forward team");
+            Assert.Equal(new[] { "Other queue", "Dial A", "Dial GW" }, new[] { "$DropDownListForwardingForOutsideBusinessTimeTargetType", "$DropDownListHotlinesForOutsideBusinessTime", gateways }.Select(s => Selected(forward, s)));
+        }
+
         [Fact]
         public void ModifiedQueueKeepsItsOrderedAgentsAndCancelLeavesTheGroupAsItWas()
         {

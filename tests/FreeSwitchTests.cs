@@ -141,11 +141,10 @@ namespace Tests
             Assert.Equal("10.1.0.0", browser.Page.QuerySelector("input[name$='TextBoxWanAclsIP']")?.GetAttribute("value"));
         }
 
-        /// <summary>Once the container holds its node, "New PBX" makes a gateway; its fields are saved and shown again.</summary>
-        [Fact]
-        public void NewGatewayIsSavedWithItsFields()
+        /// <summary>Opens the new-PBX dialog of the FreeSwitch container once it holds its node, which makes a gateway.</summary>
+        internal static Browser OpenNewGatewayDialog(SiteFixture a_site)
         {
-            var browser = new Browser(m_site);
+            var browser = new Browser(a_site);
             browser.SelectNode("FreeSwitch");
             if (Nodes(browser).Length == 0)
             {
@@ -153,9 +152,21 @@ namespace Tests
                 browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Gateway Node" });
             }
             browser.RunAction("New PBX");
+            return browser;
+        }
+
+        private static string[] Codecs(Browser a_browser) => a_browser.Page.QuerySelectorAll("select[id*=_DropDownListCodec] option[selected]").Select(o => o.TextContent).ToArray();
+
+        /// <summary>Once the container holds its node, "New PBX" makes a gateway; its fields are saved and shown again, a removed codec stays removed.</summary>
+        [Fact]
+        public void NewGatewayIsSavedWithItsFields()
+        {
+            Browser browser = OpenNewGatewayDialog(m_site);
             Assert.Equal("New SIP gateway", browser.Page.QuerySelector("#detail h1").TextContent);
             browser.Follow(browser.Page.QuerySelector("a[id*=_btnAdd]"));
-            Assert.Equal(new[] { "PCMA", "G722", "PCMU" }, browser.Page.QuerySelectorAll("select[id*=_DropDownListCodec] option[selected]").Select(o => o.TextContent));
+            Assert.Equal(new[] { "PCMA", "G722", "PCMU" }, Codecs(browser));
+            browser.Follow(browser.Page.QuerySelector("a[id*=_btnRemove]"));
+            Assert.Equal(new[] { "G722", "PCMU" }, Codecs(browser));
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
             {
                 [browser.Field("TextBoxName")] = "Gateway West",
@@ -171,7 +182,7 @@ namespace Tests
             Assert.Equal("SIP gateway 'Gateway West'", browser.Page.QuerySelector("#detail h1").TextContent);
             Assert.Equal("P-Asserted-Identity", browser.Page.QuerySelector("select[id$=_DropDownListFreeSwitchGatewayCallerIdType] option[selected]").TextContent);
             Assert.True(browser.Page.QuerySelector("input[id$=_CheckBoxFreeswitchGatewayB2BuaStunServerEnabled]").HasAttribute("checked"));
-            Assert.Equal(new[] { "PCMA", "G722", "PCMU" }, browser.Page.QuerySelectorAll("select[id*=_DropDownListCodec] option[selected]").Select(o => o.TextContent));
+            Assert.Equal(new[] { "G722", "PCMU" }, Codecs(browser));
         }
     }
 }

@@ -319,11 +319,29 @@ namespace Telerik.Web.UI
         public string CssClass { get => Item.Attributes["class"]; set => Item.Attributes["class"] = value; }
     }
 
-    /// <summary>A drop-down list whose items are DropDownListItems (filled by data binding only).</summary>
+    /// <summary>A drop-down list whose items are DropDownListItems (filled by data binding only); a list control of its own, no DropDownList.</summary>
     [ParseChildren(false)]
-    public partial class RadDropDownList : DropDownList
+    public partial class RadDropDownList : ListControl, IPostBackDataHandler
     {
         public new IEnumerable<DropDownListItem> Items => base.Items.Cast<ListItem>().Select(i => new DropDownListItem(i));
+
+        protected override void AddAttributesToRender(HtmlTextWriter a_writer)
+        {
+            a_writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            if (AutoPostBack) a_writer.AddAttribute(HtmlTextWriterAttribute.Onchange, Page.ClientScript.GetPostBackEventReference(this, string.Empty));
+            base.AddAttributesToRender(a_writer);
+        }
+
+        /// <summary>Selects the posted item; true if the choice changed.</summary>
+        public bool LoadPostData(string a_key, System.Collections.Specialized.NameValueCollection a_values)
+        {
+            int index = base.Items.IndexOf(base.Items.FindByValue(a_values[a_key] ?? string.Empty));
+            if (index == SelectedIndex) return false;
+            SelectedIndex = index;
+            return true;
+        }
+
+        public void RaisePostDataChangedEvent() => OnSelectedIndexChanged(EventArgs.Empty);
     }
 }
 

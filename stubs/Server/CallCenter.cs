@@ -23,7 +23,7 @@ namespace CALBEREL.Atlas.TeamDesk
     public enum ATCallCenterSoundLanguage { Deu, Eng }
     public enum ATPersonDataProtectionLevel { NoDataProtection = 1, AnonymousPersons = 2, NoPersonsAnalysis = 3 }
     public enum ATCallCenterQueueStrategy { SimultaneousRinging, Sequential, RoundRobin, AgentWithMostSecondsOutOfOfficeToday }
-    public enum ATCallCenterForwardingTargetType { Vmns, DirectNumber, Queue }
+    public enum ATCallCenterForwardingTargetType { Vmns, DirectNumber, PhoneNumber }
 
     [Flags]
     public enum ATCallCenterForwardingInvalid { None = 0, InvalidQueueTarget = 1, GatewayDropped = 2 }
@@ -242,7 +242,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         }
     }
 
-    /// <summary>A FreeSWITCH gateway that can dial out for call-center queues, with its dial-in entries (gateway, queue).</summary>
+    /// <summary>A FreeSWITCH gateway that can dial out for call-center queues, with its dial-in entries (group, queue).</summary>
     public partial class CFGCallCenterGroup_FMCGateway
     {
         public CFGCallCenterGroup_FMCGateway(string a_guid, string a_name, bool a_enabled, List<ValueTuple<Guid, Guid>> a_dialInEntries)
@@ -366,8 +366,8 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public Dictionary<string, string> ForwardingTargetTypes => new Dictionary<string, string>
         {
             [ATCallCenterForwardingTargetType.Vmns.ToString()] = "Voicemail",
-            [ATCallCenterForwardingTargetType.DirectNumber.ToString()] = "Phone number",
-            [ATCallCenterForwardingTargetType.Queue.ToString()] = "Other queue",
+            [ATCallCenterForwardingTargetType.DirectNumber.ToString()] = "Other queue",
+            [ATCallCenterForwardingTargetType.PhoneNumber.ToString()] = "Phone number",
         };
 
         /// <summary>The queues of all groups as the server has them: queue id and name.</summary>
@@ -477,7 +477,7 @@ namespace CALBEREL.Atlas.Server
                 });
             AddAction(CallCenter.Group.Type, "CallCenter.Group.Container.ActionIdExtensions", "Global settings", o => Copy((CFGCallCenterGlobalSettings)GlobalSettings().Data),
                 (o, p) => { GlobalSettings().Data = Copy((CFGCallCenterGlobalSettings)p); return ATActionResult.Ok(p); });
-            AddAction(CallCenter.Group.Type2, "CallCenter.Group.ActionIdProperties", "Properties", o => GroupParam(Copy((CFGCallCenterGroup)o.Data)), SaveGroup);
+            AddAction(CallCenter.Group.Type2, "CallCenter.Group.ActionIdProperties", "Properties", o => WithQueueGateways(GroupParam(Copy((CFGCallCenterGroup)o.Data))), SaveGroup);
             AddAction(CallCenter.Group.Type2, "CallCenter.Group.ActionIdDelete", "Delete", null, (o, p) => Remove(o));
 
             m_moduleActions["ActionManager.StatsLicense/Stats.License.ActionIdCheck"] = p => ATActionResult.Ok(new ATVisualParamString
@@ -487,13 +487,14 @@ namespace CALBEREL.Atlas.Server
             m_moduleActions["ActionManager.CallCenter.Music/CallCenter.Music.ActionIdGet"] = GetMusic;
         }
 
-        /// <summary>The PBX objects that are FreeSWITCH gateways (without call-center dial-in entries).</summary>
+        /// <summary>The PBX objects that are FreeSWITCH gateways with the call-center dial-in entries each saved.</summary>
         public List<CFGCallCenterGroup_FMCGateway> FreeSwitchGateways()
         {
             lock (s_lock)
             {
                 return m_objects.Where(o => (ToObjectData(o) as CFGPBXData)?.Type?.IsFreeSwitchGateway == true)
-                    .Select(o => new CFGCallCenterGroup_FMCGateway(o.ID, o.Name, true, new List<ValueTuple<Guid, Guid>>())).ToList();
+                    .Select(o => new CFGCallCenterGroup_FMCGateway(o.ID, o.Name, true,
+                        DialInEntries((CFGPBXParam)o.Data).Select(r => (new Guid((string)r["ContainerID"]), new Guid((string)r["QueueID"]))).ToList())).ToList();
             }
         }
 

@@ -2,7 +2,8 @@
 // knows, the param of the PBX dialog (CFGPBXParam) with the lists the server offers, and the
 // actions on the Fixnet, Mobile and FreeSwitch containers: new, properties, remove, and the
 // connectivity check, which opens a TCP connection to the PBX's host and port. Each PBX gets an
-// entry under the CTI-log node.
+// entry under the CTI-log node. A gateway's call-center dial-in entries are what the call-center
+// groups read of it.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,6 +11,7 @@ using System.Data;
 using System.Linq;
 using System.Net.Sockets;
 using CALBEREL.Atlas.Server;
+using CALBEREL.Atlas.TeamDesk;
 using CALBEREL.Atlas.Telephony.Config;
 using CALBEREL.Atlas.Visualization.Config.Telephony;
 using Newtonsoft.Json;
@@ -197,8 +199,10 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         public DataTable FreeSwitchLocalAcls { get; set; } = NewTable("FreeSwitchLocalAcls", "IP", "Bit");
         public DataTable FreeSwitchWanAcls { get; set; } = NewTable("FreeSwitchWanAcls", "IP", "Bit");
         public DataTable FreeSwitchNetworkTraceAdapters { get; set; } = NewTable("FreeSwitchNetworkTraceAdapters", "Key", "Value");
-        public DataTable FreeSwitchGatewayCallCenterDialInEntries { get; set; } = NewTable("FreeSwitchGatewayCallCenterDialInEntries", "ContainerID", "QueueID", "CallingNumber", "Comment");
-        public DataTable FreeSwitchGatewayConferenceDialInEntries { get; set; } = NewTable("FreeSwitchGatewayConferenceDialInEntries", "Language", "Intern");
+        [Description("Call center dial-in numbers")] public DataTable FreeSwitchGatewayCallCenterDialInEntries { get; set; } = NewTable("FreeSwitchGatewayCallCenterDialInEntries", "ContainerID", "QueueID", "CallingNumber", "Comment");
+        [Description("Conference dial-in numbers")] public DataTable FreeSwitchGatewayConferenceDialInEntries { get; set; } = NewTable("FreeSwitchGatewayConferenceDialInEntries", "Language", "Intern");
+        /// <summary>The codecs in order of preference; a stored list replaces the default one (reading into it would keep the default codecs).</summary>
+        [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
         public SortedDictionary<int, ATTVoipCodec> FreeSwitchGatewayVoipCodecList { get; set; } = new SortedDictionary<int, ATTVoipCodec> { [0] = ATTVoipCodec.PCMA, [1] = ATTVoipCodec.PCMU };
 
         // What the server offers with the param (filled when it is handed out, not stored).
@@ -372,9 +376,36 @@ namespace CALBEREL.Atlas.Server
                 a_param.SatelliteGuid = CFGPBXParam.UnknownSatelliteGuid;
             }
             a_param.FreeSwitchGatewayTypeList = new Dictionary<string, string> { ["provider"] = "SIP provider", ["pbx"] = "PBX" };
+            // The queues of the call-center groups ("group id|queue id"), and the languages of the sound store after a heading and a separator.
+            a_param.AvailableCallCenterQueues = m_objects.Where(o => o.Data is CFGCallCenterGroup).SelectMany(o => ((CFGCallCenterGroup)o.Data).Queues.Tables["Queues"].Rows.Cast<DataRow>()
+                .Select(r => new KeyValuePair<string, string>(o.ID + "|" + r["QueueID"], o.Name + " / " + r["Name"]))).ToDictionary(q => q.Key, q => q.Value);
+            a_param.AvailableLanguages = new Dictionary<string, string> { [string.Empty] = "Choose a language", ["[sep]"] = "----------" };
+            foreach (var language in Sounds.Select(s => s.SoundLanguage).Distinct())
+            {
+                a_param.AvailableLanguages[language.ToString()] = language == ATCallCenterSoundLanguage.Deu ? "German" : "English";
+            }
             // The stored tables come back without the columns of an empty table.
             a_param.LineParameters.Merge(NewLineParameters(), false, MissingSchemaAction.Add);
             return a_param;
+        }
+
+        /// <summary>The call-center dial-in entries a gateway saved whose group and queue are ids.</summary>
+        private static IEnumerable<DataRow> DialInEntries(CFGPBXParam a_gateway) =>
+            a_gateway.FreeSwitchGatewayCallCenterDialInEntries.Rows.Cast<DataRow>().Where(r => Guid.TryParse(Convert.ToString(r["ContainerID"]), out _) && Guid.TryParse(Convert.ToString(r["QueueID"]), out _));
+
+        /// <summary>The group with each queue's gateways (those with a dial-in entry for the queue: ids and names) and the calling numbers of those entries, each list by lines.</summary>
+        private CFGCallCenterGroup WithQueueGateways(CFGCallCenterGroup a_group)
+        {
+            foreach (DataRow queue in a_group.Queues.Tables["Queues"].Rows)
+            {
+                var entries = m_objects.Where(o => (o.Data as CFGPBXParam)?.Config == ATTPBXConfig.FreeSwitchGateway)
+                    .SelectMany(o => DialInEntries((CFGPBXParam)o.Data).Where(r => string.Equals((string)r["QueueID"], Convert.ToString(queue["QueueID"]), StringComparison.OrdinalIgnoreCase)).Select(r => (Gateway: o, Entry: r))).ToList();
+                List<ATServerObject> gateways = entries.Select(e => e.Gateway).Distinct().ToList();
+                queue["GatewayGuids"] = string.Join("\n", gateways.Select(g => g.ID));
+                queue["GatewayNames"] = string.Join("\n", gateways.Select(g => g.Name));
+                queue["GatewaysCallCenterDialInEntries"] = string.Join("\n", entries.Select(e => Convert.ToString(e.Entry["CallingNumber"])).Where(n => n.Length > 0));
+            }
+            return a_group;
         }
 
         /// <summary>The dial parameter object the PBX uses.</summary>

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
 using AngleSharp.Dom;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Call-center groups: list, filter, licence notice, new/modify with users, delete, global settings, queue sound.</summary>
+    /// <summary>Call-center groups: list, filter, licence notice and features, new/modify with users, delete, global settings.</summary>
     [Collection("site")]
     public class CallCenterGroupTests
     {
@@ -45,25 +44,29 @@ namespace Tests
             a_browser.Row(a_name).QuerySelectorAll("td").Skip(2).Take(4).Select(c => c.TextContent).ToArray();
 
         [Fact]
-        public void NewGroupWithUsersAndRolesIsStoredAndListed()
+        public void NewGroupWithUsersIsStoredAndListed()
         {
             Browser browser = NewGroup("Hotline", "First level", Anna, Ben);
             Assert.Equal("Hotline", browser.Page.QuerySelector("input[id$=_TextBoxName]").GetAttribute("value"));
             Assert.Equal(new[] { "Anna Berg", "Ben Kuhn" }, browser.Page.QuerySelectorAll("#detail .listbox_value").Select(v => v.TextContent).ToArray());
             Assert.Equal("This user has no role in the call center group and cannot be assigned as an agent.", browser.Page.QuerySelector("#detail .listbox_value_warning").GetAttribute("title"));
-            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = browser.Field("CheckBoxIsActive"), [browser.Field("CheckBoxIsActive")] = "on" });
-            string agent = browser.Page.QuerySelector("input[name$='i0$CheckBoxCanBeAssignedAgentRole']").GetAttribute("name");
-            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = agent, [agent] = "on" });
-            Assert.Equal("checked", Checked(browser, "i0$CheckBoxCanBeAssignedAgentRole"));
             browser.Click("PushButtonBarButtonSave");
             Assert.Equal("The call center group 'Hotline' has been created.", browser.Message);
-            Assert.Equal(new[] { "Hotline", "Active", "Inactive", "First level" }, Cells(browser, "Hotline"));
-            Assert.Equal("A license is missing: 1 x Client. Your change cannot be completed because the selected user is logged in. Please wait until the user is offline.",
-                browser.Row("Hotline").QuerySelector("img").GetAttribute("title"));
+            Assert.Equal(new[] { "Hotline", "Inactive", "Inactive", "First level" }, Cells(browser, "Hotline"));
             browser.RunAction("Properties", "Hotline");
-            Assert.Equal("checked", Checked(browser, "i0$CheckBoxCanBeAssignedAgentRole"));
-            Assert.Null(Checked(browser, "i1$CheckBoxCanBeAssignedAgentRole"));
-            Assert.Equal("This user is missing the following license: Client license.", browser.Page.QuerySelector("#detail .userlicenseproblems").GetAttribute("title"));
+            Assert.Equal(new[] { "Anna Berg", "Ben Kuhn" }, browser.Page.QuerySelectorAll("#detail .listbox_value").Select(v => v.TextContent).ToArray());
+        }
+
+        /// <summary>The licence grants neither feature: the dialog offers neither box, and what is posted for them is not stored.</summary>
+        [Fact]
+        public void QueuesAndAnalyticsStayBehindTheirLicence()
+        {
+            Browser browser = NewGroup("Licence team", string.Empty);
+            Assert.Null(browser.Page.QuerySelector("input[id$=_CheckBoxIsActive]"));
+            Assert.Null(browser.Page.QuerySelector("input[id$=_CheckBoxIsActiveAnalytics]"));
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { ["Dialog$CheckBoxIsActive"] = "on", ["Dialog$CheckBoxIsActiveAnalytics"] = "on" });
+            Assert.Equal(new[] { "Licence team", "Inactive", "Inactive", string.Empty }, Cells(browser, "Licence team"));
+            Assert.StartsWith("Licenses are missing: 2 x Client.", browser.Row("Agent team").QuerySelector("img").GetAttribute("title"));
         }
 
         [Fact]
@@ -76,7 +79,6 @@ namespace Tests
             browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = users, [users] = Ben });
             var values = new Dictionary<string, string>
             {
-                [browser.Field("CheckBoxIsActiveAnalytics")] = "on",
                 [browser.Field("CheckBoxIsDirectCallsEnabled")] = "on",
                 [browser.Page.QuerySelector("input[value='2'][name$=RadioButtonListDataProtectionLevel]").GetAttribute("name")] = "2",
             };
@@ -85,7 +87,7 @@ namespace Tests
             Assert.NotNull(browser.Page.QuerySelector("[id$=_PDiscardExtisingData]"));
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [browser.Field("TextBoxDescription")] = "Level two" });
             Assert.Equal("The call center group 'Backoffice' has been saved.", browser.Message);
-            Assert.Equal(new[] { "Backoffice", "Inactive", "Anonymous persons", "Level two" }, Cells(browser, "Backoffice"));
+            Assert.Equal(new[] { "Backoffice", "Inactive", "Inactive", "Level two" }, Cells(browser, "Backoffice"));
             browser.RunAction("Properties", "Backoffice");
             Assert.Equal("checked", Checked(browser, "$CheckBoxIsDirectCallsEnabled"));
             Assert.Equal("checked", browser.Page.QuerySelector("input[value='2'][name$=RadioButtonListDataProtectionLevel]").GetAttribute("checked"));
@@ -159,18 +161,6 @@ namespace Tests
             string[] messages = browser.Page.QuerySelectorAll(".message p").Select(p => p.TextContent).ToArray();
             Assert.Equal(new[] { "• (2) The delay after an unanswered call must be between 3 and 60 seconds.", "• (1) The agent call timeout must be between 10 and 95 seconds." }, messages);
             Assert.Equal("96", browser.Page.QuerySelector("input[id$=_TextBoxAgentCallTimeout]").GetAttribute("value"));
-        }
-
-        /// <summary>The queue editor's play link opens the page with the sound id and usage; here the English default waiting sound.</summary>
-        [Fact]
-        public void QueueSoundIsSentToTheBrowser()
-        {
-            using var client = new HttpClient();
-            HttpResponseMessage response = client.GetAsync(m_site.BaseUrl + "WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=00000005-0001-0000-0000-000000000000&usage=Waiting").Result;
-            Assert.Equal("audio/wav", response.Content.Headers.ContentType.MediaType);
-            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(response.Content.ReadAsByteArrayAsync().Result, 0, 4));
-            string missing = client.GetStringAsync(m_site.BaseUrl + "WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=00000005-0001-0000-0000-000000000000&usage=Exit").Result;
-            Assert.Contains("class=\"nosound\"", missing);
         }
     }
 }

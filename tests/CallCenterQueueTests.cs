@@ -19,16 +19,10 @@ namespace Tests
 
         private static string Value(Browser a_browser, string a_suffix) => a_browser.Page.QuerySelector("input[name$='" + a_suffix + "']").GetAttribute("value");
 
-        /// <summary>A new active group whose two users are agents, with its queue editor open for a new queue.</summary>
+        /// <summary>A new group with two users, with its queue editor open for a new queue.</summary>
         private Browser AddQueue(string a_group)
         {
             Browser browser = NewGroup(m_site, a_group, string.Empty, Anna, Ben);
-            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = browser.Field("CheckBoxIsActive"), [browser.Field("CheckBoxIsActive")] = "on" });
-            foreach (string item in new[] { "i0", "i1" })
-            {
-                string agent = Name(browser, item + "$CheckBoxCanBeAssignedAgentRole");
-                browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = agent, [agent] = "on" });
-            }
             browser.Follow(Link(browser, "LinkButtonAdd"));
             return browser;
         }
@@ -84,7 +78,11 @@ namespace Tests
         [Fact]
         public void ModifiedQueueKeepsItsOrderedAgentsAndCancelLeavesTheGroupAsItWas()
         {
-            Browser browser = AddQueue("Agent team");
+            // The group of the data file whose users hold the agent role (the licence lets no role be given here).
+            var browser = new Browser(m_site);
+            browser.SelectNode("Call center groups");
+            browser.RunAction("Properties", "Agent team");
+            browser.Follow(Link(browser, "LinkButtonAdd"));
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
             {
                 [Name(browser, "$TextBoxName")] = "Sales",
@@ -118,6 +116,44 @@ namespace Tests
             });
             Assert.Equal("Business hours, row 2: The end time must be later than the start time.", browser.Message);
             Assert.Equal("07:00", Value(browser, "ctl03$TextBoxTimesEndTime"));
+        }
+
+        /// <summary>
+        /// A German user's sounds pop-up: an uploaded WAV is added through the host's web service, offered by the usage's
+        /// drop-down and played back alone, every time; ticked in the pop-up, it is deleted and no longer played.
+        /// </summary>
+        [Fact]
+        public void QueueSoundIsUploadedOfferedPlayedAndDeleted()
+        {
+            var browser = new Browser(m_site, "de");
+            browser.SelectNode("Call center groups");
+            browser.RunAction("New call center group");
+            browser.Follow(Link(browser, "LinkButtonAdd"));
+            string list = Name(browser, "DraggableListSounds$RefreshCause").Replace("$RefreshCause", string.Empty);
+            void Sounds(string a_cause, string a_ticked = null) =>
+                browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = list, [list + "$RefreshCause"] = a_cause, [list + "$Checked"] = a_ticked });
+            string[] Rows() => browser.Page.QuerySelectorAll("[id$=_DraggableListSounds] span[data-soundid]").Select(l => l.TextContent).ToArray();
+
+            Sounds("EditSoundGreetingList");
+            Assert.Equal(new[] { "Greeting Deu (default)" }, Rows());
+            byte[] wav = browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=00000003-0000-0000-0000-000000000000&usage=Greeting");
+            browser.Upload(Name(browser, "$AsyncFileUploadSounds"), wav, "welcome.wav");
+            string id = browser.Service("WebServices/WSCallCenterGroup.asmx", "AddSound", "{\"a_usage\":\"Greeting\",\"a_description\":\"Welcome\"}");
+            browser.Follow(Link(browser, "LinkButtonSoundGreeting"), new Dictionary<string, string> { [Name(browser, "$HiddenFieldSoundGreeting")] = id, [list + "$RefreshCause"] = string.Empty });
+            IElement offered = browser.Page.QuerySelector("select[name$='$DropDownListSoundGreeting'] option[selected]");
+            Assert.Equal((id, "Welcome"), (offered.GetAttribute("value"), offered.TextContent));
+            for (int i = 0; i < 200; i++)
+            {
+                Assert.Equal(wav, browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=" + id + "&usage=Greeting"));
+            }
+
+            Sounds("EditSoundGreetingList");
+            Assert.Equal(new[] { "Greeting Deu (default)", "Welcome" }, Rows());
+            Sounds("EditSoundGreetingList", "1");
+            Assert.Equal("1", browser.Service("WebServices/WSCallCenterGroup.asmx", "DeleteSounds", "{}"));
+            browser.Follow(Link(browser, "LinkButtonSoundGreeting"), new Dictionary<string, string> { [list + "$RefreshCause"] = string.Empty });
+            Assert.Null(browser.Page.QuerySelector("select[name$='$DropDownListSoundGreeting'] option[value='" + id + "']"));
+            Assert.Contains("class=\"nosound\"", System.Text.Encoding.UTF8.GetString(browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=" + id + "&usage=Greeting")));
         }
     }
 }

@@ -71,10 +71,12 @@ namespace Tests
         private readonly HttpClient m_client;
         private readonly string m_baseUrl;
 
-        public Browser(SiteFixture a_site)
+        /// <summary>A browser asking for the language given (none: the site's English).</summary>
+        public Browser(SiteFixture a_site, string a_language = null)
         {
             m_baseUrl = a_site.BaseUrl;
             m_client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+            if (a_language != null) m_client.DefaultRequestHeaders.AcceptLanguage.ParseAdd(a_language);
             Load(m_client.GetAsync(m_baseUrl).Result);
         }
 
@@ -90,6 +92,34 @@ namespace Tests
         /// <summary>Posts the form with its current fields, the given field values and a postback target or a button.</summary>
         public IDocument Post(IDictionary<string, string> a_values)
         {
+            Load(m_client.PostAsync(m_baseUrl + "Default.aspx", new FormUrlEncodedContent(Fields(a_values))).Result);
+            return Page;
+        }
+
+        /// <summary>Posts the form as multipart with a file in the file field, as its change does.</summary>
+        public IDocument Upload(string a_field, byte[] a_content, string a_fileName)
+        {
+            var content = new MultipartFormDataContent();
+            foreach (KeyValuePair<string, string> field in Fields(new Dictionary<string, string> { ["__EVENTTARGET"] = a_field, [a_field] = null })) content.Add(new StringContent(field.Value), field.Key);
+            content.Add(new ByteArrayContent(a_content), a_field, a_fileName);
+            Load(m_client.PostAsync(m_baseUrl + "Default.aspx", content).Result);
+            return Page;
+        }
+
+        /// <summary>Calls a method of a host web service as the page's scripts do (JSON, in the browser's session); gives the answer's "d".</summary>
+        public string Service(string a_path, string a_method, string a_json)
+        {
+            HttpResponseMessage response = m_client.PostAsync(m_baseUrl + a_path + "/" + a_method, new StringContent(a_json, System.Text.Encoding.UTF8, "application/json")).Result;
+            string json = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.IsSuccessStatusCode, json);
+            return System.Text.Json.JsonDocument.Parse(json).RootElement.GetProperty("d").ToString();
+        }
+
+        /// <summary>GETs a page or file of the site in the browser's session.</summary>
+        public byte[] Get(string a_path) => m_client.GetByteArrayAsync(m_baseUrl + a_path).Result;
+
+        private List<KeyValuePair<string, string>> Fields(IDictionary<string, string> a_values)
+        {
             var fields = new List<KeyValuePair<string, string>>();
             foreach (IElement input in Page.QuerySelectorAll("form input[name]"))
             {
@@ -103,8 +133,7 @@ namespace Tests
             }
             fields.RemoveAll(f => a_values.ContainsKey(f.Key));
             fields.AddRange(a_values.Where(v => v.Value != null));
-            Load(m_client.PostAsync(m_baseUrl + "Default.aspx", new FormUrlEncodedContent(fields)).Result);
-            return Page;
+            return fields;
         }
 
         /// <summary>Follows a javascript:__doPostBack('target','argument') link.</summary>

@@ -350,7 +350,11 @@ namespace CALBEREL.GUI.Framework.Web
             response.AddHeader("Content-Disposition", "attachment; filename=\"" + RemoteFileName + (string.IsNullOrEmpty(RemoteFileExtension) ? string.Empty : "." + RemoteFileExtension) + "\"");
             response.BinaryWrite(UploadData);
             UploadFinished?.Invoke(this, EventArgs.Empty);
-            response.End();
+            // Not Response.End(): under Mono a caller's catch now and then keeps its thread abort, and the page's HTML
+            // followed the file. The file goes out, what the page writes after it is dropped, the request ends.
+            response.Flush();
+            response.SuppressContent = true;
+            HttpContext.Current.ApplicationInstance.CompleteRequest();
         }
     }
 

@@ -1,7 +1,8 @@
 // Stand-in for the host web GUI: what the call-center queue editor uses of it. The draggable
 // list (rows of a data table shown through column templates, with add, delete and move buttons
-// per row, its working table kept in view state), the list box transfer and reordering, the
-// time picker, the help links, and the client-side AJAX controls, which render plain or nothing.
+// per row, its working table kept in view state, refreshed for a cause the client posts), the
+// list box transfer and reordering, the time picker, the help links, the client-side AJAX
+// controls, which render plain or nothing, and the web service of the editor's sounds.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,8 +12,12 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Web;
+using System.Web.Script.Services;
+using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using CALBEREL.Atlas.Server;
+using CALBEREL.Atlas.TeamDesk;
 using CALBEREL.Atlas.Visualization;
 using CALBEREL.GUI.Framework.Web;
 using Telerik.Web.UI;
@@ -90,7 +95,9 @@ namespace CALBEREL.GUI.Framework.Web
     /// Rows of a data table shown through the column templates, each with buttons to add a row
     /// after it, delete it or move it up. The working table is kept in view state; edits of the
     /// row controls go into it through the page's handlers, and the rows are bound anew before
-    /// rendering.
+    /// rendering. The client asks for the rows of a cause (RefreshCause) in the field
+    /// "ID$RefreshCause". A table with a column Checked is a list to tick: a check box per row
+    /// in place of the buttons.
     /// </summary>
     [ParseChildren(true), PersistChildren(false)]
     public partial class DraggableList : Control, INamingContainer
@@ -100,6 +107,9 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>The rows as they were sent, until a table the dialog names takes them.</summary>
         private DataTable m_posted;
         private bool m_bind;
+        private readonly TemplateField m_commands = new TemplateField { ItemTemplate = new CommandTemplate() };
+
+        private bool Ticks => m_table?.Columns["Checked"]?.DataType == typeof(bool);
 
         public event EventHandler<DraggableList_EventArgsInitRow> InitRow;
         public event EventHandler<DraggableList_EventArgsFixRow> FixRow;
@@ -123,7 +133,11 @@ namespace CALBEREL.GUI.Framework.Web
             }
         }
 
-        public string RefreshCause { get; set; }
+        public string RefreshCause
+        {
+            get => (string)ViewState["RefreshCause"];
+            set => ViewState["RefreshCause"] = value;
+        }
         public string DisplayEmptyInfoText { get; set; }
         public string NoRowInfoLabelText { get; set; }
         public string ComponentID => ClientID;
@@ -153,17 +167,35 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            Columns.Add(new TemplateField { ItemTemplate = new CommandTemplate() });
+            Columns.Add(m_commands);
             Controls.Add(new PlaceHolder());
             var add = new Button { ID = "AddRow", Text = "+" };
             add.Click += (s, a) => AddRow(m_table.Rows.Count);
             Controls.Add(add);
         }
 
+        /// <summary>Another cause posted refreshes the rows from the data source; while the cause stays, the rows come back as sent, with the ticks posted.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            string cause = Page.IsPostBack ? Page.Request.Form[UniqueID + "$RefreshCause"] : null;
+            if (cause == null) return;
+            if (cause != (RefreshCause ?? string.Empty))
+            {
+                RefreshCause = cause;
+                m_posted = null;
+            }
+            else if (Ticks)
+            {
+                string[] ticked = Page.Request.Form.GetValues(UniqueID + "$Checked") ?? new string[0];
+                for (int i = 0; i < m_table.DefaultView.Count; i++) m_table.DefaultView[i].Row["Checked"] = ticked.Contains(i.ToString(CultureInfo.InvariantCulture));
+            }
+        }
+
         protected override void OnPreRender(EventArgs e)
         {
             if (m_bind) Bind();
-            Controls.OfType<Button>().First().Visible = m_table != null && m_table.Rows.Count == 0;
+            Controls.OfType<Button>().First().Visible = m_table != null && m_table.Rows.Count == 0 && !Ticks;
             base.OnPreRender(e);
         }
 
@@ -177,7 +209,10 @@ namespace CALBEREL.GUI.Framework.Web
             if (m_table == null) return;
             Rows.Controls.Clear();
             var grid = new GridView { ID = "Grid", AutoGenerateColumns = false, ShowHeaderWhenEmpty = true, CssClass = "grid", EnableViewState = false };
-            foreach (DataControlField column in Columns) grid.Columns.Add(column);
+            foreach (DataControlField column in Columns)
+            {
+                if (column != m_commands || !Ticks) grid.Columns.Add(column);
+            }
             grid.RowCommand += Grid_RowCommand;
             grid.RowDataBound += Grid_RowDataBound;
             Rows.Controls.Add(grid);
@@ -222,6 +257,13 @@ namespace CALBEREL.GUI.Framework.Web
         private void Grid_RowDataBound(object a_sender, GridViewRowEventArgs e)
         {
             if (e.Row.RowType != DataControlRowType.DataRow) return;
+            if (Ticks)
+            {
+                // Ticking posts the page back, so that the tick is in the table before the client acts on it.
+                e.Row.Cells[0].Controls.AddAt(0, new LiteralControl("<input type=\"checkbox\" name=\"" + UniqueID + "$Checked\" value=\"" + e.Row.RowIndex + "\""
+                    + ((bool)((DataRowView)e.Row.DataItem)["Checked"] ? " checked=\"checked\"" : string.Empty) + " onclick=\"" + Page.ClientScript.GetPostBackEventReference(this, string.Empty) + "\"/>"));
+                return;
+            }
             var fix = new DraggableList_EventArgsFixRow { RowIndex = e.Row.RowIndex };
             FixRow?.Invoke(this, fix);
             var controls = new DraggableList_EventArgsInitControls { RowIndex = e.Row.RowIndex, DragVisible = !fix.FixRow };
@@ -237,6 +279,7 @@ namespace CALBEREL.GUI.Framework.Web
         protected override void Render(HtmlTextWriter w)
         {
             w.Write("<div class=\"draggablelist\" id=\"" + ClientID + "\">");
+            w.Write("<input type=\"hidden\" name=\"" + UniqueID + "$RefreshCause\" id=\"" + ClientID + "_RefreshCause\" value=\"" + HttpUtility.HtmlAttributeEncode(RefreshCause) + "\"/>");
             if (m_table != null && m_table.Rows.Count == 0) w.Write("<p class=\"norows\">" + HttpUtility.HtmlEncode(NoRowInfoLabelText ?? DisplayEmptyInfoText) + "</p>");
             RenderChildren(w);
             w.Write("</div>");
@@ -397,15 +440,24 @@ namespace AjaxControlToolkit
         public string StatusMessage { get; set; }
     }
 
-    /// <summary>A file upload that reports the uploaded file's bytes.</summary>
+    /// <summary>A file upload that reports the uploaded file's bytes. Choosing a file posts it at once; a failed upload shows its message.</summary>
     public partial class AsyncFileUpload : System.Web.UI.WebControls.FileUpload
     {
+        private AsyncFileUploadEventArgs m_upload;
+
         public event EventHandler<AsyncFileUploadEventArgs> UploadedComplete;
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (HasFile) UploadedComplete?.Invoke(this, new AsyncFileUploadEventArgs());
+            if (HasFile) UploadedComplete?.Invoke(this, m_upload = new AsyncFileUploadEventArgs());
+        }
+
+        protected override void Render(HtmlTextWriter w)
+        {
+            Attributes["onchange"] = Page.ClientScript.GetPostBackEventReference(this, string.Empty);
+            base.Render(w);
+            if (m_upload?.State == AsyncFileUploadState.Failed) w.Write("<span class=\"uploadfailed\">" + HttpUtility.HtmlEncode(m_upload.StatusMessage) + "</span>");
         }
     }
 
@@ -415,5 +467,39 @@ namespace AjaxControlToolkit
         public string TargetControlID { get; set; }
         public string WatermarkText { get; set; }
         protected override void Render(HtmlTextWriter w) { }
+    }
+}
+
+namespace CALBEREL.GUI.Web.Configuration.WebServices
+{
+    using CALBEREL.GUI.Framework.Web.Services;
+
+    /// <summary>
+    /// The host's web service of the queue editor's sounds (~/WebServices/WSCallCenterGroup.asmx): adds the file the
+    /// editor keeps in Session as a sound of the usage in the user's language, and deletes the sounds ticked in the
+    /// editor's sounds list (kept in Session as well).
+    /// </summary>
+    [ScriptService]
+    public class WSCallCenterGroup : WebService
+    {
+        /// <summary>The new sound's id; null when no WAV or MP3 file was uploaded.</summary>
+        [WebMethod(EnableSession = true)]
+        public string AddSound(string a_usage, string a_description)
+        {
+            var content = Session["CtrlCallCenterGroupQueue_AddSound_Content"] as byte[];
+            Session.Remove("CtrlCallCenterGroupQueue_AddSound_Content");
+            if (content == null) return null;
+            var usage = (ATCallCenterSoundUsage)Enum.Parse(typeof(ATCallCenterSoundUsage), a_usage);
+            var language = UserLanguage.UserTwoLetterISOLanguageName == "de" ? ATCallCenterSoundLanguage.Deu : ATCallCenterSoundLanguage.Eng;
+            return ATServer.Instance.AddSound(usage, language, a_description ?? string.Empty, content);
+        }
+
+        /// <summary>Deletes the ticked sounds; gives how many went.</summary>
+        [WebMethod(EnableSession = true)]
+        public int DeleteSounds()
+        {
+            if (!(Session["CtrlCallCenterGroupQueue_DeleteSounds"] is DataTable sounds)) return 0;
+            return ATServer.Instance.DeleteSounds(sounds.Rows.Cast<DataRow>().Where(r => (bool)r["Checked"]).Select(r => (string)r["SoundID"]).ToList());
+        }
     }
 }

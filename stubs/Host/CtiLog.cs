@@ -1,4 +1,4 @@
-// Stand-in for the host web GUI: what the CTI-log dialogs use of it. Script references of a
+// Stand-in for the host web GUI: what the CTI-log dialogs use of it. Script and web service references of a
 // control (the host's client scripts stand in stubs/Host/Scripts, which the build copies to ~/Scripts), a client-side push
 // button, a list control mapping, the server's directory separator, and the file explorer that
 // lists the server's folders through ServerFileSystemContentProvider; plain Telerik
@@ -34,8 +34,8 @@ namespace CALBEREL.GUI.Framework.Web
             return File.Exists(HttpContext.Current.Server.MapPath(path)) ? path : null;
         }
 
-        /// <summary>The site has no web services: there is nothing to reference.</summary>
-        protected void AddWebserviceReference(string a_path) { }
+        /// <summary>Adds the script proxy of the host's web service at that path to the page.</summary>
+        protected void AddWebserviceReference(string a_path) => ScriptManager.GetCurrent(Page).Services.Add(new ServiceReference(a_path));
     }
 
     /// <summary>The page's script manager.</summary>

@@ -1,7 +1,8 @@
 // Stand-in for the telephony server and its client library: call-center groups ("teams") with
 // their users and queues, the global call-center settings, the queue sound store and the
 // statistics licence check. As a licence service the server grants no licence: the statistics
-// check answers with its warning, and each group member misses the licence of every role held.
+// check answers with its warning, a group has neither the conferencing nor the analytics feature,
+// and each group member misses the licence of every role held.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -333,9 +334,9 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         [JsonConverter(typeof(DataSetXmlConverter))] public DataSet Queues = NewQueues();
         public ATQueuesExtendedSettings QueuesExtendedSettings = new ATQueuesExtendedSettings();
 
-        /// <summary>The server product has the conferencing and analytics features (what users may use is up to their licences).</summary>
-        [JsonIgnore] public bool HasFeatureConference_AnyDevice => true;
-        [JsonIgnore] public bool HasFeatureAnalytics => true;
+        /// <summary>The licence service grants no feature: neither conferencing (queues active) nor analytics.</summary>
+        [JsonIgnore] public bool HasFeatureConference_AnyDevice => false;
+        [JsonIgnore] public bool HasFeatureAnalytics => false;
         [JsonIgnore] public List<ATVisualListItem> UsersSorted => Users.OrderBy(u => u.Value, StringComparer.CurrentCultureIgnoreCase).ToList();
         [JsonIgnore] public CFGCallCenterQueueDefaults QueueDefaultValues => ATServer.Instance.QueueDefaults;
 
@@ -459,10 +460,38 @@ namespace CALBEREL.Atlas.Server
         private static readonly string[] s_missingLicenses = { "MissingTeamDeskLicenses_Analytics", "MissingTeamDeskLicenses_Office", "MissingTeamDeskLicenses_OfficePlus" };
         private readonly Dictionary<string, Func<object, ATActionResult>> m_moduleActions = new Dictionary<string, Func<object, ATActionResult>>();
         private List<CFGCallCenterSound> m_sounds;
+        private readonly List<CFGCallCenterSound> m_uploadedSounds = new List<CFGCallCenterSound>();
         private CFGCallCenterQueueDefaults m_queueDefaults;
 
-        /// <summary>The sound store: the default sounds of each usage in German and English.</summary>
-        public List<CFGCallCenterSound> Sounds => m_sounds ?? (m_sounds = DefaultSounds());
+        /// <summary>The sound store: the default sounds of each usage in German and English, and the sounds added while the site runs.</summary>
+        public List<CFGCallCenterSound> Sounds
+        {
+            get { lock (m_uploadedSounds) return (m_sounds ?? (m_sounds = DefaultSounds())).Concat(m_uploadedSounds).ToList(); }
+        }
+
+        /// <summary>Adds a sound of the usage and language; the store takes WAV or MP3 only (null otherwise). Gives the new sound's id.</summary>
+        public string AddSound(ATCallCenterSoundUsage a_usage, ATCallCenterSoundLanguage a_language, string a_description, byte[] a_content)
+        {
+            string mimeType = IO.ATMimeType.GetMimeType(a_content);
+            if (mimeType != "audio/wav" && mimeType != "audio/mpeg") return null;
+            var sound = new CFGCallCenterSound
+            {
+                SoundId = Guid.NewGuid().ToString(),
+                Usage = a_usage,
+                SoundLanguage = a_language,
+                Description = a_description,
+                FileName = a_description + (mimeType == "audio/wav" ? ".wav" : ".mp3"),
+                Content = a_content,
+            };
+            lock (m_uploadedSounds) m_uploadedSounds.Add(sound);
+            return sound.SoundId;
+        }
+
+        /// <summary>Deletes the added sounds of those ids (the default sounds stay); gives how many went.</summary>
+        public int DeleteSounds(IEnumerable<string> a_ids)
+        {
+            lock (m_uploadedSounds) return m_uploadedSounds.RemoveAll(s => a_ids.Contains(s.SoundId));
+        }
 
         public CFGCallCenterQueueDefaults QueueDefaults => m_queueDefaults ?? (m_queueDefaults = NewQueueDefaults());
 
@@ -576,6 +605,9 @@ namespace CALBEREL.Atlas.Server
                 return ATActionResult.Failed("A call center group named '" + param.Name + "' already exists.");
             }
             param.DiscardExistingData = false;
+            // What the licence does not grant is not stored.
+            param.IsActive &= param.HasFeatureConference_AnyDevice;
+            param.IsActiveAnalytics &= param.HasFeatureAnalytics;
             ATServerObject group = isNew ? AddObject(parent, CallCenter.Group.Type2, param.Name, null) : a_object;
             group.Name = param.Name;
             group.Description = param.Description;

@@ -26,31 +26,31 @@
       <tr><td><asp:Label ID="LabelSoundGreeting" runat="server" AssociatedControlID="DropDownListSoundGreeting" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundGreeting" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundGreeting" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundGreeting" runat="server" /><asp:LinkButton ID="LinkButtonSoundGreeting" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundGreeting" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundGreeting" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
       <tr><td><asp:Label ID="LabelSoundInBusiness" runat="server" AssociatedControlID="DropDownListSoundInBusiness" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundInBusiness" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundInBusiness" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundInBusiness" runat="server" /><asp:LinkButton ID="LinkButtonSoundInBusiness" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundInBusiness" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundInBusiness" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
       <tr><td><asp:Label ID="LabelSoundWaiting" runat="server" AssociatedControlID="DropDownListSoundWaiting" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundWaiting" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundWaiting" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundWaiting" runat="server" /><asp:LinkButton ID="LinkButtonSoundWaiting" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundWaiting" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundWaiting" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
       <tr><td><asp:Label ID="LabelSoundForwarding" runat="server" AssociatedControlID="DropDownListSoundForwarding" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundForwarding" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundForwarding" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundForwarding" runat="server" /><asp:LinkButton ID="LinkButtonSoundForwarding" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundForwarding" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundForwarding" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
       <tr><td><asp:Label ID="LabelSoundFallback" runat="server" AssociatedControlID="DropDownListSoundFallback" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundFallback" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundFallback" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundFallback" runat="server" /><asp:LinkButton ID="LinkButtonSoundFallback" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundFallback" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundFallback" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
       <tr><td><asp:Label ID="LabelSoundExit" runat="server" AssociatedControlID="DropDownListSoundExit" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundExit" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundExit" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundExit" runat="server" /><asp:LinkButton ID="LinkButtonSoundExit" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundExit" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundExit" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
       <tr id="TableRowSoundRecording" runat="server"><td><asp:Label ID="LabelSoundRecording" runat="server" AssociatedControlID="DropDownListSoundRecording" /></td>
         <td><asp:UpdatePanel ID="UpdatePanelSoundRecording" runat="server" UpdateMode="Conditional" /><asp:DropDownList ID="DropDownListSoundRecording" runat="server" />
           <asp:HiddenField ID="HiddenFieldSoundRecording" runat="server" /><asp:LinkButton ID="LinkButtonSoundRecording" runat="server" Text="..." />
-          <asp:LinkButton ID="LinkButtonPlaySoundRecording" runat="server" Text="&#9654;" /></td></tr>
+          <asp:LinkButton ID="LinkButtonPlaySoundRecording" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" /></td></tr>
     </table>
   </telerik:RadPanelItem>
 </telerik:RadPanelBar>
@@ -90,10 +90,10 @@
         <asp:TemplateField><HeaderTemplate><%# Exclusions_Column2_HeaderText %></HeaderTemplate><ItemTemplate>
           <telerik:RadDatePicker ID="RadDatePickerExclusionsStartDate" runat="server" OnDataBinding="Exclusions_DataBinding" OnSelectedDateChanged="Exclusions_Changed" />
         </ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><HeaderTemplate><%# Exclusions_Column3_HeaderText %></HeaderTemplate><ItemTemplate>
+        <asp:TemplateField><HeaderTemplate><%# Exclusions_Column4_HeaderText %></HeaderTemplate><ItemTemplate>
           <telerik:RadDatePicker ID="RadDatePickerExclusionsEndDate" runat="server" OnDataBinding="Exclusions_DataBinding" OnSelectedDateChanged="Exclusions_Changed" />
         </ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><HeaderTemplate><%# Exclusions_Column4_HeaderText %></HeaderTemplate><ItemTemplate>
+        <asp:TemplateField><HeaderTemplate><%# Exclusions_Column3_HeaderText %></HeaderTemplate><ItemTemplate>
           <telerik:RadTimePicker ID="RadTimePickerExclusionsStartTime" runat="server" OnDataBinding="Exclusions_DataBinding" OnSelectedDateChanged="Exclusions_Changed" />
         </ItemTemplate></asp:TemplateField>
         <asp:TemplateField><HeaderTemplate><%# Exclusions_Column5_HeaderText %></HeaderTemplate><ItemTemplate>
@@ -107,7 +107,7 @@
           <asp:DropDownList ID="DropDownListSoundExclusion" runat="server" OnLoad="Exclusions_OnLoad" OnPreRender="ExclusionSounds_PreRender" OnDataBinding="Exclusions_DataBinding" OnDataBound="Exclusions_DataBound" OnSelectedIndexChanged="Exclusions_SelectedIndexChanged" />
           <asp:HiddenField ID="HiddenFieldExclusionId" runat="server" OnDataBinding="Exclusions_DataBinding" />
           <asp:HiddenField ID="HiddenFieldExclusionSoundId" runat="server" OnDataBinding="Exclusions_DataBinding" />
-          <asp:LinkButton ID="LinkButtonPlaySoundExclusion" runat="server" Text="&#9654;" />
+          <asp:LinkButton ID="LinkButtonPlaySoundExclusion" runat="server" Text="&#9654;" OnClientClick="callCenterGroupQueueGuiController.OnPlayClick(this); return false;" />
         </ItemTemplate></asp:TemplateField>
       </Columns>
     </frw:DraggableList>
@@ -165,10 +165,10 @@
             <ajax:FilteredTextBoxExtender ID="FilteredTextBoxExtenderPhoneNumber" runat="server" TargetControlID="TextBoxForwardingOutsideBusinessTimeTarget" ValidChars="0123456789+" />
             <asp:DropDownList ID="DropDownListHotlinesForOutsideBusinessTime" runat="server" OnLoad="Forwardings_Load" OnDataBinding="Forwardings_DataBinding" OnDataBound="Forwardings_DataBound" OnSelectedIndexChanged="Forwardings_SelectedIndexChanged" />
           </ItemTemplate></asp:TemplateField>
-          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column3_HeaderText %></HeaderTemplate><ItemTemplate>
+          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column4_HeaderText %></HeaderTemplate><ItemTemplate>
             <asp:TextBox ID="TextBoxTryDurationForOutsideBusinessTime" runat="server" OnDataBinding="Forwardings_DataBinding" OnTextChanged="Forwardings_TextChanged" />
           </ItemTemplate></asp:TemplateField>
-          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column4_HeaderText %></HeaderTemplate><ItemTemplate>
+          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column3_HeaderText %></HeaderTemplate><ItemTemplate>
             <asp:DropDownList ID="DropDownListForwardingForOutsideBusinessTimeGateway" runat="server" OnLoad="Forwardings_Load" OnDataBinding="Forwardings_DataBinding" OnDataBound="Forwardings_DataBound" OnSelectedIndexChanged="Forwardings_SelectedIndexChanged" />
           </ItemTemplate></asp:TemplateField>
         </Columns>
@@ -193,10 +193,10 @@
             <ajax:FilteredTextBoxExtender ID="FilteredTextBoxExtender1" runat="server" TargetControlID="TextBoxForwardingInsideBusinessTimeTarget" ValidChars="0123456789+" />
             <asp:DropDownList ID="DropDownListHotlinesForInsideBusinessTime" runat="server" OnLoad="Forwardings_Load" OnDataBinding="Forwardings_DataBinding" OnDataBound="Forwardings_DataBound" OnSelectedIndexChanged="Forwardings_SelectedIndexChanged" />
           </ItemTemplate></asp:TemplateField>
-          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column3_HeaderText %></HeaderTemplate><ItemTemplate>
+          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column4_HeaderText %></HeaderTemplate><ItemTemplate>
             <asp:TextBox ID="TextBoxTryDurationForInsideBusinessTime" runat="server" OnDataBinding="Forwardings_DataBinding" OnTextChanged="Forwardings_TextChanged" />
           </ItemTemplate></asp:TemplateField>
-          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column4_HeaderText %></HeaderTemplate><ItemTemplate>
+          <asp:TemplateField><HeaderTemplate><%# Forwarding_Column3_HeaderText %></HeaderTemplate><ItemTemplate>
             <asp:DropDownList ID="DropDownListForwardingForInsideBusinessTimeGateway" runat="server" OnLoad="Forwardings_Load" OnDataBinding="Forwardings_DataBinding" OnDataBound="Forwardings_DataBound" OnSelectedIndexChanged="Forwardings_SelectedIndexChanged" />
           </ItemTemplate></asp:TemplateField>
         </Columns>
@@ -232,6 +232,7 @@
 <asp:LinkButton ID="LinkButtonDisplayModalPopup" runat="server" Style="display:none" />
 <asp:Panel ID="PanelSounds" runat="server" Style="display:none">
   <ajax:AsyncFileUpload ID="AsyncFileUploadSounds" runat="server" />
+  <input type="text" id="SoundsInputUploadDescription" placeholder="<%# SoundsInputUploadDescription_Placeholder %>" />
   <frw:DraggableList ID="DraggableListSounds" runat="server">
     <Columns>
       <asp:TemplateField><HeaderTemplate><%# Sounds_Column1_HeaderText %></HeaderTemplate><ItemTemplate>

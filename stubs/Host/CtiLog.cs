@@ -34,8 +34,11 @@ namespace CALBEREL.GUI.Framework.Web
             return File.Exists(HttpContext.Current.Server.MapPath(path)) ? path : null;
         }
 
-        /// <summary>Adds the script proxy of the host's web service at that path to the page.</summary>
-        protected void AddWebserviceReference(string a_path) => ScriptManager.GetCurrent(Page).Services.Add(new ServiceReference(a_path));
+        /// <summary>Adds the script proxy of the host's web service at that path to the page; one the site has not adds nothing.</summary>
+        protected void AddWebserviceReference(string a_path)
+        {
+            if (File.Exists(HttpContext.Current.Server.MapPath(a_path))) ScriptManager.GetCurrent(Page).Services.Add(new ServiceReference(a_path));
+        }
     }
 
     /// <summary>The page's script manager.</summary>

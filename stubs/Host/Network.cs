@@ -19,7 +19,7 @@ namespace CALBEREL.GUI.Framework.Web.Services
     {
         /// <summary>The language the browser asks for first, English if none.</summary>
         public static string UserTwoLetterISOLanguageName =>
-            (HttpContext.Current?.Request.UserLanguages?.FirstOrDefault() ?? "en").Substring(0, 2).ToLowerInvariant();
+            (HttpContext.Current?.Request.UserLanguages?.FirstOrDefault(l => l.Length >= 2 && char.IsLetter(l[0])) ?? "en").Substring(0, 2).ToLowerInvariant();
     }
 }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Text;
@@ -115,8 +114,8 @@ namespace Tests
             Assert.NotNull(browser.Page.QuerySelector("input[id$=_TextFirstValue]"));
         }
 
-        /// <summary>Makes a PBX with the log files xcc.1.log (a day old), xcc.2.log and tsp.log; returns its id and its logs page's address (the row's Logs link).</summary>
-        private (string id, string address) PbxWithLogs(string a_name)
+        /// <summary>Makes a PBX with the log files xcc.1.log (a day old), xcc.2.log and tsp.log; returns the browser, the PBX's id and its logs page's address (the row's Logs link, from the site's root).</summary>
+        private (Browser browser, string id, string address) PbxWithLogs(string a_name)
         {
             Browser browser = NewPbx(a_name);
             string folder = Path.Combine(m_site.DataDir, "PBXLogs", a_name);
@@ -125,7 +124,7 @@ namespace Tests
             File.SetLastWriteTime(Path.Combine(folder, "xcc.1.log"), DateTime.Now.AddDays(-1));
             File.WriteAllText(Path.Combine(folder, "xcc.2.log"), "second xcc");
             File.WriteAllText(Path.Combine(folder, "tsp.log"), "tsp");
-            return (browser.Row(a_name).GetAttribute("data-id"), new Uri(new Uri(m_site.BaseUrl), browser.Row(a_name).QuerySelector("a.logs").GetAttribute("href")).ToString());
+            return (browser, browser.Row(a_name).GetAttribute("data-id"), browser.Row(a_name).QuerySelector("a.logs").GetAttribute("href").TrimStart('/'));
         }
 
         /// <summary>The logs the page hands its script (null when it has none).</summary>
@@ -133,27 +132,22 @@ namespace Tests
             JsonDocument.Parse(Regex.Match(a_page, "\"DropDownListLogTimes\",\"" + a_id + "\",(\\[.*\\]|null)\\);pbxLogsGuiController").Groups[1].Value).RootElement;
 
         /// <summary>Calls the host's log web service as the page's script does (JSON over POST); returns the answer's value.</summary>
-        private JsonElement CallLogService(HttpClient a_client, string a_method, object a_args)
-        {
-            var content = new StringContent(JsonSerializer.Serialize(a_args), Encoding.UTF8, "application/json");
-            HttpResponseMessage response = a_client.PostAsync(m_site.BaseUrl + "WebServices/WSPBXLogs.asmx/" + a_method, content).Result;
-            string text = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, text);
-            return JsonDocument.Parse(text).RootElement.GetProperty("d");
-        }
+        private static string CallLogService(Browser a_browser, string a_method, object a_args) =>
+            a_browser.Service("WebServices/WSPBXLogs.asmx", a_method, JsonSerializer.Serialize(a_args));
+
+        private static string GetPage(Browser a_browser, string a_address) => Encoding.UTF8.GetString(a_browser.Get(a_address));
 
         [Fact]
         public void PbxLogsAreListedByLogShownAndDownloadedAsOneZip()
         {
-            (string id, string address) = PbxWithLogs("Logs Alpha");
-            using var client = new HttpClient();
-            string page = client.GetStringAsync(address).Result;
+            (Browser browser, string id, string address) = PbxWithLogs("Logs Alpha");
+            string page = GetPage(browser, address);
             Assert.Equal("Logs of 'Logs Alpha'", new HtmlParser().ParseDocument(page).Title.Trim());
             JsonElement logs = PageLogs(page, id);
             Assert.Equal(new[] { "tsp", "xcc" }, logs.EnumerateArray().Select(l => l.GetProperty("Name").GetString()));
             Assert.Equal(new[] { "xcc.1.log", "xcc.2.log" }, logs[1].GetProperty("Paths").EnumerateArray().Select(p => p.GetString()));
-            Assert.Equal("second xcc", CallLogService(client, "GetPBXLog", new { a_guidPBX = id, a_path = "xcc.2.log" }).GetString());
-            byte[] zip = client.GetByteArrayAsync(m_site.BaseUrl + "WebConfigurationTelephony/PBXLogsUpload.aspx?guid=" + id + "&isAnyLog=false&date=").Result;
+            Assert.Equal("second xcc", CallLogService(browser, "GetPBXLog", new { a_guidPBX = id, a_path = "xcc.2.log" }));
+            byte[] zip = browser.Get("WebConfigurationTelephony/PBXLogsUpload.aspx?guid=" + id + "&isAnyLog=false&date=");
             using var archive = new ZipArchive(new MemoryStream(zip));
             Assert.Equal(new[] { "configuration.json", "dialparameter.json", "tsp.log", "xcc.1.log", "xcc.2.log" }, archive.Entries.Select(e => e.FullName).OrderBy(n => n));
             using var reader = new StreamReader(archive.GetEntry("xcc.2.log").Open());
@@ -164,13 +158,12 @@ namespace Tests
         [Fact]
         public void DeleteKeepsTheCurrentLogUnlessAskedToDeleteItToo()
         {
-            (string id, string address) = PbxWithLogs("Logs Beta");
-            using var client = new HttpClient();
-            CallLogService(client, "DeletePBXLogs", new { a_guidPBX = id, a_deleteActive = false, a_deleteRecent = true });
-            JsonElement logs = PageLogs(client.GetStringAsync(address).Result, id);
+            (Browser browser, string id, string address) = PbxWithLogs("Logs Beta");
+            CallLogService(browser, "DeletePBXLogs", new { a_guidPBX = id, a_deleteActive = false, a_deleteRecent = true });
+            JsonElement logs = PageLogs(GetPage(browser, address), id);
             Assert.Equal(new[] { "tsp.log", "xcc.2.log" }, logs.EnumerateArray().SelectMany(l => l.GetProperty("Paths").EnumerateArray()).Select(p => p.GetString()));
-            CallLogService(client, "DeletePBXLogs", new { a_guidPBX = id, a_deleteActive = true, a_deleteRecent = true });
-            string page = client.GetStringAsync(address).Result;
+            CallLogService(browser, "DeletePBXLogs", new { a_guidPBX = id, a_deleteActive = true, a_deleteRecent = true });
+            string page = GetPage(browser, address);
             Assert.Equal(JsonValueKind.Null, PageLogs(page, id).ValueKind);
             Assert.Equal("No logs are available for this PBX.", new HtmlParser().ParseDocument(page).QuerySelector("h1").TextContent);
         }

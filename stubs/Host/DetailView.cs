@@ -337,7 +337,8 @@ namespace CALBEREL.GUI.Framework.Web
                 {
                     w.Write("<td>" + Convert.ToString(row[FRWListView.FixedColumns.Length + i]) + "</td>");
                 }
-                w.Write("<td>" + ActionLinks(id, Convert.ToString(row["ObjectType"])) + LogsLink(id, Convert.ToString(row["ObjectType"])) + "</td></tr>");
+                string objectType = Convert.ToString(row["ObjectType"]);
+                w.Write("<td>" + ActionLinks(id, objectType) + LogsLink(id, objectType) + "</td></tr>");
             }
             w.Write("</tbody></table>");
         }

@@ -521,9 +521,8 @@ namespace CALBEREL.Atlas.Server
         {
             lock (s_lock)
             {
-                return m_objects.Where(o => (ToObjectData(o) as CFGPBXData)?.Type?.IsFreeSwitchGateway == true)
-                    .Select(o => new CFGCallCenterGroup_FMCGateway(o.ID, o.Name, true,
-                        DialInEntries((CFGPBXParam)o.Data).Select(r => (new Guid((string)r["ContainerID"]), new Guid((string)r["QueueID"]))).ToList())).ToList();
+                return FreeSwitchGatewayObjects().Select(o => new CFGCallCenterGroup_FMCGateway(o.ID, o.Name, true,
+                    DialInEntries((CFGPBXParam)o.Data).Select(r => (new Guid((string)r["ContainerID"]), new Guid((string)r["QueueID"]))).ToList())).ToList();
             }
         }
 

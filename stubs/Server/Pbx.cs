@@ -389,6 +389,9 @@ namespace CALBEREL.Atlas.Server
             return a_param;
         }
 
+        /// <summary>The PBX objects that are FreeSWITCH gateways.</summary>
+        private IEnumerable<ATServerObject> FreeSwitchGatewayObjects() => m_objects.Where(o => (o.Data as CFGPBXParam)?.Config == ATTPBXConfig.FreeSwitchGateway);
+
         /// <summary>The call-center dial-in entries a gateway saved whose group and queue are ids.</summary>
         private static IEnumerable<DataRow> DialInEntries(CFGPBXParam a_gateway) =>
             a_gateway.FreeSwitchGatewayCallCenterDialInEntries.Rows.Cast<DataRow>().Where(r => Guid.TryParse(Convert.ToString(r["ContainerID"]), out _) && Guid.TryParse(Convert.ToString(r["QueueID"]), out _));
@@ -398,8 +401,7 @@ namespace CALBEREL.Atlas.Server
         {
             foreach (DataRow queue in a_group.Queues.Tables["Queues"].Rows)
             {
-                var entries = m_objects.Where(o => (o.Data as CFGPBXParam)?.Config == ATTPBXConfig.FreeSwitchGateway)
-                    .SelectMany(o => DialInEntries((CFGPBXParam)o.Data).Where(r => string.Equals((string)r["QueueID"], Convert.ToString(queue["QueueID"]), StringComparison.OrdinalIgnoreCase)).Select(r => (Gateway: o, Entry: r))).ToList();
+                var entries = FreeSwitchGatewayObjects().SelectMany(o => DialInEntries((CFGPBXParam)o.Data).Where(r => string.Equals((string)r["QueueID"], Convert.ToString(queue["QueueID"]), StringComparison.OrdinalIgnoreCase)).Select(r => (Gateway: o, Entry: r))).ToList();
                 List<ATServerObject> gateways = entries.Select(e => e.Gateway).Distinct().ToList();
                 queue["GatewayGuids"] = string.Join("\n", gateways.Select(g => g.ID));
                 queue["GatewayNames"] = string.Join("\n", gateways.Select(g => g.Name));

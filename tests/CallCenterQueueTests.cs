@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using AngleSharp.Dom;
 using Xunit;
 using static Tests.CallCenterGroupTests;
@@ -73,6 +76,36 @@ namespace Tests
             Assert.Equal("checked", browser.Page.QuerySelector("input[name$='$CheckBoxUseForwardingForOutsideBusinessTime']").GetAttribute("checked"));
             Assert.Equal("0891234", Value(browser, "$TextBoxForwardingOutsideBusinessTimeTarget"));
             Assert.Equal(Gateway, browser.Page.QuerySelector("select[name$='$DropDownListForwardingForOutsideBusinessTimeGateway'] option[selected]").GetAttribute("value"));
+        }
+
+        /// <summary>What the data file holds of a group: its queue data set and how many queues have extended settings.</summary>
+        private (DataSet Queues, int ExtendedSettings) Stored(string a_group)
+        {
+            JsonElement data = JsonDocument.Parse(File.ReadAllText(Path.Combine(m_site.DataDir, "data.json"))).RootElement.EnumerateArray()
+                .Single(o => o.GetProperty("Name").GetString() == a_group).GetProperty("Data");
+            var queues = new DataSet();
+            queues.ReadXml(new StringReader(data.GetProperty("Queues").GetString()), XmlReadMode.ReadSchema);
+            return (queues, data.GetProperty("QueuesExtendedSettings").EnumerateObject().Count());
+        }
+
+        /// <summary>An added queue cancelled and a stored queue removed leave none of their rows and extended settings in the group.</summary>
+        [Fact]
+        public void CancelledAndRemovedQueuesLeaveNoRowsInTheStoredGroup()
+        {
+            Browser browser = AddQueue("Emptied team");
+            browser.Click("PushButtonBarButtonCancel");
+            browser.Follow(Link(browser, "LinkButtonAdd"));
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Removed" });
+            browser.Click("PushButtonBarButtonSave");
+            (DataSet queues, int settings) = Stored("Emptied team");
+            Assert.Equal((1, 7, 5, 1), (queues.Tables["Queues"].Rows.Count, queues.Tables["QueueSounds"].Rows.Count, queues.Tables["QueueTimes"].Rows.Count, settings));
+            browser.RunAction("Properties", "Emptied team");
+            browser.Page.QuerySelector("[id$=_CtrlDataGridMultiselectQueues] tbody input").SetAttribute("checked", "checked");
+            browser.Follow(Link(browser, "LinkButtonRemove"));
+            browser.Click("PushButtonBarButtonSave");
+            (queues, settings) = Stored("Emptied team");
+            Assert.All(queues.Tables.Cast<DataTable>(), t => Assert.Empty(t.Rows));
+            Assert.Equal(0, settings);
         }
 
         private static string Selected(Browser a_browser, string a_suffix) => a_browser.Page.QuerySelector("select[name$='" + a_suffix + "'] option[selected]").TextContent;

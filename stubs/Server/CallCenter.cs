@@ -425,7 +425,25 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
             Label = (GetType().GetField(a_name)?.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute)?.Description ?? a_name,
         };
 
-        /// <summary>An empty queue data set with the tables and columns the server keeps per queue.</summary>
+        /// <summary>A group read from JSON (the data file, a copy) relates its queue tables again.</summary>
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext a_context) => RelateQueues(Queues);
+
+        /// <summary>
+        /// Relates each table's QueueID to the queue's (deleting a queue's row deletes its rows), where the data set has
+        /// no such relation yet. Constraints are not enforced, so rows without a queue (stored before) still load.
+        /// </summary>
+        public static DataSet RelateQueues(DataSet a_queues)
+        {
+            a_queues.EnforceConstraints = false;
+            foreach (DataTable table in a_queues.Tables.Cast<DataTable>().Where(t => t.TableName != "Queues" && !a_queues.Relations.Contains("Queue" + t.TableName)).ToList())
+            {
+                a_queues.Relations.Add("Queue" + table.TableName, a_queues.Tables["Queues"].Columns["QueueID"], table.Columns["QueueID"]);
+            }
+            return a_queues;
+        }
+
+        /// <summary>An empty queue data set with the tables and columns the server keeps per queue, related by queue.</summary>
         public static DataSet NewQueues()
         {
             var dataSet = new DataSet("Queues");
@@ -446,7 +464,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
                 DataTable dataTable = dataSet.Tables.Add(table[0]);
                 foreach (string column in table[1].Split(',')) dataTable.Columns.Add(column, typeof(string));
             }
-            return dataSet;
+            return RelateQueues(dataSet);
         }
     }
 }
@@ -608,6 +626,8 @@ namespace CALBEREL.Atlas.Server
             // What the licence does not grant is not stored.
             param.IsActive &= param.HasFeatureConference_AnyDevice;
             param.IsActiveAnalytics &= param.HasFeatureAnalytics;
+            // The extended settings of a queue the group no longer has are not stored.
+            param.QueuesExtendedSettings.RemoveAll(s => param.Queues.Tables["Queues"].Select("QueueID = '" + s.Key.Replace("'", "''") + "'").Length == 0);
             ATServerObject group = isNew ? AddObject(parent, CallCenter.Group.Type2, param.Name, null) : a_object;
             group.Name = param.Name;
             group.Description = param.Description;

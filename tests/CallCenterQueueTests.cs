@@ -171,6 +171,15 @@ namespace Tests
             browser.Click("PushButtonBarButtonSave");
             SaveAndReopen(browser, "Agent team");
             Assert.Equal(new[] { Ben, Anna }, Items(browser, "RadListBoxAgentsSelected"));
+            // An agent moved up stays up through another postback (a business-time row deleted) and is stored so.
+            browser.Page.QuerySelector("ul[id$=_RadListBoxAgentsSelected] input[value='" + Anna + "']").SetAttribute("checked", "checked");
+            browser.Follow(browser.Page.QuerySelector("a[data-command=up]"));
+            IElement deleteTime = browser.Page.QuerySelector("input[name*='DraggableListTimes'][name$='$DeleteRow']");
+            browser.Post(new Dictionary<string, string> { [deleteTime.GetAttribute("name")] = deleteTime.GetAttribute("value") });
+            Assert.Equal(new[] { Anna, Ben }, Items(browser, "RadListBoxAgentsSelected"));
+            browser.Click("PushButtonBarButtonSave");
+            SaveAndReopen(browser, "Agent team");
+            Assert.Equal(new[] { Anna, Ben }, Items(browser, "RadListBoxAgentsSelected"));
             browser.Click("PushButtonBarButtonCancel", new Dictionary<string, string> { [Name(browser, "$TextBoxDescription")] = "Changed" });
             Assert.Contains(browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td"), c => c.TextContent == "Orders");
             Assert.DoesNotContain(browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td"), c => c.TextContent == "Changed");

@@ -30,11 +30,27 @@ namespace Tests
             [a_browser.Field("TextBoxDescription")] = a_description,
         });
 
-        /// <summary>Line settings added, changed and removed in the PBX dialog's tab (not the standard one) are saved with the PBX, shown when it is opened again and offered for its new lines.</summary>
+        private static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
+
+        private static string Option(Browser a_browser, string a_id, string a_text) =>
+            a_browser.Page.QuerySelectorAll("select[id$=_" + a_id + "] option").Single(o => o.TextContent == a_text).GetAttribute("value");
+
+        /// <summary>
+        /// Line settings added, changed and removed in the PBX dialog's tab (not the standard one) are saved with the PBX, shown when it is
+        /// opened again and offered for its new lines, also once a dial parameter is picked after the PBX; a line keeps the one chosen.
+        /// </summary>
         [Fact]
         public void LineSettingsAreSavedWithThePbx()
         {
             var browser = new Browser(m_site);
+            browser.SelectNode("Dial parameters");
+            browser.RunAction("New dial parameter");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [browser.Field("TextBoxName")] = "Omega dialing",
+                [browser.Field("TextBoxCountryPreDailNumber")] = "49",
+                [browser.Field("TextBoxLenInternalCallNumber")] = "3",
+            });
             browser.SelectNode("PBX Fixnet");
             browser.RunAction("New PBX");
             Assert.Equal("Standard", Assert.Single(Settings(browser))[0]);
@@ -61,11 +77,25 @@ namespace Tests
             Assert.Equal("CodecG711", browser.Page.QuerySelector(".extendedSettings tr").TextContent);
             browser.Click("PushButtonBarButtonCancel");
             browser.SelectNode("Lines");
-            browser.RunAction("New line");
-            string pbx = browser.Page.QuerySelector("select[id$=_DropDownListPBX]").GetAttribute("name");
-            string value = browser.Page.QuerySelectorAll("select[id$=_DropDownListPBX] option").Single(o => o.TextContent == "Lines Omega").GetAttribute("value");
-            browser.Post(new Dictionary<string, string> { [pbx] = value, ["__EVENTTARGET"] = pbx, ["__EVENTARGUMENT"] = string.Empty });
-            Assert.Equal(new[] { "Standard", "Office" }, browser.Page.QuerySelectorAll("select[id$=_DropDownListLineSettings] option").Select(o => o.TextContent));
+            // A line on another PBX first, which the next new line preselects.
+            foreach ((string pbx, string name, string did) in new[] { ("FMC gateway", "Omega first", "300"), ("Lines Omega", "Omega desk", "301") })
+            {
+                browser.RunAction("New line");
+                foreach ((string list, string text) in new[] { ("DropDownListPBX", pbx), ("DropDownListDialParam", "Omega dialing") })
+                {
+                    browser.Post(new Dictionary<string, string> { [Select(browser, list)] = Option(browser, list, text), ["__EVENTTARGET"] = Select(browser, list), ["__EVENTARGUMENT"] = string.Empty });
+                }
+                string[] settings = browser.Page.QuerySelectorAll("select[id$=_DropDownListLineSettings] option").Select(o => o.TextContent).ToArray();
+                Assert.Equal(pbx == "FMC gateway" ? new[] { "Standard" } : new[] { "Standard", "Office" }, settings);
+                browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+                {
+                    [browser.Field("TextBoxName")] = name,
+                    [browser.Field("TextBoxAddressDID")] = did,
+                    [Select(browser, "DropDownListLineSettings")] = Option(browser, "DropDownListLineSettings", settings.Last()),
+                });
+            }
+            browser.RunAction("Properties", "Omega desk");
+            Assert.Equal("Office", browser.Page.QuerySelector("select[id$=_DropDownListLineSettings] option[selected]").TextContent);
         }
     }
 }

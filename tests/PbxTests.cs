@@ -147,9 +147,9 @@ namespace Tests
             Assert.Equal("Switch South", Assert.Single(browser.Page.QuerySelectorAll("#detail .grid tbody tr")).QuerySelectorAll("td")[2].TextContent);
         }
 
-        /// <summary>The check connects to the PBX's host and port: an open port shows the ok image, a closed one the server's message.</summary>
+        /// <summary>The check connects to the PBX's host and port: an open port shows the ok image, a closed one the server's message; Save after a check saves.</summary>
         [Fact]
-        public void ConnectivityCheckConnectsToTheHostAndPort()
+        public void ConnectivityCheckConnectsToTheHostAndPortAndSaveAfterItSaves()
         {
             Browser browser = OpenNewDialog("PBX Fixnet", "Check dialing");
             string type = Select(browser, "DropDownListPBXType");
@@ -173,6 +173,8 @@ namespace Tests
             browser.Follow(browser.Page.QuerySelector("a[id$=_ConnectivityCheck]"), values);
             Assert.StartsWith("No connection to 127.0.0.1:" + port + ":", browser.Message);
             Assert.EndsWith("resolveunknown.gif", browser.Page.QuerySelector("img[id$=_ImgConnectivityStatus]").GetAttribute("src"));
+            browser.Click("PushButtonBarButtonSave");
+            Assert.Equal("The PBX 'Fixnet Eta' has been created.", browser.Message);
         }
 
         [Fact]

@@ -113,7 +113,7 @@ namespace CALBEREL.GUI.Framework.Web
     public partial class Message
     {
         /// <summary>The text is HTML and shows as is.</summary>
-        public bool IsHtml { get; set; }
+        public bool IsHtml { get => (bool)(ViewState["IsHtml"] ?? false); set => ViewState["IsHtml"] = value; }
     }
 
     public abstract partial class CtrlPerformAction
@@ -384,11 +384,11 @@ namespace CALBEREL.GUI.Framework.Web
     {
         private const int FirstColumn = 4;
 
-        public DataSet DataSet { get; private set; }
+        public DataSet DataSet { get => (DataSet)ViewState["DataSet"]; private set => ViewState["DataSet"] = value; }
         public int CurrentSelectedPage { get; set; }
-        private int m_tableIndex;
+        private int TableIndex { get => (int)(ViewState["TableIndex"] ?? 0); set => ViewState["TableIndex"] = value; }
         private string[] m_posted;
-        private DataTable Table => DataSet?.Tables[m_tableIndex];
+        private DataTable Table => DataSet?.Tables[TableIndex];
 
         public void ShowPager(bool a_show) { }
 
@@ -506,7 +506,7 @@ namespace Telerik.Web.UI
     {
         public event EventHandler SelectedDateChanged;
 
-        public DateTime? SelectedDate { get; set; }
+        public DateTime? SelectedDate { get => (DateTime?)ViewState["SelectedDate"]; set => ViewState["SelectedDate"] = value; }
 
         public virtual bool LoadPostData(string a_postDataKey, NameValueCollection a_postCollection)
         {
@@ -605,7 +605,7 @@ namespace Telerik.Web.UI
         public int SelectedIndex => Items.FindIndex(i => i.Selected);
         public int[] GetSelectedIndices() => Enumerable.Range(0, Items.Count).Where(i => Items[i].Selected).ToArray();
 
-        /// <summary>Makes an item of each entry of the data source; the items are bound anew on each request and keep no view state.</summary>
+        /// <summary>Makes an item of each entry of the data source.</summary>
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
@@ -613,19 +613,42 @@ namespace Telerik.Web.UI
             Controls.Clear();
             foreach (object data in (IEnumerable)DataSource ?? new object[0])
             {
-                var item = new RadListBoxItem
-                {
-                    ID = "i" + Items.Count,
-                    EnableViewState = false,
-                    DataItem = data,
-                    Value = Convert.ToString(string.IsNullOrEmpty(DataValueField) ? data : DataBinder.Eval(data, DataValueField)),
-                    Text = Convert.ToString(string.IsNullOrEmpty(DataTextField) ? data : DataBinder.Eval(data, DataTextField)),
-                };
-                Items.Add(item);
-                ItemTemplate?.InstantiateIn(item);
-                item.DataBind();
+                AddItem(data, Convert.ToString(string.IsNullOrEmpty(DataValueField) ? data : DataBinder.Eval(data, DataValueField)),
+                    Convert.ToString(string.IsNullOrEmpty(DataTextField) ? data : DataBinder.Eval(data, DataTextField)), false);
             }
             m_boundItems = Items.ToList();
+        }
+
+        private RadListBoxItem AddItem(object a_data, string a_value, string a_text, bool a_selected, bool a_bind = true)
+        {
+            var item = new RadListBoxItem { ID = "i" + Items.Count, EnableViewState = false, DataItem = a_data, Value = a_value, Text = a_text, Selected = a_selected };
+            Items.Add(item);
+            ItemTemplate?.InstantiateIn(item);
+            if (a_bind) item.DataBind();
+            return item;
+        }
+
+        /// <summary>The items come back as the page showed them; their templates are bound once the dialog is initialized (ShowItems).</summary>
+        protected override void LoadViewState(object a_state)
+        {
+            base.LoadViewState(a_state);
+            foreach (object[] item in (object[][])ViewState["Items"] ?? new object[0][]) AddItem(item[0], (string)item[1], (string)item[2], (bool)item[3], false);
+            m_boundItems = Items.ToList();
+            m_unboundItems = Items.ToList();
+        }
+
+        private List<RadListBoxItem> m_unboundItems = new List<RadListBoxItem>();
+
+        internal void ShowItems()
+        {
+            foreach (RadListBoxItem item in m_unboundItems.Intersect(m_boundItems)) item.DataBind();
+            m_unboundItems.Clear();
+        }
+
+        protected override object SaveViewState()
+        {
+            ViewState["Items"] = Items.Select(i => new[] { i.DataItem, i.Value, i.Text, i.Selected }).ToArray();
+            return base.SaveViewState();
         }
 
         protected override void SetChecked(string[] a_values, NameValueCollection a_postCollection)

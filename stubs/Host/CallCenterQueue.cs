@@ -104,9 +104,8 @@ namespace CALBEREL.GUI.Framework.Web
     {
         private readonly GridView m_columns = new GridView();
         private DataTable m_table;
-        /// <summary>The rows as they were sent, until a table the dialog names takes them.</summary>
-        private DataTable m_posted;
         private bool m_bind;
+        private bool m_refresh;
         private readonly TemplateField m_commands = new TemplateField { ItemTemplate = new CommandTemplate() };
 
         private bool Ticks => m_table?.Columns["Checked"]?.DataType == typeof(bool);
@@ -121,16 +120,7 @@ namespace CALBEREL.GUI.Framework.Web
         public object DataSource
         {
             get => m_table;
-            set
-            {
-                m_table = value as DataTable ?? (value as DataSet)?.Tables[0];
-                if (m_posted != null && m_table != null && m_table != m_posted)
-                {
-                    m_table.Clear();
-                    foreach (DataRow row in m_posted.Rows) m_table.ImportRow(row);
-                }
-                m_posted = null;
-            }
+            set => m_table = value as DataTable ?? (value as DataSet)?.Tables[0];
         }
 
         public string RefreshCause
@@ -151,11 +141,11 @@ namespace CALBEREL.GUI.Framework.Web
             m_bind = true;
         }
 
-        /// <summary>The rows come back as they were sent; a table the dialog names takes them, so that its changes reach the dialog's data.</summary>
+        /// <summary>The rows come back as they were sent, in the table the dialog named (the page keeps its state in Session).</summary>
         protected override void LoadViewState(object a_state)
         {
             base.LoadViewState(a_state);
-            if (ViewState["Table"] is DataTable table) m_table = m_posted = table;
+            m_table = ViewState["Table"] as DataTable;
         }
 
         protected override object SaveViewState()
@@ -183,7 +173,7 @@ namespace CALBEREL.GUI.Framework.Web
             if (cause != (RefreshCause ?? string.Empty))
             {
                 RefreshCause = cause;
-                m_posted = null;
+                m_refresh = true;
             }
             else if (Ticks)
             {
@@ -220,8 +210,15 @@ namespace CALBEREL.GUI.Framework.Web
             grid.DataBind();
         }
 
-        /// <summary>Shows the rows as they were sent once the dialog is initialized, so that the posted values and commands find their controls.</summary>
-        internal void ShowRows() => Bind();
+        /// <summary>
+        /// Shows the rows as they were sent once the dialog is initialized, so that the posted values and commands find their
+        /// controls; for another cause the list is bound anew first.
+        /// </summary>
+        internal void ShowRows()
+        {
+            if (m_refresh) DataBind();
+            Bind();
+        }
 
         private void AddRow(int a_index)
         {
@@ -414,7 +411,7 @@ namespace Telerik.Web.UI
     /// <summary>A time field: posts the time as HH:mm.</summary>
     public partial class RadTimePicker : RadDatePicker
     {
-        public TimeSpan? SelectedTime { get; set; }
+        public TimeSpan? SelectedTime { get => (TimeSpan?)ViewState["SelectedTime"]; set => ViewState["SelectedTime"] = value; }
 
         public override bool LoadPostData(string a_postDataKey, NameValueCollection a_postCollection)
         {

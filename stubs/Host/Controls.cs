@@ -18,9 +18,9 @@ namespace CALBEREL.GUI.Framework.Web
         public event EventHandler RefreshDialog;
 
         public int HelpTopicId { get; set; }
-        public string Title { get; set; }
-        public string Description { get; set; }
-        public string Info { get; set; }
+        public string Title { get => (string)ViewState["Title"]; set => ViewState["Title"] = value; }
+        public string Description { get => (string)ViewState["Description"]; set => ViewState["Description"] = value; }
+        public string Info { get => (string)ViewState["Info"]; set => ViewState["Info"] = value; }
         public Button SaveButton { get; } = new Button { ID = "Save", Text = "Save" };
         public Button CloseButton { get; } = new Button { ID = "Close", Text = "Close" };
         public Button RefreshButton { get; } = new Button { ID = "Refresh", Text = "Refresh" };
@@ -145,8 +145,8 @@ namespace CALBEREL.GUI.Web.ConfigurationBase.Controls
         private readonly Button m_apply = new Button { ID = "Apply", Text = "Apply" };
 
         public event EventHandler OnAddModify;
-        public DataSet ExtendedSettings { get; set; }
-        public string Filter { get; set; }
+        public DataSet ExtendedSettings { get => (DataSet)ViewState["ExtendedSettings"]; set => ViewState["ExtendedSettings"] = value; }
+        public string Filter { get => (string)ViewState["Filter"]; set => ViewState["Filter"] = value; }
 
         private DataTable Table => ExtendedSettings != null && ExtendedSettings.Tables.Contains("ExtendedSettings") ? ExtendedSettings.Tables["ExtendedSettings"] : null;
 

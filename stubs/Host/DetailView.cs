@@ -13,6 +13,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using CALBEREL.Atlas.Server;
 using CALBEREL.Atlas.Visualization;
+using Telerik.Web.UI;
 
 namespace CALBEREL.GUI.Framework.Web
 {
@@ -21,8 +22,10 @@ namespace CALBEREL.GUI.Framework.Web
         public const string ControlId = "DetailView";
 
         private readonly List<FRWActionExecutionHandlerWeb> m_handlers = new List<FRWActionExecutionHandlerWeb>();
-        private readonly Message m_message = new Message { ID = "Message" };
+        private readonly Message m_message = new Message { ID = "Message", EnableViewState = false };
         private bool m_rebuild;
+        /// <summary>The view is built anew after the postback's events: a dialog loaded now opens.</summary>
+        private bool m_rebuilding;
         private IATVisualObject m_actionObject;
 
         public DetailView()
@@ -84,6 +87,7 @@ namespace CALBEREL.GUI.Framework.Web
         private void Rebuild()
         {
             m_rebuild = false;
+            m_rebuilding = true;
             while (Controls.Count > 1) Controls.RemoveAt(1);
             BuildView();
         }
@@ -131,7 +135,8 @@ namespace CALBEREL.GUI.Framework.Web
             (a_parent ?? this).Controls.Add(control);
             if (a_id == "Dialog")
             {
-                if (control is CtrlPerformAction dialog) Controls.Add(new DialogLoaded(dialog));
+                // Loaded as the page loads on a postback, the dialog is the one the page showed: it is shown again.
+                if (control is CtrlPerformAction dialog) Controls.Add(new DialogLoaded(dialog, Page.IsPostBack && !m_rebuilding));
                 ActionControlLoaded?.Invoke(this, new DetailView_EventArgsActionControl(control));
             }
             return control;
@@ -139,13 +144,18 @@ namespace CALBEREL.GUI.Framework.Web
 
         /// <summary>
         /// Added after the dialog, so it loads once the dialog and its children have: then the dialog is initialized and its
-        /// draggable lists show their rows. Before rendering, what the dialog shows goes into its param, so that the next
-        /// postback binds what the user saw, and only what the user changed raises a change.
+        /// draggable lists and list boxes show their rows.
         /// </summary>
         private class DialogLoaded : Control
         {
             private readonly CtrlPerformAction m_dialog;
-            public DialogLoaded(CtrlPerformAction a_dialog) { m_dialog = a_dialog; }
+            private readonly bool m_shownAgain;
+
+            public DialogLoaded(CtrlPerformAction a_dialog, bool a_shownAgain)
+            {
+                m_dialog = a_dialog;
+                m_shownAgain = a_shownAgain;
+            }
 
             private static IEnumerable<Control> Descendants(Control a_root) => a_root.Controls.Cast<Control>().SelectMany(c => Descendants(c).Prepend(c));
 
@@ -155,20 +165,15 @@ namespace CALBEREL.GUI.Framework.Web
             {
                 base.OnLoad(e);
                 Dictionary<ListControl, string[]> shown = Descendants(m_dialog).OfType<ListControl>().ToDictionary(l => l, Chosen);
-                m_dialog.Initialize();
+                m_dialog.Initialize(m_shownAgain);
                 foreach (DraggableList list in Descendants(m_dialog).OfType<DraggableList>().ToList()) list.ShowRows();
+                foreach (RadListBox list in Descendants(m_dialog).OfType<RadListBox>().ToList()) list.ShowItems();
                 // A list the dialog bound anew keeps the choice it showed, so that the post is compared with what the user saw.
                 foreach (KeyValuePair<ListControl, string[]> list in shown.Where(l => l.Value.Length > 0 && l.Value.All(v => l.Key.Items.FindByValue(v) != null)))
                 {
                     list.Key.ClearSelection();
                     foreach (string value in list.Value) list.Key.Items.FindByValue(value).Selected = true;
                 }
-            }
-
-            protected override void OnPreRender(EventArgs e)
-            {
-                base.OnPreRender(e);
-                m_dialog.ActionAdapter.UpdateParam();
             }
         }
 

@@ -213,7 +213,7 @@ namespace CALBEREL.GUI.Framework.Web
         public void Fill(DataSet a_dataSet, int a_tableIndex)
         {
             DataSet = a_dataSet;
-            m_tableIndex = a_tableIndex;
+            TableIndex = a_tableIndex;
             if (m_posted != null) SetSelected(r => m_posted.Contains((string)r["ObjectID"]));
         }
 

@@ -74,6 +74,9 @@ namespace CALBEREL.GUI.Framework.Web
         private const string Mask = "***************";
 
         public PasswordTextBox() { TextMode = TextBoxMode.Password; }
+
+        /// <summary>Kept across postbacks, which a password box's text is not.</summary>
+        public override string Text { get => (string)ViewState["Password"] ?? string.Empty; set => ViewState["Password"] = value; }
         public bool DisplayExistingPassword { get; set; }
         public int RequiredPasswordComplexity { get; set; }
         public string ComponentID => ClientID;

@@ -32,11 +32,24 @@ namespace CALBEREL.GUI.Framework.Web
             ActionAdapter = new FRWActionAdapter(this, DetailView.DialogActionId ?? GetActionID(), DetailView.DialogObjectId);
         }
 
-        /// <summary>Run by the detail view once the dialog and its children have loaded, before the postback's events: a dialog that did not bind its data is bound now.</summary>
-        internal void Initialize()
+        private bool m_shownAgain;
+
+        /// <summary>
+        /// False while the detail view initializes again a dialog that the page showed before this postback: the dialog
+        /// names its mappings and fields as on a first request, and its controls keep what the page carries.
+        /// </summary>
+        public new bool IsPostBack => Page.IsPostBack && !m_shownAgain;
+
+        /// <summary>
+        /// Run by the detail view once the dialog and its children have loaded, before the postback's events. A dialog
+        /// opened now binds its data (the host binds one that did not); one shown again is initialized without binding.
+        /// </summary>
+        internal void Initialize(bool a_shownAgain)
         {
+            m_shownAgain = a_shownAgain;
             InitializeCtrl();
-            if (!ActionAdapter.AutoBound) ActionAdapter.AutoDataBind();
+            m_shownAgain = false;
+            if (!a_shownAgain && !ActionAdapter.AutoBound) ActionAdapter.AutoDataBind();
         }
 
         /// <summary>On success shows the text and goes back to the list; otherwise shows the server's message and stays.</summary>

@@ -160,8 +160,8 @@ namespace CALBEREL.GUI.Framework.Web
     {
         public enum MessageTypes { Info, Error, Success }
 
-        public string Text { get; set; }
-        public MessageTypes MessageType { get; set; }
+        public string Text { get => (string)ViewState["Text"]; set => ViewState["Text"] = value; }
+        public MessageTypes MessageType { get => (MessageTypes)(ViewState["MessageType"] ?? MessageTypes.Info); set => ViewState["MessageType"] = value; }
 
         protected override void Render(HtmlTextWriter a_writer)
         {

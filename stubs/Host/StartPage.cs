@@ -1,6 +1,7 @@
 // Stand-in for the host web GUI's main page: left the tree of the telephony server's
 // containers, right the detail view of the selected one.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
@@ -16,6 +17,27 @@ namespace CALBEREL.GUI.Framework.Web
             ".message-Error{color:#b00}.message-Success{color:#070}.action{margin-right:.5em}fieldset{margin:.5em 0}";
 
         private DetailView m_detailView;
+        private const int KeptStates = 10;
+
+        /// <summary>
+        /// The page's state stays on the server, in Session (the form carries its key): what a dialog keeps in view state
+        /// stays the object it is (its param's tables, say). The last few states are kept.
+        /// </summary>
+        protected override void SavePageStateToPersistenceMedium(object a_state)
+        {
+            var keys = (Queue<string>)(Session["PageStates"] ?? (Session["PageStates"] = new Queue<string>()));
+            string key = "PageState." + Guid.NewGuid().ToString("N");
+            Session[key] = a_state;
+            keys.Enqueue(key);
+            while (keys.Count > KeptStates) Session.Remove(keys.Dequeue());
+            base.SavePageStateToPersistenceMedium(key);
+        }
+
+        protected override object LoadPageStateFromPersistenceMedium()
+        {
+            var state = base.LoadPageStateFromPersistenceMedium() as Pair;
+            return Session[(state?.First ?? state?.Second) as string ?? string.Empty];
+        }
 
         protected override void OnInit(EventArgs e)
         {

@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="telerik" Namespace="Telerik.Web.UI" Assembly="Stubs" %>
 <asp:UpdatePanel ID="UpdatePanelSatellite" runat="server"><ContentTemplate>
 <fieldset><legend id="LegendDefault" runat="server"></legend>
-<asp:RadioButtonList ID="RadioButtonsDefaultXccHosts" runat="server" EnableViewState="false" AutoPostBack="true" OnSelectedIndexChanged="RadioButtonsDefaultXccHosts_OnSelectedIndexChanged" />
+<asp:RadioButtonList ID="RadioButtonsDefaultXccHosts" runat="server" AutoPostBack="true" OnSelectedIndexChanged="RadioButtonsDefaultXccHosts_OnSelectedIndexChanged" />
 <p><asp:Literal ID="LiteralInfoXccSatelliteDesc" runat="server" /></p>
 <p><asp:Label ID="LabelSelectSatellite" runat="server" AssociatedControlID="DropDownDefaultSatellites" /><asp:DropDownList ID="DropDownDefaultSatellites" runat="server" OnSelectedIndexChanged="DropDownDefaultSatellites_OnSelectedIndexChanged" /></p>
 <p><asp:Literal ID="LiteralInfoPathToSatelliteConfiguration" runat="server" /></p>

@@ -444,23 +444,18 @@ namespace CALBEREL.GUI.Framework.Web
         }
     }
 
-    /// <summary>Binds a list field to a list box: shows the source's items, gives back the items the box holds.</summary>
+    /// <summary>Binds a list field to a list box: the source is the box's data source (the dialog may bind it anew), gives back the items the box holds.</summary>
     public partial class FRWMappingListBox : FRWMapping
     {
         private readonly RadListBox m_listBox;
-        private readonly object m_source;
 
         public FRWMappingListBox(RadListBox a_listBox, object a_source, bool a_readOnly)
         {
             m_listBox = a_listBox;
-            m_source = a_source;
+            m_listBox.DataSource = a_source;
         }
 
-        public override void SetValue(object a_value)
-        {
-            m_listBox.DataSource = m_source;
-            m_listBox.DataBind();
-        }
+        public override void SetValue(object a_value) => m_listBox.DataBind();
 
         public override object GetValue(Type a_type) => m_listBox.Items.Select(i => (ATVisualListItem)i.DataItem).ToList();
     }

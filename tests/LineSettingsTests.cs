@@ -59,6 +59,7 @@ namespace Tests
             Link(browser, "LinkButtonAddParm");
             Apply(browser, "Lab", "Test phones");
             Assert.Equal("Lines Omega", browser.Page.QuerySelector("input[id$=_TextBoxName]").GetAttribute("value"));
+            Link(browser, "LinkButtonModifyParm");
             LinkFor(browser, "LinkButtonModifyParm", "Office");
             Assert.Equal("Office phones", browser.Page.QuerySelector("input[id$=_TextBoxDescription]").GetAttribute("value"));
             browser.Click("Apply", new Dictionary<string, string> { [browser.Field("Name")] = "Codec", [browser.Field("Value")] = "G711" });

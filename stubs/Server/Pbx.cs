@@ -313,7 +313,16 @@ namespace CALBEREL.Atlas.Server
             m_objects.RemoveAll(o => o.ID == TelConfigId);
             m_objects.Add(new ATServerObject { ID = TelConfigId, ObjectType = TelConfigType, Name = "Telephony configuration", Data = LineExtendedSettingsInfo() });
             AddAction(TelConfigType, "Generic.ActionIdGetExtendedSettingsInfo", null, null,
-                (o, p) => ATActionResult.Ok(new Visualization.Config.CFGResourceListResultParm { ResourceList = ((DataSet)o.Data).Copy() }));
+                (o, p) => ATActionResult.Ok(new Visualization.Config.CFGResourceListResultParm { ResourceList = WithExtendedSettingsInfo(((CFGPBXParam)p).LineParameters, (DataSet)o.Data) }));
+        }
+
+        /// <summary>The PBX's line settings as the server has them from its param, with what extended settings there are.</summary>
+        private static DataSet WithExtendedSettingsInfo(DataSet a_lineParameters, DataSet a_info)
+        {
+            DataSet answer = a_lineParameters.Copy();
+            answer.Tables["ExtendedSettingsInfo"].Clear();
+            answer.Tables["ExtendedSettingsInfo"].Merge(a_info.Tables["ExtendedSettingsInfo"]);
+            return answer;
         }
 
         /// <summary>The extended settings a line setting can hold (the table "ExtendedSettingsInfo").</summary>

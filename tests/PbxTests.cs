@@ -147,7 +147,7 @@ namespace Tests
             Assert.Equal("Switch South", Assert.Single(browser.Page.QuerySelectorAll("#detail .grid tbody tr")).QuerySelectorAll("td")[2].TextContent);
         }
 
-        /// <summary>The check connects to the PBX's host and port: an open port shows the ok image, a closed one the server's message; Save after a check saves.</summary>
+        /// <summary>The check connects to the PBX's host and port: an open port shows the ok image, a closed one the server's message; Save after a check (and a line setting added) saves.</summary>
         [Fact]
         public void ConnectivityCheckConnectsToTheHostAndPortAndSaveAfterItSaves()
         {
@@ -173,6 +173,8 @@ namespace Tests
             browser.Follow(browser.Page.QuerySelector("a[id$=_ConnectivityCheck]"), values);
             Assert.StartsWith("No connection to 127.0.0.1:" + port + ":", browser.Message);
             Assert.EndsWith("resolveunknown.gif", browser.Page.QuerySelector("img[id$=_ImgConnectivityStatus]").GetAttribute("src"));
+            browser.Follow(browser.Page.QuerySelector("a[id$=_LinkButtonAddParm]"));
+            browser.Click("PushButtonBarButtonApply", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Office" });
             browser.Click("PushButtonBarButtonSave");
             Assert.Equal("The PBX 'Fixnet Eta' has been created.", browser.Message);
         }

@@ -156,7 +156,7 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>The open dialog's input goes into the param, so that it shows again when the dialog comes back.</summary>
         private void KeepDialogInput()
         {
-            foreach (CtrlPerformAction dialog in Controls.OfType<CtrlPerformAction>()) dialog.ActionAdapter.UpdateParam();
+            foreach (CtrlPerformAction dialog in Controls.OfType<CtrlPerformAction>()) dialog.ActionAdapter.UpdateParam(false);
         }
 
         private bool BuildSubDialog()

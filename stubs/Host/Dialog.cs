@@ -133,12 +133,16 @@ namespace CALBEREL.GUI.Framework.Web
             return ATServer.Instance.ExecuteAction(GetResource(), m_actionId, GetParam());
         }
 
-        /// <summary>Writes the mapped controls' values into the param (not for mappings that only show it); a value of the wrong form is left out. Returns the first field left out, or null.</summary>
-        public FieldInfo UpdateParam()
+        /// <summary>
+        /// Writes the mapped controls' values into the param (not for mappings that only show it; without a_hidden not
+        /// the hidden fields, which hold what the dialog set, no input); a value of the wrong form is left out. Returns the
+        /// first field left out, or null.
+        /// </summary>
+        public FieldInfo UpdateParam(bool a_hidden = true)
         {
             object param = GetParam();
             FieldInfo invalid = null;
-            foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromParamToInputControl))
+            foreach (FRWParamMapping mapping in m_mappings.Where(m => m.Direction != FRWParamMapping.DataDirection.OnlyFromParamToInputControl && (a_hidden || !(m.Control is FRWMappingHiddenField))))
             {
                 FieldInfo field = param.GetType().GetField(mapping.Field);
                 try

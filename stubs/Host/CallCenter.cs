@@ -612,16 +612,19 @@ namespace Telerik.Web.UI
                     Convert.ToString(string.IsNullOrEmpty(DataTextField) ? data : DataBinder.Eval(data, DataTextField)), false);
             }
             m_boundItems = Items.ToList();
+            m_restored = false;
         }
 
-        private RadListBoxItem AddItem(object a_data, string a_value, string a_text, bool a_selected, bool a_bind = true)
+        private void AddItem(object a_data, string a_value, string a_text, bool a_selected, bool a_bind = true)
         {
             var item = new RadListBoxItem { ID = "i" + Items.Count, EnableViewState = false, DataItem = a_data, Value = a_value, Text = a_text, Selected = a_selected };
             Items.Add(item);
             ItemTemplate?.InstantiateIn(item);
             if (a_bind) item.DataBind();
-            return item;
         }
+
+        /// <summary>Whether the items came back from view state and their templates wait for ShowItems.</summary>
+        private bool m_restored;
 
         /// <summary>The items come back as the page showed them; their templates are bound once the dialog is initialized (ShowItems).</summary>
         protected override void LoadViewState(object a_state)
@@ -629,15 +632,13 @@ namespace Telerik.Web.UI
             base.LoadViewState(a_state);
             foreach (object[] item in (object[][])ViewState["Items"] ?? new object[0][]) AddItem(item[0], (string)item[1], (string)item[2], (bool)item[3], false);
             m_boundItems = Items.ToList();
-            m_unboundItems = Items.ToList();
+            m_restored = true;
         }
-
-        private List<RadListBoxItem> m_unboundItems = new List<RadListBoxItem>();
 
         internal void ShowItems()
         {
-            foreach (RadListBoxItem item in m_unboundItems.Intersect(m_boundItems)) item.DataBind();
-            m_unboundItems.Clear();
+            if (m_restored) Items.ForEach(i => i.DataBind());
+            m_restored = false;
         }
 
         protected override object SaveViewState()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AngleSharp.Dom;
 using Xunit;
+using static Tests.PbxTests;
 
 namespace Tests
 {
@@ -15,11 +16,6 @@ namespace Tests
             a_browser.Row(a_name).QuerySelectorAll("td").Skip(2).Take(7).Select(c => c.TextContent).ToArray();
 
         private static string Value(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("input[id$=_" + a_id + "]").GetAttribute("value");
-
-        private static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
-
-        private static string Option(Browser a_browser, string a_id, string a_text) =>
-            a_browser.Page.QuerySelectorAll("select[id$=_" + a_id + "] option").Single(o => o.TextContent == a_text).GetAttribute("value");
 
         private static IElement[] Nodes(Browser a_browser) =>
             a_browser.Page.QuerySelectorAll("#detail .grid tbody tr").Where(r => r.QuerySelectorAll("td")[3].TextContent == "FreeSwitch").ToArray();

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AngleSharp.Dom;
 using Xunit;
+using static Tests.PbxTests;
 
 namespace Tests
 {
@@ -30,11 +31,6 @@ namespace Tests
             [a_browser.Field("TextBoxDescription")] = a_description,
         });
 
-        private static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
-
-        private static string Option(Browser a_browser, string a_id, string a_text) =>
-            a_browser.Page.QuerySelectorAll("select[id$=_" + a_id + "] option").Single(o => o.TextContent == a_text).GetAttribute("value");
-
         /// <summary>
         /// Line settings added, changed and removed in the PBX dialog's tab (not the standard one) are saved with the PBX, shown when it is
         /// opened again and offered for its new lines, also once a dial parameter is picked after the PBX; a line keeps the one chosen.
@@ -43,14 +39,7 @@ namespace Tests
         public void LineSettingsAreSavedWithThePbx()
         {
             var browser = new Browser(m_site);
-            browser.SelectNode("Dial parameters");
-            browser.RunAction("New dial parameter");
-            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
-            {
-                [browser.Field("TextBoxName")] = "Omega dialing",
-                [browser.Field("TextBoxCountryPreDailNumber")] = "49",
-                [browser.Field("TextBoxLenInternalCallNumber")] = "3",
-            });
+            NewDialParam(browser, "Omega dialing");
             browser.SelectNode("PBX Fixnet");
             browser.RunAction("New PBX");
             Assert.Equal("Standard", Assert.Single(Settings(browser))[0]);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AngleSharp.Dom;
 using Xunit;
+using static Tests.PbxTests;
 
 namespace Tests
 {
@@ -43,11 +44,6 @@ namespace Tests
             browser.SelectNode("Lines");
             return browser;
         }
-
-        private static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
-
-        private static string Option(Browser a_browser, string a_id, string a_text) =>
-            a_browser.Page.QuerySelectorAll("select[id$=_" + a_id + "] option").Single(o => o.TextContent == a_text).GetAttribute("value");
 
         private static string Selected(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "] option[selected]")?.TextContent;
 

@@ -23,7 +23,7 @@ namespace Tests
             return browser;
         }
 
-        private static void NewDialParam(Browser browser, string a_dialParam)
+        internal static void NewDialParam(Browser browser, string a_dialParam)
         {
             browser.SelectNode("Dial parameters");
             browser.RunAction("New dial parameter");
@@ -35,9 +35,9 @@ namespace Tests
             });
         }
 
-        private static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
+        internal static string Select(Browser a_browser, string a_id) => a_browser.Page.QuerySelector("select[id$=_" + a_id + "]").GetAttribute("name");
 
-        private static string Option(Browser a_browser, string a_id, string a_text) =>
+        internal static string Option(Browser a_browser, string a_id, string a_text) =>
             a_browser.Page.QuerySelectorAll("select[id$=_" + a_id + "] option").Single(o => o.TextContent == a_text).GetAttribute("value");
 
         private static Dictionary<string, string> TcpValues(Browser a_browser, string a_name, string a_dialParam, string a_host, string a_port) => new Dictionary<string, string>

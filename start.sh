@@ -31,6 +31,7 @@ http {
   server {
     listen 127.0.0.1:$PORT;
     root $WEB;
+    charset utf-8;
     index Default.aspx;
     location = / { }
     location ~* ^/(bin|app_data)/ { return 404; }

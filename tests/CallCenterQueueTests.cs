@@ -185,6 +185,31 @@ namespace Tests
             Assert.DoesNotContain(browser.Page.QuerySelectorAll("[id$=_CtrlDataGridMultiselectQueues] tbody td"), c => c.TextContent == "Changed");
         }
 
+        /// <summary>
+        /// A closing-time row set to a server-wide absence of the data file takes its name, dates and times (none for one
+        /// without), is stored with the group and shown again; a queue's own absence named like a server-wide one is refused.
+        /// </summary>
+        [Fact]
+        public void GlobalAbsenceIsTakenIntoARowAndItsNameIsKeptForIt()
+        {
+            Browser browser = AddQueue("Absence team");
+            browser.Click("DraggableListExlusions$AddRow");
+            string global = Name(browser, "$DropDownListGlobalExclusions");
+            string[] Row() => new[] { "$TextBoxExclusionsName", "$RadDatePickerExclusionsStartDate", "$RadDatePickerExclusionsEndDate", "$RadTimePickerExclusionsStartTime", "$RadTimePickerExclusionsEndTime" }
+                .Select(s => Value(browser, s)).ToArray();
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = global, [global] = "40000000-0000-0000-0000-000000000002" });
+            Assert.Equal(new[] { "New Year", "2027-01-01", string.Empty, string.Empty }, Row().Where((v, i) => i != 2));
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = global, [global] = "40000000-0000-0000-0000-000000000001" });
+            string[] party = { "Company party", "2027-07-02", "2027-07-02", "14:00", "23:30" };
+            Assert.Equal(party, Row());
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Holidays" });
+            SaveAndReopen(browser, "Absence team");
+            Assert.Equal(party, Row());
+            browser.Click("DraggableListExlusions$Grid$ctl02$AddRow");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [Name(browser, "ctl03$TextBoxExclusionsName")] = "New Year" });
+            Assert.Equal("Closing times, row 2: This name is already in use.", browser.Message);
+        }
+
         [Fact]
         public void BusinessHoursEndingBeforeTheyStartAreRefused()
         {

@@ -137,6 +137,47 @@ namespace Tests
             Assert.Equal("10.1.0.0", browser.Page.QuerySelector("input[name$='TextBoxWanAclsIP']")?.GetAttribute("value"));
         }
 
+        private static string LastOption(Browser a_browser, string a_select) => a_browser.Page.QuerySelectorAll("select[name='" + a_select + "'] option").Last().GetAttribute("value");
+
+        private static string Chosen(Browser a_browser, string a_select) => a_browser.Page.QuerySelector("select[name='" + a_select + "'] option[selected]")?.GetAttribute("value");
+
+        /// <summary>A node's trace adapter and a gateway's trace and loopback interfaces are this machine's network interfaces; they are saved and shown again.</summary>
+        [Fact]
+        public void TraceAdaptersAreSavedAndShownAgain()
+        {
+            Browser browser = OpenNewNodeDialog(m_site);
+            browser.Click("DraggableListNetworkTraceAdapter$AddRow");
+            string adapter = browser.Page.QuerySelector("select[name$='$DropDownNetworkTraceAdapter']").GetAttribute("name");
+            string last = LastOption(browser, adapter);
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = adapter, [adapter] = last });
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [browser.Field("TextBoxName")] = "Switch Trace" });
+            browser.RunAction("Properties", "Switch Trace");
+            Assert.Equal(last, Chosen(browser, adapter));
+
+            Browser gateway = OpenNewGatewayDialog(m_site);
+            string trace = Select(gateway, "DropDownListStandardAdapters"), loopback = Select(gateway, "DropDownListLoopBacksAdapters");
+            var chosen = new Dictionary<string, string> { [gateway.Field("TextBoxName")] = "Gateway Trace", [trace] = LastOption(gateway, trace), [loopback] = LastOption(gateway, loopback) };
+            gateway.Click("PushButtonBarButtonSave", chosen);
+            gateway.RunAction("Properties", "Gateway Trace");
+            Assert.Equal((chosen[trace], chosen[loopback]), (Chosen(gateway, trace), Chosen(gateway, loopback)));
+        }
+
+        /// <summary>A gateway's conference dial-in entries are added and removed only while conferencing is permitted; else the list shows its rows alone.</summary>
+        [Fact]
+        public void ConferenceDialInEntriesChangeOnlyWhileConferencingIsPermitted()
+        {
+            Browser browser = OpenNewGatewayDialog(m_site);
+            string[] Buttons() => browser.Page.QuerySelectorAll("input[type=submit][name*='ConferenceDialInEntries']").Select(b => b.GetAttribute("name")).ToArray();
+            Assert.Empty(Buttons());
+            string permitted = browser.Field("CheckBoxFreeSwitchGatewayIsConferencePermitted");
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = permitted, [permitted] = "on" });
+            browser.Click("DraggableListFreeSwitchGatewayConferenceDialInEntries$AddRow");
+            Assert.Equal(2, Buttons().Length);
+            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = permitted, [permitted] = null });
+            Assert.Empty(Buttons());
+            Assert.NotNull(browser.Page.QuerySelector("select[name$='$DropDownListConferenceDialInEntriesLanguage']"));
+        }
+
         /// <summary>Opens the new-PBX dialog of the FreeSwitch container once it holds its node, which makes a gateway.</summary>
         internal static Browser OpenNewGatewayDialog(SiteFixture a_site)
         {

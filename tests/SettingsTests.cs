@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using AngleSharp.Dom;
 using Xunit;
 
@@ -94,6 +95,35 @@ namespace Tests
             Assert.False(Checked(browser, "RadioButtonConferenceCloseModOnTimeout"));
             Assert.Equal("6", Control(browser, "TextBoxConferencePinLength").GetAttribute("value"));
             Assert.True(Checked(browser, "CheckBoxConferenceAutoAuthEnabled"));
+        }
+
+        /// <summary>Saved with no extended setting, the conferencing settings take one when opened again, and keep it.</summary>
+        [Fact]
+        public void ConferencingSettingsSavedWithoutExtendedSettingsTakeOneLater()
+        {
+            Browser browser = Open("Conferencing");
+            browser.Click("PushButtonBarButtonSave");
+            browser.SelectNode("Lines");
+            browser.SelectNode("Conferencing");
+            browser.Click("Apply", new Dictionary<string, string> { [browser.Field("Name")] = "JitterBuffer", [browser.Field("Value")] = "60" });
+            browser.Click("PushButtonBarButtonSave");
+            Assert.Equal(Saved, browser.Message);
+            browser.SelectNode("Lines");
+            browser.SelectNode("Conferencing");
+            Assert.Equal(new[] { "JitterBuffer", "60" }, browser.Page.QuerySelectorAll(".extendedSettings td").Select(c => c.TextContent));
+        }
+
+        /// <summary>The start page requested again shows no settings page: a Save posted from it stores nothing.</summary>
+        [Fact]
+        public void StartPageRequestedAgainClosesTheSettingsPage()
+        {
+            Browser browser = Open("Conferencing");
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [browser.Field("TextBoxConferencePinLength")] = "7" });
+            string save = browser.Page.QuerySelector("input[name$='$PushButtonBarButtonSave']").GetAttribute("name");
+            browser.Reload();
+            browser.Post(new Dictionary<string, string> { [save] = "Save" });
+            browser.SelectNode("Conferencing");
+            Assert.Equal("7", Control(browser, "TextBoxConferencePinLength").GetAttribute("value"));
         }
 
         [Fact]

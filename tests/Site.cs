@@ -77,16 +77,27 @@ namespace Tests
             m_baseUrl = a_site.BaseUrl;
             m_client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
             if (a_language != null) m_client.DefaultRequestHeaders.AcceptLanguage.ParseAdd(a_language);
-            Load(m_client.GetAsync(m_baseUrl).Result);
+            Reload();
         }
 
         public IDocument Page { get; private set; }
+
+        /// <summary>The character set the last page was sent in.</summary>
+        public string CharSet { get; private set; }
 
         private void Load(HttpResponseMessage a_response)
         {
             string html = a_response.Content.ReadAsStringAsync().Result;
             Assert.True(a_response.IsSuccessStatusCode, html);
+            CharSet = a_response.Content.Headers.ContentType?.CharSet;
             Page = new HtmlParser().ParseDocument(html);
+        }
+
+        /// <summary>GETs the start page, as the address bar or a new tab does.</summary>
+        public IDocument Reload()
+        {
+            Load(m_client.GetAsync(m_baseUrl).Result);
+            return Page;
         }
 
         /// <summary>Posts the form with its current fields, the given field values and a postback target or a button.</summary>

@@ -44,6 +44,7 @@ namespace Tests
             foreach (string node in browser.Page.QuerySelectorAll("#tree a").Select(a => a.TextContent).ToList())
             {
                 browser.SelectNode(node);
+                Assert.Equal("utf-8", browser.CharSet);
                 string detail = browser.Page.QuerySelector("#detail").TextContent;
                 Assert.DoesNotMatch(@"\b(res|ids|Ids)[A-Z_]\w+", detail);
             }

@@ -104,7 +104,6 @@ namespace CALBEREL.GUI.Framework.Web
     {
         private readonly GridView m_columns = new GridView();
         private DataTable m_table;
-        private bool m_bind;
         private bool m_refresh;
         private readonly TemplateField m_commands = new TemplateField { ItemTemplate = new CommandTemplate() };
 
@@ -138,7 +137,6 @@ namespace CALBEREL.GUI.Framework.Web
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
-            m_bind = true;
         }
 
         /// <summary>The rows come back as they were sent, in the table the dialog named (the page keeps its state in Session).</summary>
@@ -184,8 +182,8 @@ namespace CALBEREL.GUI.Framework.Web
 
         protected override void OnPreRender(EventArgs e)
         {
-            if (m_bind) Bind();
-            Controls.OfType<Button>().First().Visible = m_table != null && m_table.Rows.Count == 0 && !Ticks;
+            Bind();
+            Controls.OfType<Button>().First().Visible = Enabled && m_table != null && m_table.Rows.Count == 0 && !Ticks;
             base.OnPreRender(e);
         }
 
@@ -225,7 +223,6 @@ namespace CALBEREL.GUI.Framework.Web
             DataRow row = m_table.NewRow();
             InitRow?.Invoke(this, new DraggableList_EventArgsInitRow { Row = row, RowIndex = a_index });
             m_table.Rows.InsertAt(row, a_index);
-            m_bind = true;
         }
 
         private void Grid_RowCommand(object a_sender, GridViewCommandEventArgs e)
@@ -248,7 +245,6 @@ namespace CALBEREL.GUI.Framework.Web
                     m_table.Rows.InsertAt(moved, index - 1);
                     break;
             }
-            m_bind = true;
         }
 
         private void Grid_RowDataBound(object a_sender, GridViewRowEventArgs e)
@@ -269,7 +265,7 @@ namespace CALBEREL.GUI.Framework.Web
             {
                 var button = (Button)e.Row.FindControl(command.Item1);
                 button.CommandArgument = e.Row.RowIndex.ToString(CultureInfo.InvariantCulture);
-                button.Visible = command.Item2;
+                button.Visible = Enabled && command.Item2;
             }
         }
 

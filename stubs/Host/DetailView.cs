@@ -74,6 +74,8 @@ namespace CALBEREL.GUI.Framework.Web
         /// <summary>The view is built as the page loads, so that the page hands the posted values to its controls once they have been initialized.</summary>
         protected override void OnLoad(EventArgs e)
         {
+            // A GET shows the start page as a first visit does: no dialog or settings page is open.
+            if (!Page.IsPostBack) CloseDialog();
             BuildView();
             base.OnLoad(e);
         }

@@ -223,7 +223,8 @@ namespace CALBEREL.GUI.Framework.Web
     public partial class DraggableList
     {
         public string InsertButtonText { get; set; }
-        public bool Enabled { get; set; } = true;
+        /// <summary>A disabled list shows its rows without the add, delete and move buttons.</summary>
+        public bool Enabled { get => (bool?)ViewState["Enabled"] ?? true; set => ViewState["Enabled"] = value; }
     }
 
     public partial class FRWActionUtilServiceWeb

@@ -184,7 +184,7 @@ namespace CALBEREL.Atlas.Visualization
 
 namespace CALBEREL.Atlas.Visualization.Config.Telephony
 {
-    /// <summary>Stores a data set in the data file as XML with its schema, so empty tables keep their columns.</summary>
+    /// <summary>Stores each data set of the data file (and the queues' extended settings) as XML with its schema, so empty tables keep their columns.</summary>
     public partial class DataSetXmlConverter : JsonConverter
     {
         public override bool CanConvert(Type a_type) => a_type == typeof(DataSet) || a_type == typeof(ATQueuesExtendedSettings);
@@ -207,6 +207,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
 
         public override object ReadJson(JsonReader a_reader, Type a_type, object a_existing, JsonSerializer a_serializer)
         {
+            if (a_reader.TokenType == JsonToken.Null) return null;
             if (a_type == typeof(DataSet)) return FromXml((string)a_reader.Value);
             var settings = new ATQueuesExtendedSettings();
             foreach (KeyValuePair<string, string> pair in a_serializer.Deserialize<Dictionary<string, string>>(a_reader))
@@ -232,7 +233,6 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
     }
 
     /// <summary>The extended settings of a group's queues by queue id.</summary>
-    [JsonConverter(typeof(DataSetXmlConverter))]
     public partial class ATQueuesExtendedSettings : List<KeyValuePair<string, DataSet>>
     {
         public KeyValuePair<string, DataSet> Add(string a_queueId, DataSet a_settings)
@@ -331,7 +331,7 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         [Description("Data protection level")] public int DataProtectionLevel = (int)ATPersonDataProtectionLevel.NoDataProtection;
         [Description("Discard existing data")] public bool DiscardExistingData;
         public List<ATVisualListItem> Users = new List<ATVisualListItem>();
-        [JsonConverter(typeof(DataSetXmlConverter))] public DataSet Queues = NewQueues();
+        public DataSet Queues = NewQueues();
         public ATQueuesExtendedSettings QueuesExtendedSettings = new ATQueuesExtendedSettings();
 
         /// <summary>The licence service grants no feature: neither conferencing (queues active) nor analytics.</summary>
@@ -377,8 +377,8 @@ namespace CALBEREL.Atlas.Visualization.Config.Telephony
         /// <summary>The FreeSWITCH gateways that can dial out for the queues.</summary>
         [JsonIgnore] public List<CFGCallCenterGroup_FMCGateway> Gateways => ATServer.Instance.FreeSwitchGateways();
 
-        /// <summary>The server-wide absences (holidays) a queue can refer to (none configured).</summary>
-        [JsonIgnore] public List<CFGCallCenterExclusion> AllExclusions => new List<CFGCallCenterExclusion>();
+        /// <summary>The server-wide absences (holidays) a queue can refer to.</summary>
+        [JsonIgnore] public List<CFGCallCenterExclusion> AllExclusions => ATServer.Instance.AllExclusions();
 
         /// <summary>The empty id, which stands for an absence of the queue's own, and the server-wide absences.</summary>
         [JsonIgnore]
@@ -551,6 +551,15 @@ namespace CALBEREL.Atlas.Server
             {
                 return m_objects.Select(o => o.Data).OfType<CFGCallCenterGroup>().SelectMany(g => g.Queues.Tables["Queues"].Rows.Cast<DataRow>())
                     .ToDictionary(r => (string)r["QueueID"], r => Convert.ToString(r["Name"]));
+            }
+        }
+
+        /// <summary>The server-wide absences of the call center: configured outside this module, they come from the data file (objects whose data is a CFGCallCenterExclusion).</summary>
+        public List<CFGCallCenterExclusion> AllExclusions()
+        {
+            lock (s_lock)
+            {
+                return m_objects.Select(o => o.Data).OfType<CFGCallCenterExclusion>().ToList();
             }
         }
 

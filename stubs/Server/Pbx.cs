@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using CALBEREL.Atlas.Server;
 using CALBEREL.Atlas.TeamDesk;
@@ -393,7 +394,11 @@ namespace CALBEREL.Atlas.Server
             {
                 a_param.AvailableLanguages[language.ToString()] = language == ATCallCenterSoundLanguage.Deu ? "German" : "English";
             }
-            // The stored tables come back without the columns of an empty table.
+            // The capture adapters of this machine by index: each network interface for SIP logging, the loopback ones for loopback logging.
+            NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
+            a_param.ATWinDumpAdaptersForSIPLogging = adapters.ToDictionary(n => n.GetIPProperties().GetIPv4Properties().Index, n => n.Name);
+            a_param.ATWinDumpAdaptersForLoopBackLogging = adapters.Where(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback).ToDictionary(n => n.GetIPProperties().GetIPv4Properties().Index, n => n.Name);
+            // A PBX the data file gives without line settings gets their tables.
             a_param.LineParameters.Merge(NewLineParameters(), false, MissingSchemaAction.Add);
             return a_param;
         }

@@ -90,7 +90,11 @@ namespace CALBEREL.Atlas.Server
 
     public partial class ATServer
     {
-        private static readonly JsonSerializerSettings s_json = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto, Formatting = Formatting.Indented };
+        private static readonly JsonSerializerSettings s_json = new JsonSerializerSettings
+        {
+            TypeNameHandling = TypeNameHandling.Auto, Formatting = Formatting.Indented,
+            Converters = { new Visualization.Config.Telephony.DataSetXmlConverter() },
+        };
         private static readonly object s_lock = new object();
         private static ATServer s_instance;
 

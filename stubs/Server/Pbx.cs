@@ -396,8 +396,9 @@ namespace CALBEREL.Atlas.Server
             }
             // The capture adapters of this machine by index: each network interface for SIP logging, the loopback ones for loopback logging.
             NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
-            a_param.ATWinDumpAdaptersForSIPLogging = adapters.ToDictionary(n => n.GetIPProperties().GetIPv4Properties().Index, n => n.Name);
-            a_param.ATWinDumpAdaptersForLoopBackLogging = adapters.Where(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback).ToDictionary(n => n.GetIPProperties().GetIPv4Properties().Index, n => n.Name);
+            Func<NetworkInterface, int> index = n => n.GetIPProperties().GetIPv4Properties().Index;
+            a_param.ATWinDumpAdaptersForSIPLogging = adapters.ToDictionary(index, n => n.Name);
+            a_param.ATWinDumpAdaptersForLoopBackLogging = adapters.Where(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback).ToDictionary(index, n => n.Name);
             // A PBX the data file gives without line settings gets their tables.
             a_param.LineParameters.Merge(NewLineParameters(), false, MissingSchemaAction.Add);
             return a_param;

@@ -2078,7 +2078,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
             a_dataRow[ "Name" ] = globalExclusion.Name;
             a_dataRow[ "Description" ] = globalExclusion.Description;
             a_dataRow[ "StartDate" ] = globalExclusion.Start.Date.ToString( CultureInfo.InvariantCulture );
-            a_dataRow[ "EndDate" ] = globalExclusion.End.Date.ToString( CultureInfo.InvariantCulture );
+            a_dataRow[ "EndDate" ] = globalExclusion.End != DateTime.MinValue ? globalExclusion.End.Date.ToString( CultureInfo.InvariantCulture ) : string.Empty;
             a_dataRow[ "StartTime" ] = startTime;
             a_dataRow[ "EndTime" ] = endTime;
             a_dataRow[ "Annual" ] = globalExclusion.Annual.ToString();

@@ -187,22 +187,26 @@ namespace Tests
 
         /// <summary>
         /// A closing-time row set to a server-wide absence of the data file takes its name, dates and times (none for one
-        /// without), is stored with the group and shown again; a queue's own absence named like a server-wide one is refused.
+        /// without, and no end date), is stored with the group and shown again; a queue's own absence named like a server-wide one is refused.
         /// </summary>
         [Fact]
         public void GlobalAbsenceIsTakenIntoARowAndItsNameIsKeptForIt()
         {
             Browser browser = AddQueue("Absence team");
             browser.Click("DraggableListExlusions$AddRow");
-            string global = Name(browser, "$DropDownListGlobalExclusions");
             string[] Row() => new[] { "$TextBoxExclusionsName", "$RadDatePickerExclusionsStartDate", "$RadDatePickerExclusionsEndDate", "$RadTimePickerExclusionsStartTime", "$RadTimePickerExclusionsEndTime" }
                 .Select(s => Value(browser, s)).ToArray();
-            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = global, [global] = "40000000-0000-0000-0000-000000000002" });
-            Assert.Equal(new[] { "New Year", "2027-01-01", string.Empty, string.Empty }, Row().Where((v, i) => i != 2));
-            browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = global, [global] = "40000000-0000-0000-0000-000000000001" });
+            void Pick(string a_id) => browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = Name(browser, "$DropDownListGlobalExclusions"), [Name(browser, "$DropDownListGlobalExclusions")] = a_id });
+            Pick("40000000-0000-0000-0000-000000000002");
+            string[] newYear = { "New Year", "2027-01-01", string.Empty, string.Empty, string.Empty };
+            Assert.Equal(newYear, Row());
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Holidays" });
+            SaveAndReopen(browser, "Absence team");
+            Assert.Equal(newYear, Row());
+            Pick("40000000-0000-0000-0000-000000000001");
             string[] party = { "Company party", "2027-07-02", "2027-07-02", "14:00", "23:30" };
             Assert.Equal(party, Row());
-            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Holidays" });
+            browser.Click("PushButtonBarButtonSave");
             SaveAndReopen(browser, "Absence team");
             Assert.Equal(party, Row());
             browser.Click("DraggableListExlusions$Grid$ctl02$AddRow");

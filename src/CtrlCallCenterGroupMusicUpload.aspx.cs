@@ -64,7 +64,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                         Page.ClientScript.RegisterStartupScript(typeof(CallCenterGroupMusicUpload), "CallCenterGroupMusicUpload",
                             "<script language=\"javascript\" type=\"text/javascript\">" +
                             "var callCenterGroupQueueUploadGuiController = new CallCenterGroupQueueUploadGuiController(\"" +
-                            ((ATVisualParamObjectError)avResult.Param).Message.Replace("\"", "\\\"") +
+                            ((avResult.Param as ATVisualParamObjectError)?.Message ?? string.Empty).Replace("\"", "\\\"") +
                             "\");callCenterGroupQueueUploadGuiController.Start();" +
                             "</script>");
                     }

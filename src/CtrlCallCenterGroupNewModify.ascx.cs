@@ -757,11 +757,15 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 
 		protected void LinkButtonModify_Click(object sender, EventArgs e)
 		{
+			if (CtrlDataGridMultiselectQueues.GetSelectedItemGuids().Count == 0)
+			{
+				return;
+			}
+
 			RadToolTipManager.Visible = false;
 			
 			Session["CtrlCallCenterGroupNewModify_Queues_CurrentSelectedPage"] = CtrlDataGridMultiselectQueues.CurrentSelectedPage;
-			// Only the first selected queue is edited. This throws if nothing is selected, so it
-			// relies on the Modify button being enabled only when a queue exists.
+			// Only the first selected queue is edited. Nothing happens when no queue is selected.
 			Session["CtrlCallCenterGroupNewModify_Queue_Id"] = CtrlDataGridMultiselectQueues.GetSelectedItemGuids().Keys.Cast<string>().First();
 			Session["CtrlCallCenterGroupNewModify_Queue_RowState"] = "Modify";
 

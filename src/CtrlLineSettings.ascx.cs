@@ -31,8 +31,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
     {
       set
       {
-        // The incoming rows are copied into the stored set, but the incoming set itself then
-        // replaces the stored one, so ViewState ends up holding the passed-in set.
+        // The incoming rows are copied into the stored set, which is then kept in ViewState.
         DataSet ds_parameters = (DataSet)ViewState["Data"];
         ds_parameters.Tables["ExtendedSettingsInfo"].Rows.Clear();
 
@@ -40,7 +39,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         {
           ds_parameters.Tables["ExtendedSettingsInfo"].ImportRow(row);
         }
-        ViewState["Data"] = value;
+        ViewState["Data"] = ds_parameters;
       }
     }
     #endregion
@@ -160,9 +159,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
       IDictionaryEnumerator searchAsDictionaryEnumerator =
         htSelectedParameter.GetEnumerator();
 
-      // Only the first selected row is checked for the empty-guid default entry, so the default
-      // can still be removed when it is not first in the selection.
-      if (searchAsDictionaryEnumerator.MoveNext())
+      // Every selected row is checked for the empty-guid default entry.
+      while (searchAsDictionaryEnumerator.MoveNext())
       {
         if (((DataRow)searchAsDictionaryEnumerator.Value)["ObjectID"].ToString() ==
           CALBEREL.Atlas.ATGuid.EmptyGuid().ToString())

@@ -282,8 +282,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                break;
 
             case "Status":
-               // This compares RowStatus on one side with ServerStatus on the other.
-               SortServers( table, ( a_server, a_nextServer ) => a_server.RowStatus.CompareTo( a_nextServer.ServerStatus ), 1 );
+               SortServers( table, ( a_server, a_nextServer ) => a_server.ServerStatus.CompareTo( a_nextServer.ServerStatus ), 1 );
                break;
 
             case "Provider": // Provider

@@ -237,17 +237,17 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                     DataGridCallNumberRegions.SelectByItemIndex(0);
 
                     IDictionaryEnumerator enumerator = selectedParameters.GetEnumerator();
-                    enumerator.MoveNext();
-
-                    // Only the first selected key is looked up, and its first match is removed
-                    // from the param table. With a multi-row removal the other rows stay in the
+                    // Each selected key is looked up, and its first match is removed from the
                     // param table.
-                    string selectedGuid = enumerator.Key.ToString();
-                    // The key is placed into the Select filter inside single quotes.
-                    DataRow[] rows = param.CallNumberRegions.Tables["CallNumberRegions"].Select("ParentID='" + selectedGuid + "'");
-                    if (rows.Length > 0)
+                    while (enumerator.MoveNext())
                     {
-                        param.CallNumberRegions.Tables["CallNumberRegions"].Rows.Remove(rows[0]);
+                        string selectedGuid = enumerator.Key.ToString();
+                        // The key is placed into the Select filter inside single quotes.
+                        DataRow[] rows = param.CallNumberRegions.Tables["CallNumberRegions"].Select("ParentID='" + selectedGuid + "'");
+                        if (rows.Length > 0)
+                        {
+                            param.CallNumberRegions.Tables["CallNumberRegions"].Rows.Remove(rows[0]);
+                        }
                     }
                 });
             }

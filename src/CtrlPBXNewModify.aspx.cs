@@ -451,7 +451,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         }
       }
 
-      PushButtonBarButtonSave.Visible = true;
+      PushButtonBarButtonSave.Visible = isFSPBX || !PBXParam.GetDialParamList().Count.Equals(0);
     }
 
     internal CALBEREL.Atlas.Visualization.IATVisualActionResult RunConnectivityTest(CFGPBXParam a_cfgPBXParam, CALBEREL.Atlas.Visualization.IATVisualActionResult a_baseActionAdapterActionResult )

@@ -15,11 +15,11 @@
 <%@ Register TagPrefix="pbx" TagName="CtrlPBX_TelesC5" Src="CtrlPBX_TelesC5.ascx" %>
 <%@ Register TagPrefix="pbx" TagName="CtrlPBX_ConnectivityCheck" Src="CtrlPBX_ConnectivityCheck.ascx" %>
 <%@ Register TagPrefix="pbx" TagName="CtrlLineSettings" Src="CtrlLineSettings.ascx" %>
-<frw:CtrlDetailHeader ID="CtrlDetailHeader" runat="server" />
+<frw:CtrlDetailHeader ID="CtrlDetailHeader" runat="server" SaveSymbol="false" />
 <h1 id="H1DialParamMissing" runat="server"></h1>
 <p id="PDialParamMissing" runat="server"></p>
-<telerik:RadTabStrip ID="RadTabStrip" runat="server"><telerik:RadTab ID="RadTabPBX" runat="server" Value="PBX" /><telerik:RadTab ID="RadTabPBXMXP" runat="server" Value="PBXMXP" /><telerik:RadTab ID="RadTabAdvanced" runat="server" Value="Advanced" /><telerik:RadTab ID="RadTabLineSettings" runat="server" Value="LineSettings" /></telerik:RadTabStrip>
-<telerik:RadMultiPage ID="RadMultiPage" runat="server">
+<telerik:RadTabStrip ID="RadTabStrip" runat="server" Visible="false"><telerik:RadTab ID="RadTabPBX" runat="server" Value="PBX" /><telerik:RadTab ID="RadTabPBXMXP" runat="server" Value="PBXMXP" /><telerik:RadTab ID="RadTabAdvanced" runat="server" Value="Advanced" /><telerik:RadTab ID="RadTabLineSettings" runat="server" Value="LineSettings" /></telerik:RadTabStrip>
+<telerik:RadMultiPage ID="RadMultiPage" runat="server" Visible="false">
 <telerik:RadPageView ID="RadPageViewPBX" runat="server">
 <asp:UpdatePanel ID="UpdatePanelPBXData" runat="server"><ContentTemplate>
 <table>

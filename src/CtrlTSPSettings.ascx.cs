@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using System.Web.UI;
 using CALBEREL.Atlas;
 using CALBEREL.Atlas.Visualization;
@@ -167,7 +168,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                         "User.ObjectType", "User.ActionIdGetPassword", paramGetPassword);
 
                     // The password is shown only when the action ran and returned the expected
-                    // parameter type. Single quotes and CRLF are escaped so the text stays inside
+                    // parameter type. The text is JavaScript-string encoded so it stays inside
                     // the JavaScript string literal of alert.
                     if (resultGetPassword.Result == ATVisualServices.EnActionResult.ActionExecuted
                         && resultGetPassword.Param is CFGUserGetPassword)
@@ -176,7 +177,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                         // asynchronous postback.
                         ScriptManager.RegisterStartupScript(UpdatePanelTSP, typeof(CtrlTSPSettings), "GetPassword",
                             "<script language=\"javascript\" type=\"text/javascript\">alert('" +
-                            ResX.Ids_TSPGetPasswordSucceeded(((CFGUserGetPassword)resultGetPassword.Param).Password).Replace("'", "\\'").Replace("\r\n", "\\n") +
+                            HttpUtility.JavaScriptStringEncode(ResX.Ids_TSPGetPasswordSucceeded(((CFGUserGetPassword)resultGetPassword.Param).Password)) +
                             "');</script>", false);
                     }
                     else

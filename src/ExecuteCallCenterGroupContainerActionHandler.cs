@@ -19,8 +19,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
         }
 
         /// <summary>
-        /// Always returns true, even for an action id not listed, so unknown ids are reported as
-        /// handled here.
+        /// Returns true for the listed action ids; returns false for any other id so it is left
+        /// to other handlers.
         /// </summary>
         public override bool ExecuteAction(IATVisualObject a_visualObject, string a_actionID)
         {
@@ -41,6 +41,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                 case "CallCenter.Group.Container.ActionIdExtensions":
                     DetailView.ShowDialog("~/WebConfigurationTelephony/CtrlCallCenterGlobalSettings.ascx", a_actionID);
                     break;
+                default:
+                    return false;
             }
 
             return true;

@@ -88,7 +88,7 @@ namespace Tests
             return (queues, data.GetProperty("QueuesExtendedSettings").EnumerateObject().Count());
         }
 
-        /// <summary>An added queue cancelled and a stored queue removed leave none of their rows and extended settings in the group.</summary>
+        /// <summary>An added queue cancelled and a stored queue removed leave none of their rows and extended settings in the group; Edit with no queue ticked stays in the group.</summary>
         [Fact]
         public void CancelledAndRemovedQueuesLeaveNoRowsInTheStoredGroup()
         {
@@ -100,6 +100,8 @@ namespace Tests
             (DataSet queues, int settings) = Stored("Emptied team");
             Assert.Equal((1, 7, 5, 1), (queues.Tables["Queues"].Rows.Count, queues.Tables["QueueSounds"].Rows.Count, queues.Tables["QueueTimes"].Rows.Count, settings));
             browser.RunAction("Properties", "Emptied team");
+            browser.Follow(Link(browser, "LinkButtonModify"));
+            Assert.NotNull(Link(browser, "LinkButtonRemove"));
             browser.Page.QuerySelector("[id$=_CtrlDataGridMultiselectQueues] tbody input").SetAttribute("checked", "checked");
             browser.Follow(Link(browser, "LinkButtonRemove"));
             browser.Click("PushButtonBarButtonSave");

@@ -55,6 +55,10 @@ namespace Tests
             Apply(browser, "Office", "Front desk");
             LinkFor(browser, "LinkButtonRemoveParm", "Standard");
             Assert.Equal("Standard settings cannot be deleted.", browser.Message);
+            foreach (IElement row in Rows(browser)) row.QuerySelector("input").SetAttribute("checked", "checked");
+            Link(browser, "LinkButtonRemoveParm");
+            Assert.Equal("Standard settings cannot be deleted.", browser.Message);
+            Assert.Equal(3, Rows(browser).Length);
             LinkFor(browser, "LinkButtonRemoveParm", "Lab");
             browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
             {

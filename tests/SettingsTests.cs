@@ -60,6 +60,9 @@ namespace Tests
             Assert.Equal("tapi", Control(browser, "TextBoxUsername").GetAttribute("value"));
             browser.Click("PushButtonBarButtonGetPassword");
             Assert.Contains("alert('The password of the TSP user is: Secret-1')", browser.Page.DocumentElement.OuterHtml);
+            browser.Click("PushButtonBarButtonSave", Credentials(browser, "tapi", @"Secret\2", @"Secret\2"));
+            browser.Click("PushButtonBarButtonGetPassword");
+            Assert.Contains(@"alert('The password of the TSP user is: Secret\\2')", browser.Page.DocumentElement.OuterHtml);
         }
 
         [Fact]

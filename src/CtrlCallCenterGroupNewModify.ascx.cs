@@ -757,7 +757,8 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 
 		protected void LinkButtonModify_Click(object sender, EventArgs e)
 		{
-			if (CtrlDataGridMultiselectQueues.GetSelectedItemGuids().Count == 0)
+			Hashtable selectedItemGuids = CtrlDataGridMultiselectQueues.GetSelectedItemGuids();
+			if (selectedItemGuids.Count == 0)
 			{
 				return;
 			}
@@ -766,7 +767,7 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
 			
 			Session["CtrlCallCenterGroupNewModify_Queues_CurrentSelectedPage"] = CtrlDataGridMultiselectQueues.CurrentSelectedPage;
 			// Only the first selected queue is edited. Nothing happens when no queue is selected.
-			Session["CtrlCallCenterGroupNewModify_Queue_Id"] = CtrlDataGridMultiselectQueues.GetSelectedItemGuids().Keys.Cast<string>().First();
+			Session["CtrlCallCenterGroupNewModify_Queue_Id"] = selectedItemGuids.Keys.Cast<string>().First();
 			Session["CtrlCallCenterGroupNewModify_Queue_RowState"] = "Modify";
 
 			DetailView.Find(this).ShowSubDialog("~/WebConfigurationTelephony/CtrlCallCenterGroupQueue.ascx");

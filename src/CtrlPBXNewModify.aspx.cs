@@ -450,8 +450,6 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
           TrDialParam.Visible = true;
         }
       }
-
-      PushButtonBarButtonSave.Visible = isFSPBX || !PBXParam.GetDialParamList().Count.Equals(0);
     }
 
     internal CALBEREL.Atlas.Visualization.IATVisualActionResult RunConnectivityTest(CFGPBXParam a_cfgPBXParam, CALBEREL.Atlas.Visualization.IATVisualActionResult a_baseActionAdapterActionResult )

@@ -890,10 +890,10 @@ namespace CALBEREL.GUI.Web.ConfigurationTelephony
                             value = Convert.ToString( dataRow.Row[ "SoundID" ] );
                             if( param.ExclusionSounds.All( s => s.SoundId != value ) )
                             {
-                                dataRow.Row[ "SoundID" ] = value;
-                                value = UserLanguage.UserTwoLetterISOLanguageName == "de"
-                                    ? param.QueueDefaultValues.SoundExclusionDE.ToString()
-                                    : param.QueueDefaultValues.SoundExclusionEN.ToString();
+                                dataRow.Row[ "SoundID" ] =
+                                    value = UserLanguage.UserTwoLetterISOLanguageName == "de"
+                                        ? param.QueueDefaultValues.SoundExclusionDE.ToString()
+                                        : param.QueueDefaultValues.SoundExclusionEN.ToString();
                             }
                         }
                         break;

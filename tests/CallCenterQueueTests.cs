@@ -266,5 +266,44 @@ namespace Tests
             Assert.Null(browser.Page.QuerySelector("select[name$='$DropDownListSoundGreeting'] option[value='" + id + "']"));
             Assert.Contains("class=\"nosound\"", System.Text.Encoding.UTF8.GetString(browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=" + id + "&usage=Greeting")));
         }
+
+        /// <summary>An absence whose sound is deleted shows the default sound when the queue is opened again, and is saved with that one.</summary>
+        [Fact]
+        public void AbsenceWhoseSoundIsDeletedIsSavedWithTheDefaultSound()
+        {
+            var browser = new Browser(m_site, "de");
+            browser.SelectNode("Call center groups");
+            browser.RunAction("New call center group");
+            browser.Page.QuerySelector("input[id$=_TextBoxName]").SetAttribute("value", "Closed team");
+            browser.Follow(Link(browser, "LinkButtonAdd"));
+            browser.Click("DraggableListExlusions$AddRow", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Closed" });
+            browser.Upload(Name(browser, "$AsyncFileUploadSounds"), browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=00000008-0000-0000-0000-000000000000&usage=Exclusion"), "closed.wav");
+            string id = browser.Service("WebServices/WSCallCenterGroup.asmx", "AddSound", "{\"a_usage\":\"Exclusion\",\"a_description\":\"Closed\"}");
+            string list = Name(browser, "DraggableListSounds$RefreshCause").Replace("$RefreshCause", string.Empty);
+            void Sounds(string a_ticked) => browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = list, [list + "$RefreshCause"] = "EditSoundExclusionList", [list + "$Checked"] = a_ticked });
+            Sounds(null);
+            browser.Click("PushButtonBarButtonSave", new Dictionary<string, string>
+            {
+                [Name(browser, "$TextBoxExclusionsName")] = "Christmas",
+                [Name(browser, "$RadDatePickerExclusionsStartDate")] = "2027-12-24",
+                [Name(browser, "$RadDatePickerExclusionsEndDate")] = "2027-12-26",
+                [Name(browser, "$DropDownListSoundExclusion")] = id,
+            });
+            SaveAndReopen(browser, "Closed team");
+            Assert.Equal(id, Stored("Closed team").Queues.Tables["QueueExclusions"].Rows[0]["SoundID"]);
+            Sounds(null);
+            Sounds("0");
+            Assert.Equal("1", browser.Service("WebServices/WSCallCenterGroup.asmx", "DeleteSounds", "{}"));
+
+            browser = new Browser(m_site, "de");
+            browser.SelectNode("Call center groups");
+            browser.RunAction("Properties", "Closed team");
+            browser.Page.QuerySelector("[id$=_CtrlDataGridMultiselectQueues] tbody input").SetAttribute("checked", "checked");
+            browser.Follow(Link(browser, "LinkButtonModify"));
+            Assert.Equal("00000008-0000-0000-0000-000000000000", browser.Page.QuerySelector("select[name$='$DropDownListSoundExclusion'] option[selected]").GetAttribute("value"));
+            browser.Click("PushButtonBarButtonSave");
+            browser.Click("PushButtonBarButtonSave");
+            Assert.Equal("00000008-0000-0000-0000-000000000000", Stored("Closed team").Queues.Tables["QueueExclusions"].Rows[0]["SoundID"]);
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Tests
     public class CallCenterQueueTests
     {
         private const string WaitingDe = "00000005-0000-0000-0000-000000000000";
+        private const string ExclusionDe = "00000008-0000-0000-0000-000000000000";
         private const string Gateway = "5d0c3e0e-0000-4000-8000-000000000010";
         private readonly SiteFixture m_site;
         public CallCenterQueueTests(SiteFixture a_site) { m_site = a_site; }
@@ -34,6 +35,12 @@ namespace Tests
         private static void SaveAndReopen(Browser a_browser, string a_group)
         {
             a_browser.Click("PushButtonBarButtonSave");
+            Reopen(a_browser, a_group);
+        }
+
+        /// <summary>Opens the listed group's queue.</summary>
+        private static void Reopen(Browser a_browser, string a_group)
+        {
             a_browser.RunAction("Properties", a_group);
             a_browser.Page.QuerySelector("[id$=_CtrlDataGridMultiselectQueues] tbody input").SetAttribute("checked", "checked");
             a_browser.Follow(Link(a_browser, "LinkButtonModify"));
@@ -277,7 +284,7 @@ namespace Tests
             browser.Page.QuerySelector("input[id$=_TextBoxName]").SetAttribute("value", "Closed team");
             browser.Follow(Link(browser, "LinkButtonAdd"));
             browser.Click("DraggableListExlusions$AddRow", new Dictionary<string, string> { [Name(browser, "$TextBoxName")] = "Closed" });
-            browser.Upload(Name(browser, "$AsyncFileUploadSounds"), browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=00000008-0000-0000-0000-000000000000&usage=Exclusion"), "closed.wav");
+            browser.Upload(Name(browser, "$AsyncFileUploadSounds"), browser.Get("WebConfigurationTelephony/CtrlCallCenterGroupMusicUpload.aspx?id=" + ExclusionDe + "&usage=Exclusion"), "closed.wav");
             string id = browser.Service("WebServices/WSCallCenterGroup.asmx", "AddSound", "{\"a_usage\":\"Exclusion\",\"a_description\":\"Closed\"}");
             string list = Name(browser, "DraggableListSounds$RefreshCause").Replace("$RefreshCause", string.Empty);
             void Sounds(string a_ticked) => browser.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = list, [list + "$RefreshCause"] = "EditSoundExclusionList", [list + "$Checked"] = a_ticked });
@@ -297,13 +304,11 @@ namespace Tests
 
             browser = new Browser(m_site, "de");
             browser.SelectNode("Call center groups");
-            browser.RunAction("Properties", "Closed team");
-            browser.Page.QuerySelector("[id$=_CtrlDataGridMultiselectQueues] tbody input").SetAttribute("checked", "checked");
-            browser.Follow(Link(browser, "LinkButtonModify"));
-            Assert.Equal("00000008-0000-0000-0000-000000000000", browser.Page.QuerySelector("select[name$='$DropDownListSoundExclusion'] option[selected]").GetAttribute("value"));
+            Reopen(browser, "Closed team");
+            Assert.Equal(ExclusionDe, browser.Page.QuerySelector("select[name$='$DropDownListSoundExclusion'] option[selected]").GetAttribute("value"));
             browser.Click("PushButtonBarButtonSave");
             browser.Click("PushButtonBarButtonSave");
-            Assert.Equal("00000008-0000-0000-0000-000000000000", Stored("Closed team").Queues.Tables["QueueExclusions"].Rows[0]["SoundID"]);
+            Assert.Equal(ExclusionDe, Stored("Closed team").Queues.Tables["QueueExclusions"].Rows[0]["SoundID"]);
         }
     }
 }
